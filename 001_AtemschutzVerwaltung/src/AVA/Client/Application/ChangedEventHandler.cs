@@ -1,0 +1,4 @@
+namespace Singletons
+{
+   internal delegate void ChangedEventHandler(object sender, ResultEventArgs e);
+}

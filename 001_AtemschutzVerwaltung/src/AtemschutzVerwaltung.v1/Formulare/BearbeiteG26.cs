@@ -1,0 +1,128 @@
+using System;
+using System.Windows.Forms;
+using VistaDB;
+using VistaDB.Provider;
+
+namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
+{
+	public partial class BearbeiteG26 :
+		Form
+	{
+		private int g26Id;
+		private int traegerId;
+		public BearbeiteG26( int g26Id, int traegerId, bool bestanden )
+		{
+			InitializeComponent();
+			this.g26Id = g26Id;
+			this.traegerId = traegerId;
+			this.cbBestanden.Checked = bestanden;
+			if( this.g26Id>0 )
+			{
+				this.Text = @"G26 bearbeiten";
+				VistaDBDataReader reader = VistaDBSql.Query(@"SELECT Datum, Bestanden, Frist, Anmerkung FROM MedTaueglichkeit WHERE ID_MedTaueglichkeit = "+this.g26Id.ToString()+@"; ");
+				VistaDBSql.Read(reader);
+				this.dtFristDate.Value = reader.GetDateTime(0);
+				this.cbBestanden.Checked = reader.GetBoolean(1);
+				if( reader.GetBoolean(1) )
+					this.dtFristTime.Value = reader.GetDateTime(2);
+				else
+				{
+					this.dtFristTime.Visible = false;
+					this.dtFristTime.Value = this.dtFristDate.Value.AddYears(3);
+				}
+				this.tbRemarks.Text = reader.GetString(3);
+			}
+			else
+			{
+				this.Text = @"Neue G26";
+				this.dtFristTime.Value = this.dtFristDate.Value.AddYears(3);
+			}
+		}
+
+		private void btnAbbrechen_Click(object sender, EventArgs e)
+		{
+			this.Close();
+		}
+
+		private void btnSpeichern_Click(object sender, EventArgs e)
+		{
+			string sql;
+			string csBestanden;
+			string csFristDate;
+			string[] saSql = new string[7];
+			saSql[0] = @"SELECT * FROM MedTaueglichkeit WHERE ID_Traeger = ";
+			saSql[1] = this.traegerId.ToString();
+			saSql[2] = @" AND Datum = #";
+			saSql[3] = this.dtFristDate.Value.ToString();
+			saSql[4] = @"# AND g26_geloescht = 0 AND ID_MedTaueglichkeit != ";
+			saSql[5] = this.g26Id.ToString();
+			saSql[6] = @"; ";
+			VistaDBDataReader reader = VistaDBSql.Query(String.Concat(saSql));
+			if( VistaDBSql.Read(reader) )
+			{
+				System.Windows.Forms.DialogResult dialog = MessageBox.Show(@"Es existiert bereits zu diesem Zeitpunkt ein G26-Eintrag für den Träger!");
+				return;
+			}
+			VistaDBSql.Close(reader);
+			if( this.cbBestanden.Checked )
+			{
+				csBestanden = @"True";
+				csFristDate = @"#" + this.dtFristTime.Value.ToString() + @"#";
+				if( this.dtFristTime.Value == this.dtFristDate.Value )
+				{
+					MessageBox.Show(@"Der Gültigkeitszeitpunkt darf nicht der Untersuchungszeipunkt sein!");
+					return;
+				}
+			}
+			else
+			{
+				csBestanden = @"False";
+				csFristDate = @"NULL";
+			}
+			if( this.g26Id>0 )
+			{
+				string[] saSql1 = new string[11];
+				saSql1[0] = @"UPDATE MedTaueglichkeit SET Datum = #";
+				saSql1[1] = this.dtFristDate.Value.ToString();
+				saSql1[2] = @"#, Bestanden = ";
+				saSql1[3] = csBestanden;
+				saSql1[4] = @", Frist = ";
+				saSql1[5] = csFristDate;
+				saSql1[6] = @", Anmerkung = '";
+				saSql1[7] = this.tbRemarks.Text.Replace("'", "''");
+				saSql1[8] = @"' WHERE ID_MedTaueglichkeit = ";
+				saSql1[9] = this.g26Id.ToString();
+				saSql1[10] = @"; ";
+				sql = String.Concat(saSql1);
+			}
+			else
+			{
+				string[] saSql2 = new string[11];
+				saSql2[0] = @"INSERT INTO MedTaueglichkeit ( ID_Traeger, Datum, Bestanden, Frist, Anmerkung )
+VALUES (  ";
+				saSql2[1] = this.traegerId.ToString();
+				saSql2[2] = @", #";
+				saSql2[3] = this.dtFristDate.Value.ToString();
+				saSql2[4] = @"#, ";
+				saSql2[5] = csBestanden;
+				saSql2[6] = @", ";
+				saSql2[7] = csFristDate;
+				saSql2[8] = @", '";
+				saSql2[9] = this.tbRemarks.Text.Replace("'", "''");
+				saSql2[10] = @"'); ";
+				sql = String.Concat(saSql2);
+			}
+			bool result = VistaDBSql.Execute(sql);
+			this.Close();
+		}
+
+		private void cbBestanden_CheckedChanged(object sender, EventArgs e)
+		{
+			this.dtFristTime.Visible = this.cbBestanden.Checked;
+		}
+
+		private void BearbeiteG26_Load(object sender, EventArgs e)
+		{
+		}
+	}
+}

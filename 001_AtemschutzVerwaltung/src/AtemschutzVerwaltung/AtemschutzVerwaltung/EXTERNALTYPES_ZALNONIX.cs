@@ -1,0 +1,9 @@
+using System;
+
+namespace Singletons
+{
+    internal class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str) { }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Singletons
+{
+    internal delegate void ShutdownHandler(object sender, DownloadCompletedEventArgs e);
+}

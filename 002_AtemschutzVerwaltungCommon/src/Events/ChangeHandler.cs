@@ -1,0 +1,4 @@
+namespace App.Events
+{
+    internal delegate void ChangeHandler(object sender, ChangeEventArgs e);
+}

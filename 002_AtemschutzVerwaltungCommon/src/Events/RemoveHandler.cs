@@ -1,0 +1,4 @@
+namespace App.Events
+{
+    internal delegate void RemoveHandler(object sender, CompletionEventArgs e);
+}

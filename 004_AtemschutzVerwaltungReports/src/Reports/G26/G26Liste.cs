@@ -1,0 +1,65 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.XtraReports.UI;
+using FenlaLia.AtemschutzVerwaltung.v1.Model;
+
+namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
+{
+    public partial class G26Liste : XtraReport
+    {
+        public G26Liste(int jahr)
+        {
+            InitializeComponent();
+
+            Image img = Binaries.FW_Logo;
+            if (img != null)
+            {
+                if ((float)img.Height / img.Width > 0.75f)
+                {
+                    logo.Height = (int)(300);
+                    logo.Width = (int)(300 * img.Width / img.Height);
+                    logo.Left = 397 - logo.Width;
+                }
+                else
+                {
+                    logo.Height = (int)(397 * img.Height / img.Width);
+                }
+                logo.Image = img;
+            }
+
+            bindingSource1.DataSource = ArchivedG26Info.GetAll();
+
+            titleLabel.Text = string.Format(Strings.report_g26_gez, jahr);
+            
+            int jahr2 = jahr;
+            if (jahr2 > DateTime.Now.Year)
+                DisplayName = string.Format(Strings.report_g26_title_alle, jahr);
+            else
+                DisplayName = string.Format(Strings.report_g26_title, jahr);
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing)
+                {
+                    #region designer dispose code
+
+                    if (components != null)
+                        components.Dispose();
+
+                    #endregion
+                }
+                base.Dispose(disposing);
+            }
+            catch(Exception e)
+            {
+                EntryPoint.Fehlerbehandlung(e, this, disposing);
+                throw;
+            }
+        }
+    }
+}
