@@ -7,7 +7,6 @@ namespace Singletons
         Gamma
     }
 
-    internal delegate void EntryEventHandler001(object sender, EventArgs001 e);
 
     internal delegate void EntryEventHandler002(object sender, CompletionEventArgs e);
 

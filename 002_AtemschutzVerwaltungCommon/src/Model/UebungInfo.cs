@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FenlaLia.AtemschutzVerwaltung.v1.Database;
+using static FenlaLia.AtemschutzVerwaltung.v1.Database;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Model
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using FenlaLia.AtemschutzVerwaltung.v1.Assistenten;
-using FenlaLia.AtemschutzVerwaltung.v1.Database;
+using static FenlaLia.AtemschutzVerwaltung.v1.Database;
 using FenlaLia.AtemschutzVerwaltung.v1.Enums;
 using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
 using FenlaLia.AtemschutzVerwaltung.v1.Tools;

@@ -16,5 +16,11 @@ namespace Singletons
         internal static string Text12 = ResourceTextLookup.GetString(45293);
         internal static string Text13 = ResourceTextLookup.GetString(45302);
         internal static string Text14 = ResourceTextLookup.GetString(90188);
+
+        internal static string MissingLicenceMessage = Text01;
+        internal static string LicenseErrorOccured = Text13;
+        internal static string DatabaseSystemUpdateInfoMessage = Text03;
+        internal static string InfoMessageHeader = Text12;
+        internal static string TimeToBecomeLessMessage = Text08;
     }
 }

@@ -27,7 +27,7 @@ namespace Singletons
             string e = default;
             try
             {
-                e = "yzvJHjex7lw=";
+                e = "xU/Y2Gx1OCo=";
                 if (SingletonHolder0422.Call(SingletonHolder0352.Invoke()) >= 4)
                 {
                     if (!IsMonoRuntime())
@@ -44,6 +44,24 @@ namespace Singletons
                 throw;
             }
         }
+        /// <summary>
+        /// Verifies the file's signature through mscoree where it exists, else (Mono) through Mono's own verifier.
+        /// </summary>
+        private static bool VerifySignatureManaged(string location, ref bool wasVerified)
+        {
+            try
+            {
+                return StrongNameSignatureVerificationEx(location, true, ref wasVerified);
+            }
+            catch (DllNotFoundException)
+            {
+                Type verifier = Type.GetType("Mono.Security.StrongName, Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
+                object strongName = Activator.CreateInstance(verifier, new object[] { System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKey() });
+                wasVerified = (bool)verifier.GetMethod("Verify", new Type[] { typeof(string) }).Invoke(strongName, new object[] { location });
+                return wasVerified;
+            }
+        }
+
         internal static void VerifyStrongNameManaged(string publicKey)
         {
             Exception error = default;
@@ -87,7 +105,7 @@ namespace Singletons
                     }
                     else
                     {
-                        apiResult = StrongNameSignatureVerificationEx(location, true, ref wasVerified);
+                        apiResult = VerifySignatureManaged(location, ref wasVerified);
                         verified = !wasVerified ? false : apiResult;
                         if (!verified)
                         {

@@ -44,5 +44,11 @@ namespace Singletons
         StandardFields = 302182720u,
         TrailerFields = 641728512u,
         NamedFields = 33685760u,
+        PreservesMajor = HasName,
+        IsReadOnly = HasMajorVersion,
+        IsVerified = HasAttributes,
+        HasCustomFlagA = HasModifiedOn,
+        HasCustomFlagB = HasComment,
+        HasCustomFlagC = HasSignature,
     }
 }

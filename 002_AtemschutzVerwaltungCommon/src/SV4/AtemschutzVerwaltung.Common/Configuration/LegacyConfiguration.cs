@@ -297,6 +297,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Configuration
                         {
                             this.MSSqlDatabaseBuffer = reader.GetAttribute("vdatabase");
                         }
+                        this.UserName = reader.GetAttribute("userName");
+                        this.Password = reader.GetAttribute("password");
+                        this.BackupPath = reader.GetAttribute("backupPath");
+                        this.Language = reader.GetAttribute("language");
+                        int revision;
+                        int.TryParse(reader.GetAttribute("revision"), out revision);
+                        this.DatabaseRevision = revision;
                     }
                 }
 
@@ -308,6 +315,43 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Configuration
                 // do nothing
             }
         }
+
+        public const string SETUP_FILE_EXTENSION = ".setup";
+
+        public static LegacyConfiguration Load(string filename)
+        {
+            return new LegacyConfiguration(filename);
+        }
+
+        public bool IsValid
+        {
+            get { return this.Exists && this.MSSqlDatabase != ""; }
+        }
+
+        public string DatabaseConfiguration
+        {
+            get { return this.ConnectionString; }
+        }
+
+        public string DatabaseName
+        {
+            get { return this.MSSqlDatabase; }
+        }
+
+        public string ServerName
+        {
+            get { return this.MSSqlServer; }
+        }
+
+        public string UserName { get; private set; }
+
+        public string Password { get; private set; }
+
+        public string BackupPath { get; private set; }
+
+        public string Language { get; private set; }
+
+        public int DatabaseRevision { get; private set; }
 
         private bool ConvertFormat(string value, bool defaultValue)
         {

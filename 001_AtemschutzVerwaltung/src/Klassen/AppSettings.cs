@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using FenlaLia.AtemschutzVerwaltung.v1.Startup;
+
+namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
+{
+    /// <summary>
+    /// The program's settings, kept as name/value pairs in Einstellungen.xml in the data folder.
+    /// </summary>
+    internal static partial class AppSettings
+    {
+        private static Dictionary<string, string> values;
+
+        private static string FileName
+        {
+            get { return Path.Combine(PathManager.DataPath, "Einstellungen.xml"); }
+        }
+
+        /// <summary>The database file.</summary>
+        public static string DatabaseName { get { return Get("DatabaseName"); } set { Set("DatabaseName", value); } }
+
+        public static string ServerName { get { return Get("ServerName"); } set { Set("ServerName", value); } }
+
+        public static string UserName { get { return Get("UserName"); } set { Set("UserName", value); } }
+
+        public static string Password { get { return Get("Password"); } set { Set("Password", value); } }
+
+        public static string BackupPath { get { return Get("BackupPath"); } set { Set("BackupPath", value); } }
+
+        public static string Language { get { return Get("Language"); } set { Set("Language", value); } }
+
+        internal static string Get(string name)
+        {
+            string value;
+            return Values.TryGetValue(name, out value) ? value : null;
+        }
+
+        internal static void Set(string name, string value)
+        {
+            Values[name] = value;
+        }
+
+        private static Dictionary<string, string> Values
+        {
+            get
+            {
+                if (values == null)
+                {
+                    Load();
+                }
+                return values;
+            }
+        }
+
+        /// <summary>Reads the settings file again.</summary>
+        public static void Load()
+        {
+            values = new Dictionary<string, string>();
+            if (!File.Exists(FileName))
+            {
+                return;
+            }
+            XmlDocument document = new XmlDocument();
+            document.Load(FileName);
+            foreach (XmlElement element in document.DocumentElement.ChildNodes)
+            {
+                values[element.GetAttribute("name")] = element.GetAttribute("value");
+            }
+        }
+
+        public static bool Save(ErrorDisplayMode mode)
+        {
+            try
+            {
+                XmlDocument document = new XmlDocument();
+                XmlElement root = document.CreateElement("Einstellungen");
+                document.AppendChild(root);
+                foreach (KeyValuePair<string, string> pair in Values)
+                {
+                    if (pair.Value != null)
+                    {
+                        XmlElement element = document.CreateElement("Einstellung");
+                        element.SetAttribute("name", pair.Key);
+                        element.SetAttribute("value", pair.Value);
+                        root.AppendChild(element);
+                    }
+                }
+                document.Save(FileName);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Functions.ShowError(ex, mode);
+                return false;
+            }
+        }
+    }
+}

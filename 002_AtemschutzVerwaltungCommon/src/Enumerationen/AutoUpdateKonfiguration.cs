@@ -1,0 +1,9 @@
+namespace FenlaLia.AtemschutzVerwaltung.v1.Enumerationen
+{
+    public enum AutoUpdateKonfiguration
+    {
+        Automatisch,
+        Manuell,
+        Deaktiviert
+    }
+}

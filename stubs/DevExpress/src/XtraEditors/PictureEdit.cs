@@ -1,0 +1,50 @@
+// Stand-in for DevExpress XtraEditors (own code written from the callers).
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class PictureEdit : PictureBox
+    {
+        private readonly RepositoryItemPictureEdit properties = new RepositoryItemPictureEdit();
+
+        public PictureEdit()
+        {
+            BorderStyle = BorderStyle.FixedSingle;
+            properties.Changed += delegate
+            {
+                SizeMode = properties.SizeMode == PictureSizeMode.Zoom ? PictureBoxSizeMode.Zoom
+                    : properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage
+                    : PictureBoxSizeMode.Normal;
+            };
+
+            ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Items.Add("Laden...", null, delegate { LoadImage(); });
+            menu.Items.Add("Löschen", null, delegate { Image = null; });
+            ContextMenuStrip = menu;
+        }
+
+        public RepositoryItemPictureEdit Properties
+        {
+            get { return properties; }
+        }
+
+        private void LoadImage()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Bilder|*.bmp;*.gif;*.jpg;*.jpeg;*.png|Alle Dateien|*.*";
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                using (Stream stream = File.OpenRead(dialog.FileName))
+                using (Image image = Image.FromStream(stream))
+                {
+                    Image = new Bitmap(image);
+                }
+            }
+        }
+    }
+}
