@@ -5,6 +5,8 @@ cd "$(dirname "$0")"
 dotnet build AtemschutzVerwaltung.sln -c Release -nologo -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export LANG=de_DE.UTF-8
+# the program keeps its data in the user's folder: the tests get a fresh one
+export HOME=$(mktemp -d)
 set +e
 xvfb-run -a mono "$runner" tests/AtemschutzVerwaltung.Tests/bin/Release/AtemschutzVerwaltung.Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
 rc=${PIPESTATUS[0]}

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
+using VistaDB;
 using VistaDB.Provider;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
@@ -179,7 +180,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblMussfeld5.Name = "lblMussfeld5";
             this.lblMussfeld5.Size = new Size(70, 13);
             this.lblMussfeld5.TabIndex = 16;
-            this.lblMussfeld5.Text = "Benutzername:";
+            this.lblMussfeld5.Text = "Bestätigung:";
             //
             // lblMussfeld4
             //
@@ -197,7 +198,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblMussfeld3.Name = "lblMussfeld3";
             this.lblMussfeld3.Size = new Size(78, 13);
             this.lblMussfeld3.TabIndex = 14;
-            this.lblMussfeld3.Text = "Datenbankpass:";
+            this.lblMussfeld3.Text = "Benutzername:";
             //
             // lblMussfeld2
             //
@@ -206,7 +207,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblMussfeld2.Name = "lblMussfeld2";
             this.lblMussfeld2.Size = new Size(103, 13);
             this.lblMussfeld2.TabIndex = 13;
-            this.lblMussfeld2.Text = "Bestätigung:";
+            this.lblMussfeld2.Text = "Beschreibung:";
             //
             // lblMussfeld1
             //

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using FenlaLia.AtemschutzVerwaltung.v1.core;
 using DevExpress.XtraReports.UI;
 using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
 using Singletons;
@@ -13,12 +12,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         private void UpdateTabHighlight(object sender, EventArgs e)
         {
             //Farbe ändern
-            labelTabOne.ForeColor = (sender == labelTabOne ? colorActiveTab : colorInactiveTab);
-            labelTabTwo.ForeColor = (sender == labelTabTwo ? colorActiveTab : colorInactiveTab);
-            labelTabThree.ForeColor = (sender == labelTabThree ? colorActiveTab : colorInactiveTab);
-            dateLabel.ForeColor = (sender == dateLabel ? colorActiveTab : colorInactiveTab);
-            labelTabFive.ForeColor = (sender == labelTabFive ? colorActiveTab : colorInactiveTab);
-            labelTabSix.ForeColor = (sender == labelTabSix ? colorActiveTab : colorInactiveTab);
+            labelTabOne.BackColor = (sender == labelTabOne ? colorActiveTab : colorInactiveTab);
+            labelTabTwo.BackColor = (sender == labelTabTwo ? colorActiveTab : colorInactiveTab);
+            labelTabThree.BackColor = (sender == labelTabThree ? colorActiveTab : colorInactiveTab);
+            dateLabel.BackColor = (sender == dateLabel ? colorActiveTab : colorInactiveTab);
+            labelTabFive.BackColor = (sender == labelTabFive ? colorActiveTab : colorInactiveTab);
+            labelTabSix.BackColor = (sender == labelTabSix ? colorActiveTab : colorInactiveTab);
 
             leftPanel.Visible = (sender == labelTabOne);
             containerPanel.Visible = (sender == labelTabTwo);

@@ -55,7 +55,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             //
             InitializeComponent();
 
-            Startlogik.Globals.Auswahl.LadeListe(this);
+            AktualisiereListe();
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.textfeldCaption.Name = "textfeldCaption";
             this.textfeldCaption.Size = new System.Drawing.Size(440, 48);
             this.textfeldCaption.TabIndex = 0;
-            this.textfeldCaption.Text = "Verwalt.Verwaltung Benutzer";
+            this.textfeldCaption.Text = "Verwaltung der Benutzer";
             this.textfeldCaption.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // listeBenutzer
@@ -181,12 +181,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // 
             // vorname
             // 
-            this.vorname.Text = "Vorname";
+            this.vorname.Text = "Benutzername";
             this.vorname.Width = 265;
             // 
             // vollname
             // 
-            this.vollname.Text = "Vollname";
+            this.vollname.Text = "Letzte Anmeldung";
             this.vollname.Width = 75;
             // 
             // WertArt
@@ -235,7 +235,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.WertWeitereBerechtigungN.Name = "WertWeitereBerechtigungN";
             this.WertWeitereBerechtigungN.Size = new System.Drawing.Size(71, 16);
             this.WertWeitereBerechtigungN.TabIndex = 5;
-            this.WertWeitereBerechtigungN.Text = "Hauptbenutzer";
+            this.WertWeitereBerechtigungN.Text = "Bestätigung";
             // 
             // neuAnlegenButton
             // 
@@ -271,7 +271,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.WertWeitereBerechtigung.Name = "WertWeitereBerechtigung";
             this.WertWeitereBerechtigung.Size = new System.Drawing.Size(54, 16);
             this.WertWeitereBerechtigung.TabIndex = 1;
-            this.WertWeitereBerechtigung.Text = "Vorname";
+            this.WertWeitereBerechtigung.Text = "Passwort";
             // 
             // WertBenutzer
             // 
@@ -280,7 +280,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.WertBenutzer.Name = "WertBenutzer";
             this.WertBenutzer.Size = new System.Drawing.Size(63, 16);
             this.WertBenutzer.TabIndex = 0;
-            this.WertBenutzer.Text = "PIN-Nummer";
+            this.WertBenutzer.Text = "Benutzername";
             // 
             // bearbeitenButton
             // 
@@ -337,7 +337,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.WertBenutzer2.Name = "WertBenutzer2";
             this.WertBenutzer2.Size = new System.Drawing.Size(71, 16);
             this.WertBenutzer2.TabIndex = 5;
-            this.WertBenutzer2.Text = "Hauptbenutzer";
+            this.WertBenutzer2.Text = "Bestätigung";
             // 
             // speichernButton
             // 
@@ -373,7 +373,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.WertBenutzerA.Name = "WertBenutzerA";
             this.WertBenutzerA.Size = new System.Drawing.Size(54, 16);
             this.WertBenutzerA.TabIndex = 1;
-            this.WertBenutzerA.Text = "Vorname";
+            this.WertBenutzerA.Text = "Passwort";
             // 
             // WertPasswortA
             // 
@@ -382,7 +382,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.WertPasswortA.Name = "WertPasswortA";
             this.WertPasswortA.Size = new System.Drawing.Size(63, 16);
             this.WertPasswortA.TabIndex = 0;
-            this.WertPasswortA.Text = "PIN-Nummer";
+            this.WertPasswortA.Text = "Benutzername";
             // 
             // WertPasswortNW
             // 
@@ -469,21 +469,21 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // Alle Felder müssen ausgefüllt sein
             if (WertBenutzerN.Text == string.Empty)
             {
-                DialogResult Ergebnis = MessageBox.Show("PIN-Nummer ist ein Pflichtfeld");
+                DialogResult Ergebnis = MessageBox.Show("Benutzername ist ein Pflichtfeld");
                 WertBenutzerN.Focus();
                 return;
             }
 
             if (WertVornameN.Text == string.Empty)
             {
-                DialogResult Ergebnis = MessageBox.Show("Vorname ist ein Pflichtfeld");
+                DialogResult Ergebnis = MessageBox.Show("Passwort ist ein Pflichtfeld");
                 WertVornameN.Focus();
                 return;
             }
 
             if (string.Compare(WertVornameN.Text, WertPasswortAN.Text) != 0)
             {
-                DialogResult Ergebnis = MessageBox.Show("PIN-Nummer und Passwort dürfen nicht identisch sein");
+                DialogResult Ergebnis = MessageBox.Show("Passwort und Bestätigung stimmen nicht überein");
                 WertVornameN.Focus();
                 return;
             }
@@ -497,6 +497,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // Benutzer nicht eindeutig
             if (rdr.HasRows)
             {
+                rdr.Close();
                 DialogResult Ergebnis = MessageBox.Show("Dieser Benutzer ist bereits vorhanden, wählen Sie einen anderen Namen !!");
                 WertBenutzerN.Focus();
                 return;
@@ -533,7 +534,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             }
 
             // Ansicht erneuern
-            Startlogik.Globals.Auswahl.LadeListe(this);
+            AktualisiereListe();
 
             WertBenutzerN.Text = string.Empty;
             WertVornameN.Text = string.Empty;
@@ -564,6 +565,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             WertVorname.Text = Startlogik.Kennung.b_Asterisk;
             WertPasswortNW.Text = Startlogik.Kennung.b_Asterisk;
             AnmeldungHauptbenutzer.Checked = rdr.GetBoolean(1);
+            rdr.Close();
 
             listeBenutzer.Enabled = false;
             bearbeitenButton.Enabled = false;
@@ -594,10 +596,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
             rdr.Read();
 
-            if (rdr.GetInt32(0) < 1)
+            int andereHauptbenutzer = rdr.GetInt32(0);
+            rdr.Close();
+            if (andereHauptbenutzer < 1)
             {
                 DialogResult Ergebnis = MessageBox.Show("Sie können sich nicht selber löschen");
-                Startlogik.Globals.Auswahl.LadeListe(this);
+                AktualisiereListe();
                 return;
             }
 
@@ -605,7 +609,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             Startlogik.Globals.Datenzugriff.FühreBefehlAus(
                 Startlogik.Globals.Konfiguration.Zugriff(Startlogik.Kennung.NeueTabelle25) + kennung);
 
-            Startlogik.Globals.Auswahl.LadeListe(this);
+            AktualisiereListe();
         }
 
         private void speichernButton_Click(object sender, System.EventArgs e)
@@ -619,21 +623,21 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // Alle Felder müssen ausgefüllt sein
             if (WertPasswortN.Text == string.Empty)
             {
-                DialogResult Ergebnis = MessageBox.Show("PIN-Nummer ist ein Pflichtfeld");
+                DialogResult Ergebnis = MessageBox.Show("Benutzername ist ein Pflichtfeld");
                 WertPasswortN.Focus();
                 return;
             }
 
             if (WertVorname.Text == string.Empty)
             {
-                DialogResult Ergebnis = MessageBox.Show("Vorname ist ein Pflichtfeld");
+                DialogResult Ergebnis = MessageBox.Show("Passwort ist ein Pflichtfeld");
                 WertVorname.Focus();
                 return;
             }
 
             if (string.Compare(WertVorname.Text, WertPasswortNW.Text) != 0)
             {
-                DialogResult Ergebnis = MessageBox.Show("PIN-Nummer und Passwort dürfen nicht identisch sein");
+                DialogResult Ergebnis = MessageBox.Show("Passwort und Bestätigung stimmen nicht überein");
                 WertVorname.Focus();
                 return;
             }
@@ -644,11 +648,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     string.Concat(
                         Startlogik.Globals.Konfiguration.Zugriff(Startlogik.Kennung.PrüfeBenutzerkennung),
                         Startlogik.Globals.Helfer.StringKorrigieren(WertPasswortN.Text),
+                        " AND Id <> ",
                         alterBenutzer));
 
             // Benutzer nicht eindeutig
             if (rdr.HasRows)
             {
+                rdr.Close();
                 DialogResult Ergebnis = MessageBox.Show("Dieser Benutzer ist bereits vorhanden, wählen Sie einen anderen Namen !!");
                 WertPasswortN.Focus();
                 return;
@@ -667,6 +673,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
                 if (rdr.GetInt32(0) < 1)
                 {
+                    rdr.Close();
                     DialogResult Ergebnis = MessageBox.Show("Sie können sich nicht selber löschen");
                     return;
                 }
@@ -718,7 +725,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             Startlogik.Globals.Datenzugriff.FühreDatensatzAus(kmd);
 
             // Ansicht erneuern
-            Startlogik.Globals.Auswahl.LadeListe(this);
+            AktualisiereListe();
 
             WertPasswortN.Text = string.Empty;
             WertVorname.Text = string.Empty;

@@ -129,7 +129,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblAtemschutzListenPfad.Name = "lblAtemschutzListenPfad";
             this.lblAtemschutzListenPfad.Size = new System.Drawing.Size(404, 36);
             this.lblAtemschutzListenPfad.TabIndex = 1;
-            this.lblAtemschutzListenPfad.Text = "lblAtemschutzListenPfad";
+            this.lblAtemschutzListenPfad.Text = "Verlängert die Fristen der bestandenen G26-Untersuchungen, die noch nicht abgelaufen sind, um 6 Monate.";
             // 
             // chkAutomatischesBackup
             // 
@@ -186,7 +186,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.tabListenpfade.Name = "tabListenpfade";
             this.tabListenpfade.Size = new System.Drawing.Size(421, 173);
             this.tabListenpfade.TabIndex = 0;
-            this.tabListenpfade.Text = "tabListenpfade";
+            this.tabListenpfade.Text = "Pfade";
             // 
             // lblAnnahmeInstalationVerzeichnis
             // 
@@ -206,7 +206,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.tabEinstellungen.Name = "tabEinstellungen";
             this.tabEinstellungen.Size = new System.Drawing.Size(421, 173);
             this.tabEinstellungen.TabIndex = 3;
-            this.tabEinstellungen.Text = "tabEinstellungen";
+            this.tabEinstellungen.Text = "Vorlagen";
             // 
             // lblAnsichtVerzeichnis
             // 
@@ -223,7 +223,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.rdoEmbededFilterVorlagen.Name = "rdoEmbededFilterVorlagen";
             this.rdoEmbededFilterVorlagen.Size = new System.Drawing.Size(336, 16);
             this.rdoEmbededFilterVorlagen.TabIndex = 3;
-            this.rdoEmbededFilterVorlagen.Text = "rdoEmbededFilterVorlagen";
+            this.rdoEmbededFilterVorlagen.Text = "Mitgelieferte Filtervorlagen verwenden";
             // 
             // rdoEigeneFilterVorlagen
             // 
@@ -232,7 +232,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.rdoEigeneFilterVorlagen.Name = "rdoEigeneFilterVorlagen";
             this.rdoEigeneFilterVorlagen.Size = new System.Drawing.Size(336, 16);
             this.rdoEigeneFilterVorlagen.TabIndex = 4;
-            this.rdoEigeneFilterVorlagen.Text = "rdoEigeneFilterVorlagen";
+            this.rdoEigeneFilterVorlagen.Text = "Eigene Filtervorlagen verwenden";
             // 
             // tabEigeneFilterVorlagen
             // 
@@ -245,7 +245,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.tabEigeneFilterVorlagen.Padding = new System.Windows.Forms.Padding(3);
             this.tabEigeneFilterVorlagen.Size = new System.Drawing.Size(421, 173);
             this.tabEigeneFilterVorlagen.TabIndex = 4;
-            this.tabEigeneFilterVorlagen.Text = "tabEigeneFilterVorlagen";
+            this.tabEigeneFilterVorlagen.Text = "Eigene Vorlagen";
             // 
             // chkLehrgangDatAuslesen
             // 
@@ -297,7 +297,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.tabFunktionen.Name = "tabFunktionen";
             this.tabFunktionen.Size = new System.Drawing.Size(421, 173);
             this.tabFunktionen.TabIndex = 1;
-            this.tabFunktionen.Text = "tabFunktionen";
+            this.tabFunktionen.Text = "Funktionen";
             // 
             // btnTauglichkeitVerlaengernDaten
             // 
@@ -319,7 +319,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.tabUpdate.Name = "tabUpdate";
             this.tabUpdate.Size = new System.Drawing.Size(421, 173);
             this.tabUpdate.TabIndex = 5;
-            this.tabUpdate.Text = "tabUpdate";
+            this.tabUpdate.Text = "Update";
             this.tabUpdate.UseVisualStyleBackColor = true;
             // 
             // pfcInstallationsVerzeichnis
@@ -343,7 +343,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblInstallationsVerzeichnis.Name = "lblInstallationsVerzeichnis";
             this.lblInstallationsVerzeichnis.Size = new System.Drawing.Size(139, 13);
             this.lblInstallationsVerzeichnis.TabIndex = 4;
-            this.lblInstallationsVerzeichnis.Text = "lblInstallationsVerzeichnis";
+            this.lblInstallationsVerzeichnis.Text = "Installationsverzeichnis:";
             // 
             // chkVorUpdateBackup
             // 
@@ -363,7 +363,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.tabBackup.Name = "tabBackup";
             this.tabBackup.Size = new System.Drawing.Size(421, 173);
             this.tabBackup.TabIndex = 2;
-            this.tabBackup.Text = "tabBackup";
+            this.tabBackup.Text = "Backup";
             // 
             // chkVorEditierungBackup
             // 

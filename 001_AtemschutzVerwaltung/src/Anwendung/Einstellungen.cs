@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FenlaLia.AtemschutzVerwaltung.v1.UT;
-using FenlaLia.AtemschutzVerwaltung.v1.BLL;
+using Global = FenlaLia.AtemschutzVerwaltung.v1.Klassen.AppSettings;
 using DevExpress.XtraEditors.Controls;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
@@ -65,7 +64,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     Global.InstallerLocation = this.pfcInstallationsVerzeichnis.Text;
                 }
             }
-            Global.SaveSettings();
 
             Global.UseEmbededFilterSchemes = this.rdoEmbededFilterVorlagen.Checked;
 
@@ -77,6 +75,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             Global.SondervorlageHerz = this.chkHerzFilterVorlageAnlegen.Checked;
             Global.FixTaugMoeglich = this.chkFixTauglichkeitenMoeglich.Checked;
             Global.LehrgangDat = this.chkLehrgangDatAuslesen.Checked;
+            Global.SaveSettings();
 
             this.Close();
         }
@@ -96,6 +95,28 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         private void btnTauglichkeitVerlaengernDaten_Click(object sender, EventArgs e)
         {
             DowngradeInstallation.DowngradeTauglichkeitenDaten(Global.GetParentForm(this));
+        }
+
+        /// <summary>The name of the fire brigade, as the first-run wizard stored it.</summary>
+        public static string GetFeuerwehrName()
+        {
+            return Globals.Feuerwehr;
+        }
+
+        public static bool BerichteAlsQuerformat()
+        {
+            return Global.BerichteAlsQuerformat;
+        }
+
+        public static bool BerichteAlsQuerformatmitZeitdarstellung()
+        {
+            return Global.BerichteAlsQuerformatMitZeitdarstellung;
+        }
+
+        /// <summary>The folder a restore (SicherungRestore) puts the database back into: the database's folder.</summary>
+        public static string FormularPfad()
+        {
+            return System.IO.Path.GetDirectoryName(Database.FileName);
         }
     }
 }

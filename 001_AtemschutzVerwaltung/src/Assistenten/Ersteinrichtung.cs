@@ -10,7 +10,6 @@ using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
 using FenlaLia.AtemschutzVerwaltung.Common;
 using VistaDB;
 using VistaDB.Provider;
-using FenlaLia.AtemschutzVerwaltung.Reports;
 using System.IO;
 using Singletons;
 

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using VistaDB.Provider;
 using FenlaLia.AtemschutzVerwaltung.Common;
-using FenlaLia.DDAEx;
+using Singletons;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 {
@@ -72,7 +72,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
 			#region 2. Träger ermitteln
 
-			VistaDBDataReader dr1318 = AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbExecuteReaderNormal(String.Format("SELECT Nachname, Vorname, Strasse, PDAtem, Postleitzahl, Ort, Geburtstag, Sitz, FSEM1, FSEM2, Telefon, BTF, BZAT FROM Traeger WHERE ID={0}", this.mTraegerId1318));
+			VistaDBDataReader dr1318 = Database.GetDataReader(String.Format("SELECT Nachname, Vorname, Strasse, Hausnummer, Postleitzahl, Ort, Geburtstag, Sitz, FSEM1, FSEM2, Telefon, BTF, BZAT FROM Traeger WHERE ID={0}", this.mTraegerId1318));
 
 			dr1318.Read();
 
@@ -142,14 +142,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				this.dtpBZAT.Checked = true;
 			}
 
-			AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbCloseReader(dr1318);
+			dr1318.Close();
 			#endregion 2. Träger ermitteln
 
 			#region 3. Sitze zuordnen
 
 			this.cboSitz.Items.Clear();
 
-			dr1318 = AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbExecuteReaderNormal("SELECT ID, Name FROM Dienststellen");
+			dr1318 = Database.GetDataReader("SELECT ID, Name FROM Dienststellen");
 
 			while (dr1318.Read())
 			{
@@ -160,7 +160,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				}
 			}
 
-			AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbCloseReader(dr1318);
+			dr1318.Close();
 
 			#endregion 3. Sitze zuordnen
 
@@ -181,7 +181,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				if (disposing && components != null) components.Dispose();
 				base.Dispose(disposing); 
 			}
-			catch (System.Exception e612) { Exceptions.dbException(e612, this, disposing); throw; }
+			catch (System.Exception e612) { ExceptionReporter.Report(e612, this, disposing); throw; }
 		}
 		#endregion void Dispose(bool disposing)
 
@@ -527,7 +527,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				this.ResumeLayout(false);
 
 			}
-			catch (System.Exception e613) { Exceptions.dbException(e613, this); throw; }
+			catch (System.Exception e613) { ExceptionReporter.Report(e613, this); throw; }
 		}
 		#endregion void InitializeComponent()
 
@@ -537,7 +537,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			try
 			{
 			}
-			catch (System.Exception e614) { Exceptions.dbException(e614, this, senderParameter, eParameter); throw; }
+			catch (System.Exception e614) { ExceptionReporter.Report(e614, this, senderParameter, eParameter); throw; }
 		}
 		#endregion void BearbeitePersoenlicheDaten_Load_1318(object senderParameter, System.EventArgs eParameter)
 
@@ -573,33 +573,33 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
 				if (this.ttxNachname.Text == String.Empty)
 				{
-					MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(1074));
+					MessageBox.Show(ResourceTextLookup.GetString(9060));
 					this.ttxNachname.Focus();
 					return;
 				}
 				if (this.ttxVorname.Text == String.Empty)
 				{
-					MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(1077));
+					MessageBox.Show(ResourceTextLookup.GetString(9001));
 					this.ttxVorname.Focus();
 					return;
 				}
-				if (!AppGlobal._gvcGlobalContext.dbIstApostroph())
+				if (!Klassen.AppSettings.AdressdatenOptional)
 				{
 					if (this.ttxStrasse.Text == String.Empty)
 					{
-						MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(2504));
+						MessageBox.Show(ResourceTextLookup.GetString(9121));
 						this.ttxStrasse.Focus();
 						return;
 					}
 					if (this.ttxId.Text == String.Empty)
 					{
-						MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(1910));
+						MessageBox.Show(ResourceTextLookup.GetString(9172));
 						this.ttxId.Focus();
 						return;
 					}
 					if (this.ttxPostleitzahl.Text.Length != 5)
 					{
-						MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(1911));
+						MessageBox.Show(ResourceTextLookup.GetString(9231));
 						this.ttxPostleitzahl.Focus();
 						return;
 					}
@@ -607,13 +607,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 					}
 					catch
 					{
-						MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(1912));
+						MessageBox.Show(ResourceTextLookup.GetString(9294));
 						this.ttxPostleitzahl.Focus();
 						return;
 					}
 					if (this.ttxOrt.Text == String.Empty)
 					{	
-						MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(1663));
+						MessageBox.Show(ResourceTextLookup.GetString(9371));
 						this.ttxOrt.Focus();
 						return;
 					}
@@ -628,18 +628,17 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
 				if (this.dtpGeburtstag.Value.AddYears(18) > DateTime.Now)
 				{
-					if (MessageBox.Show(AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungslisteLesen(10018), AppGlobal._gvcGlobalContext.mvcErrorHandling.dbMeldungsbezeichungLesen(10018), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+					if (MessageBox.Show(ResourceTextLookup.GetString(9421), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 					{
 						this.dtpGeburtstag.Focus();
 						return;
 					}
 				}
 
-				dr1045 = AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbExecuteReaderNormal("SELECT ID FROM Dienststellen WHERE Name='" + this.cboSitz.Text.Replace("'", "''") + "'");
+				dr1045 = Database.GetDataReader("SELECT ID FROM Dienststellen WHERE Name='" + this.cboSitz.Text.Replace("'", "''") + "'");
 
-				dr1045.Read();
-				lSitzId = dr1045.GetInt32(0);
-				AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbCloseReader(dr1045);
+				lSitzId = dr1045.Read() ? dr1045.GetInt32(0) : 0;
+				dr1045.Close();
 
 				lNachname1318 = "'" + this.ttxNachname.Text.Replace("'", "''") + "'";
 				lVorname1318 = "'" + this.ttxVorname.Text.Replace("'", "''") + "'";
@@ -655,14 +654,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				lFSEM11318 = this.dtpFSEM1.Checked ? "'" + this.dtpFSEM1.Value.ToString() + "'" : "NULL";
 				lFSEM21318 = this.dtpFSEM2.Checked ? "'" + this.dtpFSEM2.Value.ToString() + "'" : "NULL";
 
-				AppGlobal._gvcGlobalContext.mvcVistaDBConnection.dbExecuteNonqueryOhneParameters(""
+				Database.ExecuteNonQuery(""
 					+ "UPDATE Traeger SET Nachname="
 					+ lNachname1318
 					+ ", Vorname="
 					+ lVorname1318
 					+ ", Strasse="
 					+ lStrasse1318
-					+ ", PDAtem="
+					+ ", Hausnummer="
 					+ lId1318
 					+ ", Postleitzahl="
 					+ lPostleitzahl1318
@@ -688,7 +687,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				this.Close();
 	
 			}
-			catch (System.Exception e615) { Exceptions.dbException(e615, this, senderParameter, eParameter);
+			catch (System.Exception e615) { ExceptionReporter.Report(e615, this, senderParameter, eParameter);
 			throw; }
 		}
 		#endregion void button1_Click(object senderParameter, System.EventArgs eParameter)
@@ -700,7 +699,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			{
 				this.Close();
 			}
-			catch (System.Exception e619) { Exceptions.dbException(e619, this, senderParameter, eParameter); throw; }
+			catch (System.Exception e619) { ExceptionReporter.Report(e619, this, senderParameter, eParameter); throw; }
 		}
 		#endregion void btnCancel_Click(object senderParameter, System.EventArgs eParameter)
 

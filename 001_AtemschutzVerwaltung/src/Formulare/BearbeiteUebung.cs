@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using FenlaLia.AtemschutzVerwaltung.v1.Datenbank;
 using Singletons;
 using VistaDB.Provider;
 
@@ -55,9 +54,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.InitializeComponent();
 
       this.intUebungsId = uebungsId;
-      String strSelect = "SELECT [Datum],[Zeitrahmen],[Atemschutzwaechter],[Funkkanal],[Verband], [IstGeraeteuebung],[IstVereinsuebung] FROM [T_Uebung] WHERE [ID] = " + this.intUebungsId;
+      String strSelect = "SELECT [Datum],[Thema],[Zeitrahmen],[Theorie],[Praxis],[Atemschutzwaechter],[Funkkanal],[Verband] FROM [Uebungen] WHERE [ID] = " + this.intUebungsId;
 
-      VistaDBDataReader daten = MSSQLConnector.GetInstance().GetCommandFromSQLStringUsingCurrentConnection(strSelect).ExecuteReader();
+      VistaDBDataReader daten = Database.GetDataReader(strSelect);
 
       daten.Read();
 
@@ -74,9 +73,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
       this.listView_Angemeldete.Items.Clear();
 
-      strSelect = "SELECT [Dienstnummer], [Nachname], [Vorname] FROM [T_Uebungsteilnehmer] WHERE [ID_Uebung] = " + this.intUebungsId + " ORDER BY [Dienstnummer] DESC";
+      // alle am Übungstag aktiven Träger und die Teilnehmer; angehakt sind die Teilnehmer
+      String strTag = "'" + dateTimePicker_Datum.Value.ToShortDateString() + "'";
+      strSelect = "SELECT t.[ID], t.[Nachname] || ', ' || t.[Vorname], a.[TruppID] FROM [Traeger] t LEFT JOIN [Anwesenheit] a ON a.[TruppID] = t.[ID] AND a.[ÜbungID] = " + this.intUebungsId +
+        " WHERE a.[TruppID] IS NOT NULL OR (t.[Eintrittsdatum] <= " + strTag + " AND (t.[Austritt] IS NULL OR t.[Austritt] >= " + strTag + ")) ORDER BY t.[Nachname], t.[Vorname]";
 
-      daten = MSSQLConnector.GetInstance().GetCommandFromSQLStringUsingCurrentConnection(strSelect).ExecuteReader();
+      daten = Database.GetDataReader(strSelect);
 
       while (daten.Read())
       {
@@ -148,7 +150,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.labelDatum.Name = "labelDatum";
       this.labelDatum.Size = new System.Drawing.Size(43, 16);
       this.labelDatum.TabIndex = 0;
-      this.labelDatum.Text = "Datum";
+      this.labelDatum.Text = "Thema";
 
       // labelZeitrahmen
       this.labelZeitrahmen.AutoSize = true;
@@ -164,7 +166,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.labelAtemschutzwaechter.Name = "labelAtemschutzwaechter";
       this.labelAtemschutzwaechter.Size = new System.Drawing.Size(22, 16);
       this.labelAtemschutzwaechter.TabIndex = 2;
-      this.labelAtemschutzwaechter.Text = "ASÜ";
+      this.labelAtemschutzwaechter.Text = "Art";
 
       // labelName
       this.labelName.AutoSize = true;
@@ -172,7 +174,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.labelName.Name = "labelName";
       this.labelName.Size = new System.Drawing.Size(55, 16);
       this.labelName.TabIndex = 3;
-      this.labelName.Text = "Übungsort";
+      this.labelName.Text = "ASÜ";
 
       // labelAngemeldete
       this.labelAngemeldete.AutoSize = true;
@@ -180,7 +182,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.labelAngemeldete.Name = "labelAngemeldete";
       this.labelAngemeldete.Size = new System.Drawing.Size(41, 16);
       this.labelAngemeldete.TabIndex = 4;
-      this.labelAngemeldete.Text = "Übung";
+      this.labelAngemeldete.Text = "Datum";
 
       // textBoxName
       this.textBoxName.Location = new System.Drawing.Point(112, 40);
@@ -245,14 +247,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.checkBoxGeraeteuebung.Name = "checkBoxGeraeteuebung";
       this.checkBoxGeraeteuebung.Size = new System.Drawing.Size(112, 16);
       this.checkBoxGeraeteuebung.TabIndex = 5;
-      this.checkBoxGeraeteuebung.Text = "Geräteübung";
+      this.checkBoxGeraeteuebung.Text = "Theorie";
 
       // CheckBox_Verein
       this.checkBoxVereinsuebung.Location = new System.Drawing.Point(232, 144);
       this.checkBoxVereinsuebung.Name = "checkBoxVereinsuebung";
       this.checkBoxVereinsuebung.Size = new System.Drawing.Size(120, 16);
       this.checkBoxVereinsuebung.TabIndex = 6;
-      this.checkBoxVereinsuebung.Text = "Ist Vereinsübung";
+      this.checkBoxVereinsuebung.Text = "Praxis";
 
       // ListView_Angemeldete
       this.listView_Angemeldete.CheckBoxes = true;
@@ -352,7 +354,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
       this.textBoxZeitrahmen.Text = this.textBoxZeitrahmen.Text.Trim();
       this.textBoxAtemschutzwaechter.Text = this.textBoxAtemschutzwaechter.Text.Trim();
 
-      if (dateTimePicker_Datum.Value < DateTime.Now)
+      if (dateTimePicker_Datum.Value.Date > DateTime.Today)
       {
         DialogResult anworten = MessageBox.Show(AppHelpers.ResourceTextLookup.GetString(70495));
         dateTimePicker_Datum.Focus();
@@ -408,14 +410,18 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         AppHelpers.ResourceTextLookup.GetString(10043)
       };
 
-      bool test1 = MSSQLConnector.GetInstance().GetCommandFromSQLStringUsingCurrentConnection(String.Concat(update)).ExecuteReader().Read();
-      bool test2 = MSSQLConnector.GetInstance().GetCommandFromSQLStringUsingCurrentConnection("SELECT * FROM [T_TempSave] WHERE [ID] = " + this.intUebungsId).ExecuteReader().Read();
+      Database.ExecuteNonQuery(String.Concat(update));
 
-      foreach (ListViewItem item in this.listView_Angemeldete.CheckedItems)
+      // angehakte Träger nehmen teil, die anderen nicht mehr (außer sie sind in einem Trupp der Übung)
+      foreach (ListViewItem item in this.listView_Angemeldete.Items)
       {
-        String[] row = new String[] { "WHERE [ID] = ", this.intUebungsId.ToString(), " AND [Nachname] = '", item.SubItems[1].Text, "'" };
+        String[] row = item.Checked
+          ? new String[] { "INSERT INTO [Anwesenheit] ([ÜbungID], [TruppID]) SELECT ", this.intUebungsId.ToString(), ", ", item.SubItems[1].Text,
+              " WHERE NOT EXISTS (SELECT * FROM [Anwesenheit] WHERE [ÜbungID] = ", this.intUebungsId.ToString(), " AND [TruppID] = ", item.SubItems[1].Text, ")" }
+          : new String[] { "DELETE FROM [Anwesenheit] WHERE [ÜbungID] = ", this.intUebungsId.ToString(), " AND [TruppID] = ", item.SubItems[1].Text,
+              " AND [TruppID] NOT IN (SELECT m.[TraegerID] FROM [TruppUebungMitglieder] m, [TruppUebung] u WHERE u.[ID] = m.[Trupp] AND u.[UebungID] = ", this.intUebungsId.ToString(), ")" };
 
-        bool test3 = MSSQLConnector.GetInstance().GetCommandFromSQLStringUsingCurrentConnection(String.Concat(row)).ExecuteReader().Read();
+        Database.ExecuteNonQuery(String.Concat(row));
       }
 
       this.Close();

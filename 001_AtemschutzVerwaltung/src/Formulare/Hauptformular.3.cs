@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
-using FenlaLia.AtemschutzVerwaltung.v1.Global;
 using Singletons;
 using VistaDB.Provider;
 
@@ -29,9 +28,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 if (!Directory.Exists(AppData.BasePath))
                     Directory.CreateDirectory(AppData.BasePath);
 
-                barManager.RestoreLayoutFromXml(String.Format(ResourceTextLookup.GetString(59502), AppData.BasePath, currentUserId));
-                dockManager.RestoreLayoutFromXml(String.Format(ResourceTextLookup.GetString(59551), AppData.BasePath, currentUserId));
-                mainNavBar.RestoreFromXml(String.Format(ResourceTextLookup.GetString(59604), AppData.BasePath, currentUserId));
+                if (File.Exists(String.Format(ResourceTextLookup.GetString(59502), AppData.BasePath, currentUserId)))
+                    barManager.RestoreLayoutFromXml(String.Format(ResourceTextLookup.GetString(59502), AppData.BasePath, currentUserId));
+                if (File.Exists(String.Format(ResourceTextLookup.GetString(59551), AppData.BasePath, currentUserId)))
+                    dockManager.RestoreLayoutFromXml(String.Format(ResourceTextLookup.GetString(59551), AppData.BasePath, currentUserId));
+                if (File.Exists(String.Format(ResourceTextLookup.GetString(59604), AppData.BasePath, currentUserId)))
+                    mainNavBar.RestoreFromXml(String.Format(ResourceTextLookup.GetString(59604), AppData.BasePath, currentUserId));
             }
             catch (Exception exp)
             {
@@ -61,7 +63,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     {
                         TraegerSeite = (Pages.TabTraeger)f;
                         // Form ist bereits geöffnet
-                        if (TraegerSeite.TraegerID == id)
+                        if (TraegerSeite.TraegerId == id)
                         {
                             TraegerSeite.Select();
                             return;
@@ -101,7 +103,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     query = String.Concat(query, ResourceTextLookup.GetString(65933));
                 }
                 query = String.Concat(query, ResourceTextLookup.GetString(65958));
-                reader = DB.CreateDataReader(query);
+                reader = Database.GetDataReader(query);
 
                 if (!reader.HasRows)
                 {
@@ -117,11 +119,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                         String.Concat(reader.GetString(2), ", ", reader.GetString(1)),
                         (date1 = reader.GetDateTime(3)).ToShortDateString(),
                         reader.GetString(4),
-                        (reader.IsDBNull(5)) ? "Standalone" : "Folder"
+                        (reader.IsDBNull(5)) ? "" : "Ja"
                     };
                     ListViewItem item1 = liste.Add(new ListViewItem(subItems));
                 }
                 carrierListView.Refresh();
+                carrierListView.BringToFront();
                 dockPanelRight.Show();
             }
             catch (Exception exp)
@@ -192,7 +195,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     return;
                 }
                 index = Convert.ToInt32(carrierListView.SelectedItems[0].Text);
-                Exe.oeffneSuchErgebnis(this, index);
+                oeffneTraeger(index);
             }
             catch (Exception exp)
             {
@@ -211,7 +214,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             DateTime date = new DateTime();
             try
             {
-                reader = DB.CreateDataReader(String.Concat(ResourceTextLookup.GetString(66195), condition, ResourceTextLookup.GetString(66318)));
+                reader = Database.GetDataReader(String.Concat(ResourceTextLookup.GetString(66195), condition, ResourceTextLookup.GetString(66318)));
 
                 if (!reader.HasRows)
                 {
@@ -221,9 +224,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 equipmentListView.Items.Clear();
                 while (reader.Read())
                 {
-                    if (reader.IsDBNull(3) && reader.IsDBNull(4))
+                    if (reader.GetBoolean(3) && reader.GetBoolean(4))
                         state = ResourceTextLookup.GetString(35689);
-                    else if (reader.IsDBNull(3))
+                    else if (reader.GetBoolean(3))
                         state = ResourceTextLookup.GetString(35726);
                     else
                         state = ResourceTextLookup.GetString(35741);
@@ -242,7 +245,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 foreach (ListViewItem item1 in equipmentListView.Items)
                 {
                     save = string.Empty;
-                    reader = DB.CreateDataReader(String.Concat(ResourceTextLookup.GetString(66442), item1.SubItems[0].Text, ResourceTextLookup.GetString(66638)));
+                    reader = Database.GetDataReader(String.Concat(ResourceTextLookup.GetString(66442), item1.SubItems[0].Text, ResourceTextLookup.GetString(66638)));
                     while (reader.Read())
                     {
                         if (save != string.Empty)
@@ -255,6 +258,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     reader.Close();
                 }
                 equipmentListView.Refresh();
+                equipmentListView.BringToFront();
                 dockPanelRight.Show();
             }
             catch (Exception exp)

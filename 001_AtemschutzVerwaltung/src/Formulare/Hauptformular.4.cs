@@ -1,4 +1,5 @@
 using FenlaLia.AtemschutzVerwaltung.v1.Pages;
+using FenlaLia.AtemschutzVerwaltung.v1.Properties;
 using FenlaLia.AtemschutzVerwaltung.v1.Reports;
 using DevExpress.XtraReports.UI;
 using System;
@@ -26,7 +27,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     TabUebung U = (TabUebung)lForm;
                     if (U.GetID() == id)
                     {
-                        U.BringToFront();
+                        U.Activate();
                         return;
                     }
                 }
@@ -42,7 +43,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
         private void LoadEntries(string strSuchstring)
         {
-            VistaDB.Provider.VistaDBDataReader lDaten = DataModul.HoleGeraetetraegerDaten(string.Concat(Queries.GeraetetraegerDaten.HoleGeraetetraegerDaten, strSuchstring, Queries.GeraetetraegerDaten.HoleGeraetetraegerDaten2));
+            VistaDB.Provider.VistaDBDataReader lDaten = Database.GetDataReader(string.Concat(Queries.GeraetetraegerDaten.HoleGeraetetraegerDaten, strSuchstring, Queries.GeraetetraegerDaten.HoleGeraetetraegerDaten2));
             //Haben wir überhaupt ein Ergebnis
             if (lDaten.HasRows == false)
             {
@@ -65,6 +66,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             }
             lDaten.Close();
             entryList.Refresh();
+            entryList.BringToFront();
             this.dockPanelRight.Show();
         }
 
@@ -134,7 +136,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     TabEinsatz U = (TabEinsatz)lForm;
                     if (U.GetID() == id)
                     {
-                        U.BringToFront();
+                        U.Activate();
                         return;
                     }
                 }
@@ -173,7 +175,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 if (lForm is TabUebersicht)
                 {                        
-                    lForm.BringToFront();
+                    lForm.Activate();
                     return;
                 }
             }
@@ -207,9 +209,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             DialogResult l = lForm.ShowDialog(this);
             if (lForm.DialogResult == DialogResult.OK)
             {
-                if (lForm.GetFremdIDeinsatz() > 0)
+                if (lForm.NeueId > 0)
                 {
-                    OpenExercisePage(lForm.GetFremdIDeinsatz(), lForm.GetUebungbeschreibung());
+                    OpenExercisePage(lForm.NeueId, lForm.NeuesThema);
                 }
 
             }

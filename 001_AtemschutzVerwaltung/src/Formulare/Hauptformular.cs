@@ -148,7 +148,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 using (SendOperatingSystemInfo sos = new SendOperatingSystemInfo())
                 {
-                    sos.SendInfo();
+                    sos.ShowDialog();
                 }
             }
 
@@ -168,6 +168,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             navBar.ResetStyles();
         }
 
+        public void SetUser(Int32 benutzerId) { SetzeBenutzer(benutzerId); }
+
         /// <summary>
         /// Setzt die BenutzerId, welche alle andere Funktionalität benötigt.
         /// </summary>
@@ -185,17 +187,16 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 this.currentUserId = benutzerId;
 
                 jetzt = DateTime.Now;
-                sqlAus5 = new string[] { "SELECT AblaufZeitpunkt FROM tblZugangsrechte WHERE BenutzerId = ", jetzt.ToString(), " AND BenutzerId = ", this.currentUserId.ToString(), "" };
+                sqlAus5 = new string[] { "UPDATE Benutzer SET LetzteAnmeldung = '", jetzt.ToString(), "' WHERE Id = ", this.currentUserId.ToString(), "" };
                 Database.ExecuteNonQuery(String.Concat(sqlAus5));
 
-                dataReader = Database.GetDataReader("SELECT * FROM tblBenutzer WHERE Id = " + this.currentUserId);
+                dataReader = Database.GetDataReader("SELECT * FROM Benutzer WHERE Id = " + this.currentUserId);
                 dataReader.Read();
                 plugInsRechte = new List<String>();
                 if (dataReader.GetBoolean(1))
                 {
                     plugInsRechte.Add("zzz.Administration");
                 }
-                PlugInManager.SetzeRechte(Allgemein.WasInStringIstGleich(Allgemein.TrenneString(dataReader.GetString(0)), plugInsRechte.ToArray()));
 
                 titel = new string[] { "Atemschutz ", Program.AllgScVersion, " benutzer: ", dataReader.GetString(0) };
                 this.Text = String.Concat(titel);
@@ -250,8 +251,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 #endregion
 
                 uebersichtTab = new TabUebersicht(this.currentUserId);
-                uebersichtTab.PlugInsAdden(this);
-                uebersichtTab.SetGlyphs();
+                uebersichtTab.MdiParent = this;
+                uebersichtTab.Show();
             }
             catch (Exception ex)
             {

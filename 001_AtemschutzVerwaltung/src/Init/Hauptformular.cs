@@ -22,9 +22,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 if (Einstellungen.BerichteAlsQuerformat())
                 {
-                    report = Reports.Personalliste.UebersichtQuer.GetRecords(GetOptionsItems());
+                    report = new Reports.Personalliste.UebersichtQuer(GetOptionsItems());
 
-                    report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
+                    report.FireServiceLabel.Text = Einstellungen.GetFeuerwehrName();
 
                     report.gez.Text = Language.ActiveLanguage
                         .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
@@ -33,7 +33,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     return;
                 }
 
-                report2 = Reports.Personalliste.Uebersicht.GetRecords(GetOptionsItems());
+                report2 = new Reports.Personalliste.Uebersicht(GetOptionsItems());
 
                 report2.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
 
@@ -57,19 +57,19 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             try
             {
                 options = GetOptionsItems();
-                report = Reports.Untauglich.UntauglichPAReport.GetRecords(options);
+                report = new Reports.Untauglich.UntauglichPA(options);
 
                 report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
 
-                report.gez.Text = Language.ActiveLanguage
+                report.SignatureLabel.Text = Language.ActiveLanguage
                     .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                 report.CreateDocument(false);
 
-                reportCSA = Reports.Untauglich.UntauglichCSAReport.GetRecords(options);
+                reportCSA = new Reports.Untauglich.UntauglichCSA(options);
                 reportCSA.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
 
-                reportCSA.gez.Text = Language.ActiveLanguage
+                reportCSA.SignatureLabel.Text = Language.ActiveLanguage
                     .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                 reportCSA.CreateDocument(false);
@@ -100,11 +100,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             try
             {
                 date = DateTime.Now;
-                report = Reports.G26.G26ListeReport.GetRecords(date.Year + 1);
+                report = new Reports.G26.G26Liste(date.Year + 1);
 
-                report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
+                report.FireDepartmentLabel.Text = Einstellungen.GetFeuerwehrName();
 
-                report.gez.Text = Language.ActiveLanguage
+                report.reportFooterLabel.Text = Language.ActiveLanguage
                     .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                 PrintReport(report);
@@ -123,11 +123,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             try
             {
                 date = DateTime.Now;
-                report = Reports.G26.G26ListeReport.GetRecords(date.Year);
+                report = new Reports.G26.G26Liste(date.Year);
 
-                report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
+                report.FireDepartmentLabel.Text = Einstellungen.GetFeuerwehrName();
 
-                report.gez.Text = Language.ActiveLanguage
+                report.reportFooterLabel.Text = Language.ActiveLanguage
                     .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                 PrintReport(report);
@@ -144,11 +144,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             Reports.G26.G26Alle report = null;
             try
             {
-                report = Reports.G26.G26Alle.GetRecords();
+                report = new Reports.G26.G26Alle();
 
-                report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
+                report.FireDepartmentLabel.Text = Einstellungen.GetFeuerwehrName();
 
-                report.gez.Text = Language.ActiveLanguage
+                report.reportFooterLabel.Text = Language.ActiveLanguage
                     .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                 PrintReport(report);
@@ -168,22 +168,22 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 if(Einstellungen.BerichteAlsQuerformatmitZeitdarstellung())
                 {
-                    report = Reports.Belastungen.BelastungenListeReportBemerkung.GetRecords(jahr);
+                    report = new Reports.Belastungen.BelastungenListeBemerkungen(jahr);
 
                     report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
 
-                    report.gez.Text = Language.ActiveLanguage
+                    report.FooterNoteLabel.Text = Language.ActiveLanguage
                         .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                     PrintReport(report);
                     return;
                 }
 
-                reportListe = Reports.Belastungen.BelastungenListeReport.GetRecords(jahr);
+                reportListe = new Reports.Belastungen.BelastungenListe(jahr);
 
                 reportListe.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
 
-                reportListe.gez.Text = Language.ActiveLanguage
+                reportListe.FooterNoteLabel.Text = Language.ActiveLanguage
                     .GetString(Language.LanguagesText.gez) + ": " + System.Environment.UserName;
 
                 PrintReport(reportListe);
@@ -255,13 +255,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 p = GetOptionsItems();
                 if (p.Length < 1)
                 {
-                    db = Connection.GetRecords(Language.ActiveLanguage.GetString(Language.LanguagesText.KeinePersonenGewaehlt));
+                    db = Database.GetDataReader("SELECT ID FROM Traeger WHERE Aktiv = 1 ORDER BY Nachname, Vorname");
                 }
                 else
                 {
-                    c = Connection.GetDatabaseConnection();
-                    query = "SELECT feuerwehr,dienstgrad,name,vorname,gez,gbm"
-                        + " FROM Tblperson ";
+                    c = Database.GetCommand(string.Empty);
+                    query = "SELECT ID,Dienstgrad,Nachname,Vorname,Personalnummer,Status"
+                        + " FROM Traeger WHERE ";
                     for (i = 0; i < p.Length; i++)
                     {
                         if (i > 0)
@@ -278,9 +278,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
                 while (db.Read())
                 {
-                    report = Reports.AtemschutzNachweisReport.GetRecords(db.GetValue(0));
+                    report = new Reports.Atemschutznachweis(Convert.ToInt32(db.GetValue(0)));
 
-                    report.feuerwehr.Text = Einstellungen.GetFeuerwehrName();
+                    report.FireDepartmentLabel.Text = Einstellungen.GetFeuerwehrName();
 
                     report.CreateDocument();
 
@@ -316,7 +316,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
             try
             {
-                ShowSettings(this);
+                Close();
             }
             catch (Exception ex)
             {
@@ -344,10 +344,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             VistaDBDataReader db = null;
             try
             {
-                e7 = Objekt.Einstellungen.LadeEinstellungen();
-                DialogResult result = Einstellungsdialog.Einstellungenanzeigen(e7);
+                e7 = new Einstellungen();
+                DialogResult result = e7.ShowDialog(this);
                 SQLDBConnection query = new SQLDBConnection();
-                query.SetQuery("SELECT TOP 1 Vorname, Name FROM Tblperson " + "WHERE ppid = @Ppid");
+                query.SetQuery("SELECT TOP 1 Benutzername, Benutzername FROM Benutzer " + "WHERE Id = @Ppid");
                 query.AddParameter(new VistaDBParameter("Ppid", currentUserId));
                 db = query.Execute();
                 db.Read();

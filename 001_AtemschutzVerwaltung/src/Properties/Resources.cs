@@ -38,6 +38,16 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Properties
             get { return "Die Lizenzdaten konnten nicht gelesen werden."; }
         }
 
+        internal static string GeraetetraegerDatenNichtVorhanden
+        {
+            get { return "Zu Ihren Suchangaben gibt es keinen Einsatz."; }
+        }
+
+        internal static string Ja
+        {
+            get { return "Ja"; }
+        }
+
         private static Image Blank(int width, int height)
         {
             Bitmap image = new Bitmap(width, height);

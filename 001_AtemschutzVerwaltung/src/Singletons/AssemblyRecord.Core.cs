@@ -143,6 +143,18 @@ namespace Singletons
             }
         }
 
+        /// <summary>The check under the name the first-run wizard uses for template files.</summary>
+        public void Pruefen()
+        {
+            Check();
+        }
+
+        /// <summary>The licence state as a number; 0 is valid.</summary>
+        public int Status
+        {
+            get { return (int)LicenseState; }
+        }
+
         private LicenseStatus CheckLicenceFile()
         {
             Deserialize(File.ReadAllBytes(source));

@@ -176,8 +176,8 @@ namespace Singletons
     internal static class CarrierLeaderCheck { public static bool Invoke(TraegerInfo t) => t.TauglichCSAPraxis; }
 
     // Database, questions, settings, images, events (wizards and pages)
-    internal static class SingletonHolder136 { public static VistaDBDataReader ExecuteReader(string sql) => FenlaLia.AtemschutzVerwaltung.v1.Klassen.DataBase.GetDataReader(sql); }
-    internal static class ErrorMessageAppender { public static int Execute(string sql) => FenlaLia.AtemschutzVerwaltung.v1.Klassen.DataBase.ExecuteNonQuery(sql); public static int Invoke(string sql) => Execute(sql); }
+    internal static class SingletonHolder136 { public static VistaDBDataReader ExecuteReader(string sql) => FenlaLia.AtemschutzVerwaltung.v1.Database.GetDataReader(sql); }
+    internal static class ErrorMessageAppender { public static int Execute(string sql) => FenlaLia.AtemschutzVerwaltung.v1.Database.ExecuteNonQuery(sql); public static int Invoke(string sql) => Execute(sql); }
     internal static class PersonNameFormatter { public static string Format(string text) => text.Replace("'", "''"); }
     internal static class SingletonHolder0242 { public static bool Ask(string question) => FenlaLia.AtemschutzVerwaltung.v1.Klassen.Functions.ShowQuestion(question); public static bool Invoke(string question) => Ask(question); }
     internal static class SingletonHolder0884 { public static bool IsEnabled() => FenlaLia.AtemschutzVerwaltung.v1.Klassen.AppSettings.AdressdatenOptional; }

@@ -105,12 +105,22 @@ namespace FenlaLia.AtemschutzVerwaltung.v1
             {
                 schema = reader.ReadToEnd();
             }
-            foreach (string statement in schema.Split(';'))
+            string statement = string.Empty;
+            foreach (string part in schema.Split(';'))
             {
+                statement += part;
+                // A trigger's body (BEGIN ... END) holds ';' of its own: its statement ends after END.
+                if (System.Text.RegularExpressions.Regex.IsMatch(statement, @"\bBEGIN\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase)
+                    && !statement.TrimEnd().EndsWith("END", StringComparison.OrdinalIgnoreCase))
+                {
+                    statement += ";";
+                    continue;
+                }
                 if (statement.Trim().Length > 0)
                 {
                     ExecuteNonQuery(statement);
                 }
+                statement = string.Empty;
             }
         }
 

@@ -71,8 +71,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
     /// </summary>
     internal static class Queries
     {
-        public const string SQL_EINSATZ_INFO = "SELECT Id, Datum, Einsatzleitung, Verantwortlicher, Bemerkungen, Beschreibung, Bericht, Art, EinsatzTitel, Ort FROM Einsaetze WHERE Id = @id";
-        public const string SQL_ANWESENHEIT_BY_EINSATZ_ID = "SELECT DISTINCT t.Nachname, t.Vorname FROM TruppEinsatzMitglied m INNER JOIN TruppEinsatz te ON te.ID = m.TruppEinsatzID INNER JOIN Traeger t ON t.ID = m.TraegerID WHERE te.EinsatzID = @id ORDER BY t.Nachname, t.Vorname";
-        public const string SQL_TRUPP_MEMBERS_BY_EINSATZ = "SELECT te.ID, m.Pressluftatmer, m.Maskenart, m.Atemschutzgeraet, te.Beginn, te.Ende, te.Einsatzart, te.Art, m.Druck, t.Nachname, t.Vorname FROM TruppEinsatzMitglied m INNER JOIN TruppEinsatz te ON te.ID = m.TruppEinsatzID INNER JOIN Traeger t ON t.ID = m.TraegerID WHERE te.EinsatzID = @id ORDER BY te.ID";
+        public const string SQL_EINSATZ_INFO = "SELECT ID, Alarmzeit, Einsatzleitung, Verantwortlicher, Bemerkungen, Beschreibung, Bericht, Art, Titel, Ort FROM Einsaetze WHERE ID = @id";
+        public const string SQL_ANWESENHEIT_BY_EINSATZ_ID = "SELECT t.Nachname, t.Vorname FROM Einsatz_Anwesenheit a INNER JOIN Traeger t ON t.ID = a.TraegerID WHERE a.EinsatzID = @id ORDER BY t.Nachname, t.Vorname";
+        public const string SQL_TRUPP_MEMBERS_BY_EINSATZ = "SELECT te.ID, m.PA, CASE te.Ausruestung WHEN 2 THEN 3 ELSE 1 END, 0, te.Von, te.Bis, te.Bezeichnung, CASE te.Ausruestung WHEN 1 THEN 'PA' WHEN 2 THEN 'Filtergerät' WHEN 3 THEN 'CSA' WHEN 4 THEN 'Kreislaufgerät' ELSE '' END, m.Druck, t.Nachname, t.Vorname FROM TruppEinsatzMitglieder m INNER JOIN TruppEinsatz te ON te.ID = m.Trupp INNER JOIN Traeger t ON t.ID = m.TraegerID WHERE te.EinsatzID = @id ORDER BY te.ID";
     }
 }

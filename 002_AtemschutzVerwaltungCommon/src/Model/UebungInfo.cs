@@ -69,7 +69,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
             }
 
             // Load the attendees.
-            using (var cmd = AtemschutzVerwaltung.Datenbank.CreateCommand("SELECT tm.Vorname, tm.Nachname FROM [Anwesenheit] anwesenheit INNER JOIN [Truppmitglied] tm ON anwesenheit.TruppID = tm.ID WHERE anwesenheit.ÜbungID = @id"))
+            using (var cmd = AtemschutzVerwaltung.Datenbank.CreateCommand("SELECT tm.Vorname, tm.Nachname FROM [Anwesenheit] anwesenheit INNER JOIN [Traeger] tm ON anwesenheit.TruppID = tm.ID WHERE anwesenheit.ÜbungID = @id"))
             {
                 cmd.Parameters.Add(AtemschutzVerwaltung.Datenbank.CreateParameter("@id", id));
 
@@ -87,7 +87,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
             }
 
             // Load the trupp members.
-            using (var cmd = AtemschutzVerwaltung.Datenbank.CreateCommand("SELECT [TruppID], [Aufgabe], [Ausruestung], [Maskentyp], [EinsatzEin], [EinsatzAus], [Vorname], [Nachname], [Druck], [Pressluftatmer], [Masken] FROM [Uebungen_Trupps] uebungen_trupps INNER JOIN [Truppmitglied] tm ON tm.ID = uebungen_trupps.TruppID WHERE [UebungID] = @id"))
+            using (var cmd = AtemschutzVerwaltung.Datenbank.CreateCommand("SELECT uebungen_trupps.[ID], [Bezeichnung], [Ausruestung], 0 AS [Maskentyp], [Von], [Bis], [Vorname], [Nachname], [Druck], [PA], [Maske] FROM [TruppUebung] uebungen_trupps INNER JOIN [TruppUebungMitglieder] m ON m.Trupp = uebungen_trupps.ID INNER JOIN [Traeger] tm ON tm.ID = m.TraegerID WHERE [UebungID] = @id"))
             {
                 cmd.Parameters.Add(AtemschutzVerwaltung.Datenbank.CreateParameter("@id", id));
 

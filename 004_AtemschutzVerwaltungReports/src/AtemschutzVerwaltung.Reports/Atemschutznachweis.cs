@@ -192,7 +192,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports
 		{
 			InitializeReport();
 
-			titleLabel.Text = String.Format(titleLabel.Text, "", String.Format("", year));
+			titleLabel.Text = String.Format("{0} {1}", titleLabel.Text, year);
 
 			bindingSource1.DataSource = ReportHelper.ReportDataLoader(traegerId, year);
 		}
@@ -226,7 +226,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports
                     AtemschutzSeminar.PageBreak = PageBreak.None;
                 }
 
-				logo = StaticResources.LogoSource.GetValue();
+				logo = ReportLogo.Image;
 
 				if (logo != null)
 				{
@@ -246,7 +246,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports
 			}
 			catch (Exception ex)
 			{
-				AufgetretenerFehler.DefaultErrorStrategy(ex, this, logo);
+				Debug.Error(ex, this, logo);
 				throw;
 			}
         }
@@ -266,7 +266,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports
             }
             catch (Exception ex)
 			{
-				AufgetretenerFehler.DefaultErrorStrategy(ex, this, disposing);
+				Debug.Error(ex, this, disposing);
 				throw;
 			}
         }

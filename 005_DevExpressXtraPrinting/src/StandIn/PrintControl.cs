@@ -601,11 +601,10 @@ namespace DevExpress.XtraPrinting.Control
                     continue;
                 g.FillRectangle(Brushes.DimGray, r.X + 3, r.Y + 3, r.Width, r.Height);
                 var state = g.Save();
-                g.SetClip(r);
-                g.PageUnit = GraphicsUnit.Document;
-                float toDoc = GraphicsDpi.Document / g.DpiX;
-                g.TranslateTransform(r.X * toDoc, r.Y * toDoc);
-                g.ScaleTransform(zoom, zoom);
+                g.PageUnit = GraphicsUnit.Pixel;
+                g.TranslateTransform(r.X, r.Y);
+                g.ScaleTransform(k, k);
+                g.SetClip(new RectangleF(PointF.Empty, printingSystem.Pages[i].PageSize));
                 printingSystem.Pages[i].Draw(new GdiGraphics(g));
                 g.Restore(state);
                 using (Pen pen = new Pen(i == SelectedPageIndex ? Color.Orange : Color.Black, i == SelectedPageIndex ? 2 : 1))

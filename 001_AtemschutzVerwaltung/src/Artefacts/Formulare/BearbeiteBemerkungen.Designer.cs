@@ -15,6 +15,22 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             Singletons.SingletonHolder0713.Apply(textBoxBemerkungen, text);
         }
 
+        public static BearbeiteBemerkungen Instance(string text)
+        {
+            return new BearbeiteBemerkungen(text);
+        }
+
+        /// <summary>The remarks under the names the carrier and exercise pages read.</summary>
+        public string Bemerkung
+        {
+            get { return Bemerkungen; }
+        }
+
+        public string BemerkungText
+        {
+            get { return Bemerkungen; }
+        }
+
         public string Bemerkungen
         {
             get

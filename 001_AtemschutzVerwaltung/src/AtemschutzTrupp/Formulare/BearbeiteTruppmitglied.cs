@@ -254,6 +254,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
             // Druck übernehmen und schließen
             this.FilterDruck = (int)this.NumericUpDown_Druck.Value;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

@@ -4,7 +4,6 @@ using FenlaLia.AtemschutzVerwaltung.v1.Assistenten;
 using static FenlaLia.AtemschutzVerwaltung.v1.Database;
 using FenlaLia.AtemschutzVerwaltung.v1.Enums;
 using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
-using FenlaLia.AtemschutzVerwaltung.v1.Tools;
 using FenlaLia.AtemschutzVerwaltung.v1.Reports.Uebungsbericht;
 using VistaDB;
 using VistaDB.Provider;
@@ -13,6 +12,42 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 {
     public partial class TabUebung : Form
     {
+        private int exerciseId;
+        private DateTime selectedDate;
+        private readonly System.Drawing.Color highlightColor = System.Drawing.Color.FromArgb(200, 230, 230, 250);
+        private readonly System.Drawing.Color normalColor = System.Drawing.Color.FromArgb(35, 211, 211, 211);
+
+        // the names LoadTabContent gives the designer's labels
+        private Label dateLabel => exerciseValueLabel1;
+        private Label nameLabel => exerciseValueLabel2;
+        private Label objectiveLabel => exerciseValueLabel3;
+        private Label descriptionLabel => exerciseValueLabel4;
+        private Label exerciseTypeLabel => exerciseValueLabel5;
+        private Label leaderLabel => exerciseValueLabel6;
+        private Label locationsLabel => exerciseValueLabel7;
+        private Label resultLabel => exerciseValueLabel8;
+        private Label reportCountLabel => summaryValueLabel1;
+        private Label assignmentCountLabel => summaryValueLabel2;
+        private Label totalCountLabel => summaryValueLabel3;
+        private Label categoryCountLabel1 => summaryValueLabel4;
+        private Label categoryCountLabel2 => summaryValueLabel5;
+        private Label categoryCountLabel3 => summaryValueLabel6;
+        private Label categoryCountLabel4 => summaryValueLabel7;
+        private Label categoryCountLabel5 => summaryValueLabel8;
+        private Label detailPanel => troopTitleLabel;
+
+        public TabUebung(int id)
+        {
+            InitializeComponent();
+            exerciseId = id;
+            LoadTabContent();
+        }
+
+        public int GetID()
+        {
+            return exerciseId;
+        }
+
         private void ShowPhaseOne(object sender, EventArgs e)
         {
 			try
@@ -74,17 +109,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 
                         foreach (int id in arrId)
                         {
-                            reader = Database.db.ExecuteReader(
-                                        "SELECT * FROM " + Table.TRUPPUEBUNG + " WHERE " +
-                                        Table.TRUPPUEBUNG.UEBID + " = " + exerciseId + " AND " +
-                                        Table.TRUPPUEBUNG.PK + " = " + id);
+                            reader = Database.GetDataReader(
+                                        "SELECT * FROM Anwesenheit WHERE ÜbungID = " + exerciseId + " AND TruppID = " + id);
 
                             if (!reader.HasRows)
                             {
-                                String[] str = {"UPDATE " + Table.TRUPPUEBUNG + " SET " + Table.TRUPPUEBUNG.UEBID + " = ", 
-                                                exerciseId.ToString(), "  WHERE " + Table.TRUPPUEBUNG.PK + " = ", 
-                                                id.ToString()};
-                                Database.db.ExecuteNonQuery(String.Join("",str));
+                                String[] str = {"INSERT INTO Anwesenheit (ÜbungID, TruppID) VALUES (", 
+                                                exerciseId.ToString(), ", ", 
+                                                id.ToString(), ")"};
+                                Database.ExecuteNonQuery(String.Join("",str));
 
                             }
                             reader.Dispose();
@@ -108,21 +141,23 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                     return;
                 }
 
-                VistaDBDataReader reader = Database.db.ExecuteReader(
-                    "SELECT * FROM " + Table.TRUPPUEBUNG +
-                    " WHERE " + Table.TRUPPUEBUNG.TRUPPS + " = " +
+                VistaDBDataReader reader = Database.GetDataReader(
+                    "SELECT * FROM TruppUebungMitglieder m, " + Table.TRUPPUEBUNG + " u" +
+                    " WHERE m.TraegerID = " +
                     exerciseListView.SelectedItems[0].Text +
-                    " AND " + Table.TRUPPUEBUNG.UEBID + " = " + exerciseId);
-                if (reader.HasRows)
+                    " AND u." + Table.TRUPPUEBUNG.PK + " = m.Trupp AND u." + Table.TRUPPUEBUNG.UEBID + " = " + exerciseId);
+                bool inTrupp = reader.HasRows;
+                reader.Close();
+                if (inTrupp)
                 {
                     MessageBox.Show("Der Eintrag wird noch verwendet.");
                     return;
                 }
                 if (MessageBox.Show("Eintrag '" + exerciseListView.SelectedItems[0].SubItems[1].Text + "' löschen?", "KÖNNTE gelöscht werden", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    Database.db.ExecuteNonQuery("DELETE FROM " + Table.TRUPPUEBUNG +
-                        " WHERE " + Table.TRUPPUEBUNG.TRUPPS + " = " +
-                        exerciseListView.SelectedItems[0].Text);
+                    Database.ExecuteNonQuery("DELETE FROM Anwesenheit" +
+                        " WHERE TruppID = " +
+                        exerciseListView.SelectedItems[0].Text + " AND ÜbungID = " + exerciseId);
                 }
 
                 // aktualisiere Anzeige
@@ -188,9 +223,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                     return;
                 }
 
-                Database.db.ExecuteNonQuery(
-                    "UPDATE " + Table.TRUPPUEBUNG + " SET " +
-                    Table.TRUPPUEBUNG.UEBID + " = NULL  " +
+                Database.ExecuteNonQuery(
+                    "DELETE FROM " + Table.TRUPPUEBUNG + " " +
                     "WHERE " + Table.TRUPPUEBUNG.PK + " = " +
                     troopListView.SelectedItems[0].SubItems[0].Text +
                     " AND " + Table.TRUPPUEBUNG.UEBID + " = " + exerciseId);
@@ -244,8 +278,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 			{
                 BearbeiteBemerkungen Formular = new BearbeiteBemerkungen(remarksLabel.Text);
                 DialogResult dr = Formular.ShowDialog();
-                Database.db.ExecuteNonQuery(
-                    "UPDATE " + Table.UEBUNG + " SET " + Table.UEBUNG.TEXT + " = '" + (Formular.BemerkungText ?? String.Empty).Replace("'", "''") + "' " +
+                Database.ExecuteNonQuery(
+                    "UPDATE " + Table.UEBUNG + " SET " + Table.UEBUNG.TEXT + " = '" + (Formular.Bemerkungen ?? String.Empty).Replace("'", "''") + "' " +
                     " WHERE " + Table.UEBUNG.PK + " = " + exerciseId
                     );
 

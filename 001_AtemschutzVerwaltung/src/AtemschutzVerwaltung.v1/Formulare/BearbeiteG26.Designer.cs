@@ -125,7 +125,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(49, 16);
             this.label3.TabIndex = 8;
-            this.label3.Text = "Uhrzeit:";
+            this.label3.Text = "Nächste:";
             // 
             // BearbeiteG26
             // 

@@ -19,8 +19,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			if( this.g26Id>0 )
 			{
 				this.Text = @"G26 bearbeiten";
-				VistaDBDataReader reader = VistaDBSql.Query(@"SELECT Datum, Bestanden, Frist, Anmerkung FROM MedTaueglichkeit WHERE ID_MedTaueglichkeit = "+this.g26Id.ToString()+@"; ");
-				VistaDBSql.Read(reader);
+				VistaDBDataReader reader = Database.GetDataReader(@"SELECT Datum, Bestanden, Naechste, Bemerkung FROM G26 WHERE ID = "+this.g26Id.ToString()+@"; ");
+				reader.Read();
 				this.dtFristDate.Value = reader.GetDateTime(0);
 				this.cbBestanden.Checked = reader.GetBoolean(1);
 				if( reader.GetBoolean(1) )
@@ -50,24 +50,24 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			string csBestanden;
 			string csFristDate;
 			string[] saSql = new string[7];
-			saSql[0] = @"SELECT * FROM MedTaueglichkeit WHERE ID_Traeger = ";
+			saSql[0] = @"SELECT * FROM G26 WHERE Traeger = ";
 			saSql[1] = this.traegerId.ToString();
-			saSql[2] = @" AND Datum = #";
+			saSql[2] = @" AND Datum = '";
 			saSql[3] = this.dtFristDate.Value.ToString();
-			saSql[4] = @"# AND g26_geloescht = 0 AND ID_MedTaueglichkeit != ";
+			saSql[4] = @"' AND Geloescht = 0 AND ID != ";
 			saSql[5] = this.g26Id.ToString();
 			saSql[6] = @"; ";
-			VistaDBDataReader reader = VistaDBSql.Query(String.Concat(saSql));
-			if( VistaDBSql.Read(reader) )
+			VistaDBDataReader reader = Database.GetDataReader(String.Concat(saSql));
+			if( reader.Read() )
 			{
 				System.Windows.Forms.DialogResult dialog = MessageBox.Show(@"Es existiert bereits zu diesem Zeitpunkt ein G26-Eintrag für den Träger!");
 				return;
 			}
-			VistaDBSql.Close(reader);
+			reader.Close();
 			if( this.cbBestanden.Checked )
 			{
 				csBestanden = @"True";
-				csFristDate = @"#" + this.dtFristTime.Value.ToString() + @"#";
+				csFristDate = @"'" + this.dtFristTime.Value.ToString() + @"'";
 				if( this.dtFristTime.Value == this.dtFristDate.Value )
 				{
 					MessageBox.Show(@"Der Gültigkeitszeitpunkt darf nicht der Untersuchungszeipunkt sein!");
@@ -82,15 +82,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			if( this.g26Id>0 )
 			{
 				string[] saSql1 = new string[11];
-				saSql1[0] = @"UPDATE MedTaueglichkeit SET Datum = #";
+				saSql1[0] = @"UPDATE G26 SET Datum = '";
 				saSql1[1] = this.dtFristDate.Value.ToString();
-				saSql1[2] = @"#, Bestanden = ";
+				saSql1[2] = @"', Bestanden = ";
 				saSql1[3] = csBestanden;
-				saSql1[4] = @", Frist = ";
+				saSql1[4] = @", Naechste = ";
 				saSql1[5] = csFristDate;
-				saSql1[6] = @", Anmerkung = '";
+				saSql1[6] = @", Bemerkung = '";
 				saSql1[7] = this.tbRemarks.Text.Replace("'", "''");
-				saSql1[8] = @"' WHERE ID_MedTaueglichkeit = ";
+				saSql1[8] = @"' WHERE ID = ";
 				saSql1[9] = this.g26Id.ToString();
 				saSql1[10] = @"; ";
 				sql = String.Concat(saSql1);
@@ -98,12 +98,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			else
 			{
 				string[] saSql2 = new string[11];
-				saSql2[0] = @"INSERT INTO MedTaueglichkeit ( ID_Traeger, Datum, Bestanden, Frist, Anmerkung )
+				saSql2[0] = @"INSERT INTO G26 ( Traeger, Datum, Bestanden, Naechste, Bemerkung )
 VALUES (  ";
 				saSql2[1] = this.traegerId.ToString();
-				saSql2[2] = @", #";
+				saSql2[2] = @", '";
 				saSql2[3] = this.dtFristDate.Value.ToString();
-				saSql2[4] = @"#, ";
+				saSql2[4] = @"', ";
 				saSql2[5] = csBestanden;
 				saSql2[6] = @", ";
 				saSql2[7] = csFristDate;
@@ -112,7 +112,7 @@ VALUES (  ";
 				saSql2[10] = @"'); ";
 				sql = String.Concat(saSql2);
 			}
-			bool result = VistaDBSql.Execute(sql);
+			bool result = Database.ExecuteNonQuery(sql) > 0;
 			this.Close();
 		}
 

@@ -239,7 +239,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
             try
             {
-                if (LockedVerfügbareSicherungen.CheckedItemsCount < 1)
+                if (LockedVerfügbareSicherungen.Items.Count > 0 && LockedVerfügbareSicherungen.CheckedItemsCount < 1)
                 {
                     MessageBox.Show(ResourceTextLookup.GetString(41734), ResourceTextLookup.GetString(13647), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -276,7 +276,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     //Alle Dateien in eine zip schreiben
                     using (zipArchive = new ZipArchive())
                     {
-                        zipArchive.AddStream(Path.GetFileName(fClassConfig.DbPath).ToLower(), System.IO.File.Open(fClassConfig.DbPath, FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite));
+                        zipArchive.AddStream("SicherungTypDatenbank.dat", new MemoryStream());
+                        zipArchive.AddStream(string.Format("Datenbank-{0}.vdb5", Path.GetFileNameWithoutExtension(fClassConfig.DbPath)), System.IO.File.Open(fClassConfig.DbPath, FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite));
                         zipArchive.AddFiles(oBackupzuwerfen, ResourceTextLookup.GetString(41900));
                         zipArchive.Save(ozielpfad);
                     }
@@ -289,7 +290,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 }
                 finally
                 {
-                    var ofileDeleteOK = fClassErrorHandler.VerzeichnisLöschen(ohilfsVerzeichnix, ErrorDisplayMode.Silent);
+                    fClassErrorHandler.SetzeLogGuiMode(ErrorDisplayMode.MessageBox);
                 }
 
                 DialogResult = DialogResult.OK;

@@ -12,32 +12,32 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         private void LoadDeploymentReport()
         {
             // Einsatz
-            VistaDBDataReader reader = Database.ExecuteReader(ResourceTextLookup.GetString(47256) + einsatzId.ToString());
+            VistaDBDataReader reader = Database.GetDataReader(ResourceTextLookup.GetString(47256) + einsatzId.ToString());
             reader.Read();
             missionDate = reader.GetDateTime(0);
             this.Text = reader.GetString(1);
-            labelHeader.Text = (reader.GetInt32(3) == 1 ? ResourceTextLookup.GetString(47533) : ResourceTextLookup.GetString(47514)) + reader.GetString(1);
-            labelDate.Text = reader.GetDateTime(0).ToShortDateString() + ResourceTextLookup.GetString(1385) + reader.GetDateTime(0).ToShortTimeString();
-            labelTitle.Text = reader.GetString(1);
-            labelValue2.Text = reader.GetString(2);
+            labelTitle.Text = (reader.GetInt32(3) == 1 ? ResourceTextLookup.GetString(47533) : ResourceTextLookup.GetString(47514)) + reader.GetString(1);
+            labelMissionValue1.Text = reader.GetDateTime(0).ToShortDateString() + ResourceTextLookup.GetString(1385) + reader.GetDateTime(0).ToShortTimeString();
+            labelMissionValue2.Text = reader.GetString(1);
+            labelMissionValue3.Text = reader.GetString(2);
             if (reader.GetInt32(3) == 1)
             {
-                labelStatus.Text = ResourceTextLookup.GetString(45688);
+                labelMissionValue5.Text = ResourceTextLookup.GetString(45688);
             }
             else
             {
-                labelStatus.Text = ResourceTextLookup.GetString(45673);
+                labelMissionValue5.Text = ResourceTextLookup.GetString(45673);
             }
-            labelValue4.Text = reader.GetString(4);
-            labelValue5.Text = reader.GetString(5);
+            labelMissionValue4.Text = reader.GetString(4);
+            labelMissionValue6.Text = reader.GetString(5);
             labelRemarks.Text = reader.GetString(6);
-            labelValue7.Text = reader.GetString(7);
-            labelValue8.Text = reader.GetString(8);
+            labelMissionValue7.Text = reader.GetString(7);
+            labelMissionValue8.Text = reader.GetString(8);
             reader.Close();
 
             // Einsätze
             listViewMissions.Items.Clear();
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(47562) + einsatzId.ToString() + ResourceTextLookup.GetString(2310));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(47562) + einsatzId.ToString() + ResourceTextLookup.GetString(2310));
             while (reader.Read())
             {
                 listViewMissions.Items.Add(new ListViewItem(new string[] {
@@ -51,7 +51,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 
             // Trupps
             listViewTroops.Items.Clear();
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(47844) + einsatzId.ToString() + ResourceTextLookup.GetString(36580));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(47844) + einsatzId.ToString() + ResourceTextLookup.GetString(36580));
             while (reader.Read())
             {
                 string _art = "";
@@ -121,10 +121,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             {
                 String _tooltip = string.Empty;
 
-                reader = Database.ExecuteReader(ResourceTextLookup.GetString(48035) + lvi.SubItems[0].Text + ResourceTextLookup.GetString(37002));
+                reader = Database.GetDataReader(ResourceTextLookup.GetString(48035) + lvi.SubItems[0].Text + ResourceTextLookup.GetString(37002));
                 while (reader.Read())
                 {
-                    if (_tooltip == string.Empty) _tooltip += ResourceTextLookup.GetString(37043);
+                    if (_tooltip != string.Empty) _tooltip += ResourceTextLookup.GetString(1813);
                     _tooltip += reader.GetString(0) + ResourceTextLookup.GetString(1385) + reader.GetString(1);
                     String _tmp = "";
                     if (!reader.IsDBNull(2))
@@ -157,39 +157,39 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             }
 
             // Zählungen
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48267) + einsatzId.ToString());
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48267) + einsatzId.ToString());
             reader.Read();
-            labelCount1.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue1.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48413) + einsatzId.ToString() + ResourceTextLookup.GetString(48621));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48413) + einsatzId.ToString() + ResourceTextLookup.GetString(48621));
             reader.Read();
-            labelCount2.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue2.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38114));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38114));
             reader.Read();
-            labelCount3.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue3.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38151));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38151));
             reader.Read();
-            labelCount4.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue4.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38188));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38188));
             reader.Read();
-            labelCount5.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue5.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38225));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38225));
             reader.Read();
-            labelCount6.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue6.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = Database.ExecuteReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38262));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(48658) + einsatzId.ToString() + ResourceTextLookup.GetString(38262));
             reader.Read();
-            labelCount7.Text = reader.GetInt32(0).ToString();
+            labelHeaderValue7.Text = reader.GetInt32(0).ToString();
             reader.Close();
         }
     }

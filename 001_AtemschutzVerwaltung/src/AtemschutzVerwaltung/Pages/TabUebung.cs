@@ -149,7 +149,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                     reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(36772), s7.SubItems[0].Text, ResourceTextLookup.GetString(37002)));
                     while (reader.Read())
                     {
-                        if (s8 == string.Empty)
+                        if (s8 != string.Empty)
                             s8 = s8 + ResourceTextLookup.GetString(37043);
 
                         s8 = System.String.Concat(s8, reader.GetString(0), ResourceTextLookup.GetString(1385), reader.GetString(1));

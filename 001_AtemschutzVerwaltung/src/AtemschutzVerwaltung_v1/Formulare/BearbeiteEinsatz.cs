@@ -39,8 +39,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			InitializeComponent();
 			_einsatzId = einsatzId;
 			VistaDBDataReader reader = DatenDb.AusführenAbfrage(
-				"SELECT EinsatzUhrzeitVon, BezeichnungOrt, BezeichnungEinsatz, EinsatzKategorieKurz, " +
-				"OrtDetails, Wettersituation, Ort, EinsatzTitel FROM [Einsaetze] WHERE [EinsatzId] = " + _einsatzId.ToString());
+				"SELECT Alarmzeit, Titel, Beschreibung, Art, " +
+				"Verantwortlicher, Einsatzleitung, Ort, Bericht FROM [Einsaetze] WHERE [ID] = " + _einsatzId.ToString());
 			reader.Read();
 			
 			dateTimePicker_erstellt_am.Value = reader.GetDateTime(0);
@@ -95,7 +95,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_EinsatzKategorieKurz.Name = "label_EinsatzKategorieKurz";
 			this.label_EinsatzKategorieKurz.Size = new System.Drawing.Size(62, 16);
 			this.label_EinsatzKategorieKurz.TabIndex = 0;
-			this.label_EinsatzKategorieKurz.Text = "EinsatzKat";
+			this.label_EinsatzKategorieKurz.Text = "Einsatztitel:";
 			// 
 			// label_EinsatzTitel
 			// 
@@ -104,7 +104,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_EinsatzTitel.Name = "label_EinsatzTitel";
 			this.label_EinsatzTitel.Size = new System.Drawing.Size(77, 16);
 			this.label_EinsatzTitel.TabIndex = 1;
-			this.label_EinsatzTitel.Text = "EinsatzTitel";
+			this.label_EinsatzTitel.Text = "Beschreibung:";
 			// 
 			// label_OrtDetails
 			// 
@@ -113,7 +113,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_OrtDetails.Name = "label_OrtDetails";
 			this.label_OrtDetails.Size = new System.Drawing.Size(22, 16);
 			this.label_OrtDetails.TabIndex = 2;
-			this.label_OrtDetails.Text = "Ort";
+			this.label_OrtDetails.Text = "Art:";
 			// 
 			// label_Ort
 			// 
@@ -122,7 +122,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_Ort.Name = "label_Ort";
 			this.label_Ort.Size = new System.Drawing.Size(78, 16);
 			this.label_Ort.TabIndex = 3;
-			this.label_Ort.Text = "ZIP und Ort:";
+			this.label_Ort.Text = "Verantwortlich:";
 			// 
 			// label_Datum
 			// 
@@ -131,11 +131,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_Datum.Name = "label_Datum";
 			this.label_Datum.Size = new System.Drawing.Size(55, 16);
 			this.label_Datum.TabIndex = 4;
-			this.label_Datum.Text = "Einsatz:";
+			this.label_Datum.Text = "Alarmierung:";
 			// 
 			// dateTimePicker_erstellt_am
 			// 
-			this.dateTimePicker_erstellt_am.CustomFormat = "dd.MM.yyyy';'0,0#;''";
+			this.dateTimePicker_erstellt_am.CustomFormat = "dd.MM.yyyy HH:mm";
 			this.dateTimePicker_erstellt_am.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.dateTimePicker_erstellt_am.Location = new System.Drawing.Point(112, 8);
 			this.dateTimePicker_erstellt_am.Name = "dateTimePicker_erstellt_am";
@@ -197,14 +197,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_Einsatz.Name = "label_Einsatz";
 			this.label_Einsatz.Size = new System.Drawing.Size(90, 16);
 			this.label_Einsatz.TabIndex = 23;
-			this.label_Einsatz.Text = "Stichwort";
+			this.label_Einsatz.Text = "Bericht:";
 			// 
 			// combo_EinsatzKategorieKurz
 			// 
 			this.combo_EinsatzKategorieKurz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.combo_EinsatzKategorieKurz.Items.AddRange(new object[] {
-            "Technische Hilfe",
-            "Brand"});
+            "Einsatz",
+            "Einsatzübung"});
 			this.combo_EinsatzKategorieKurz.Location = new System.Drawing.Point(112, 152);
 			this.combo_EinsatzKategorieKurz.Name = "combo_EinsatzKategorieKurz";
 			this.combo_EinsatzKategorieKurz.Size = new System.Drawing.Size(240, 21);
@@ -234,7 +234,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(58, 16);
 			this.label4.TabIndex = 26;
-			this.label4.Text = "Bezeichnung Ort";
+			this.label4.Text = "Einsatzort:";
 			// 
 			// txt_WettVerhaelt
 			// 
@@ -251,7 +251,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.label_WettVerhaelt.Name = "label_WettVerhaelt";
 			this.label_WettVerhaelt.Size = new System.Drawing.Size(108, 16);
 			this.label_WettVerhaelt.TabIndex = 28;
-			this.label_WettVerhaelt.Text = "Wettersituation";
+			this.label_WettVerhaelt.Text = "Einsatzleitung:";
 			// 
 			// BearbeiteEinsatz
 			// 
@@ -282,7 +282,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.Name = "BearbeiteEinsatz";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "BearbeiteEinsatz";
+			this.Text = "Einsatz bearbeiten";
 			this.ResumeLayout(false);
 		}		
 		#endregion
@@ -306,13 +306,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			}
 			if(txt_BezOrt.Text == string.Empty)
 			{
-				MessageBox.Show("Page Url fehlt");
+				MessageBox.Show("Bitte den Einsatztitel angeben!");
 				txt_BezOrt.Focus();
 				return;
 			}
 			if(txt_OrtDetails.Text == string.Empty)
 			{
-				MessageBox.Show("Page Titel fehlt");
+				MessageBox.Show("Bitte den Verantwortlichen angeben!");
 				txt_OrtDetails.Focus();
 				return;
 			}
@@ -325,19 +325,19 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			string ort = "'" + DatenDb.MaskiereText(txt_Ort.Text.Trim()) + "'";
 			string titel = "'" + DatenDb.MaskiereText(txt_EinsatzTitel.Text.Trim()) + "'";
 			string sqlCMD = "" + 
-				"USE Atemschutzueberwachung " + 
+				"" + 
 				"" +
 				"UPDATE [Einsaetze] " + 
 				"SET " +
-					"EinsatzUhrzeitVon = " + datum +
-					", BezeichnungOrt = " + bezOrt +
-					", BezeichnungEinsatz = " + bezEinsatz +
-					", EinsatzKategorieKurz = " + kategorie +
-					", OrtDetails = " + ortDetails +
-					", Wettersituation = " + wetter +
+					"Alarmzeit = " + datum +
+					", Titel = " + bezOrt +
+					", Beschreibung = " + bezEinsatz +
+					", Art = " + kategorie +
+					", Verantwortlicher = " + ortDetails +
+					", Einsatzleitung = " + wetter +
 					", Ort = " + ort +
-					", EinsatzTitel = " + titel +
-				" WHERE [EinsatzId] = " + _einsatzId.ToString();
+					", Bericht = " + titel +
+				" WHERE [ID] = " + _einsatzId.ToString();
 
 			DatenDb.AusführenUpdateInsert(sqlCMD);
 			this.Close();

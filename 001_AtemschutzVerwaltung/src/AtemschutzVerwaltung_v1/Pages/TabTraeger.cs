@@ -18,7 +18,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             int i;
             string[] row;
 
-            reader = CVistaDBClass.RunReader(ResourceTextLookup.GetString(21236) + traegerId.ToString() + ResourceTextLookup.GetString(21820));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(21236) + traegerId.ToString() + ResourceTextLookup.GetString(21820));
             reader.Read();
 
             // Show data about Traeger
@@ -90,7 +90,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             reader.Close();
 
             // Show group headers
-            reader = CVistaDBClass.RunReader(ResourceTextLookup.GetString(21989) + traegerId.ToString() + ResourceTextLookup.GetString(22112));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(21989) + traegerId.ToString() + ResourceTextLookup.GetString(22112));
             howmanygroups = 0;
             groupheaders = new String[] { "", ResourceTextLookup.GetString(22175), ResourceTextLookup.GetString(22190), ResourceTextLookup.GetString(22201), ResourceTextLookup.GetString(22216), ResourceTextLookup.GetString(22227), ResourceTextLookup.GetString(22244), ResourceTextLookup.GetString(22251), ResourceTextLookup.GetString(22258), ResourceTextLookup.GetString(22265) };
 
@@ -125,18 +125,18 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             listViewLoads.Items.Clear();
             firstListView.Items.Clear();
 
-            reader = CVistaDBClass.RunReader(ResourceTextLookup.GetString(22322) + traegerId.ToString() + ResourceTextLookup.GetString(22464));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(22322) + traegerId.ToString() + ResourceTextLookup.GetString(22464));
             while (reader.Read() == true)
             {
                 if (reader.GetBoolean(2) == true)
                 {
                     row = new String[] { reader.GetInt32(0).ToString(), reader.GetDateTime(1).ToShortDateString(), reader.GetString(3) };
-                    listViewLoads.Items.Add(new ListViewItem(row));
+                    listViewLoads.Items.Add(new ListViewItem(row) { Name = row[0] });
                 }
                 else
                 {
                     row = new String[] { reader.GetInt32(0).ToString(), reader.GetDateTime(1).ToShortDateString(), reader.GetString(3) };
-                    firstListView.Items.Add(new ListViewItem(row));
+                    firstListView.Items.Add(new ListViewItem(row) { Name = row[0] });
                 }
             }
             reader.Close();
@@ -144,29 +144,29 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             basicCoursesList.Items.Clear();
             fourthListView.Items.Clear();
 
-            reader = CVistaDBClass.RunReader(ResourceTextLookup.GetString(22507) + traegerId.ToString() + ResourceTextLookup.GetString(22464));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(22507) + traegerId.ToString() + ResourceTextLookup.GetString(22464));
             while (reader.Read() == true)
             {
                 if (reader.GetBoolean(2) == true)
                 {
                     row = new String[] { reader.GetInt32(0).ToString(), reader.GetDateTime(1).ToShortDateString(), reader.GetDateTime(3).ToShortDateString(), reader.GetString(4) };
-                    basicCoursesList.Items.Add(new ListViewItem(row));
+                    basicCoursesList.Items.Add(new ListViewItem(row) { Name = row[0] });
                 }
                 else
                 {
                     row = new String[] { reader.GetInt32(0).ToString(), reader.GetDateTime(1).ToShortDateString(), reader.GetString(4) };
-                    fourthListView.Items.Add(new ListViewItem(row));
+                    fourthListView.Items.Add(new ListViewItem(row) { Name = row[0] });
                 }
             }
             reader.Close();
 
             coursesList.Items.Clear();
 
-            reader = CVistaDBClass.RunReader(ResourceTextLookup.GetString(22653) + traegerId.ToString() + ResourceTextLookup.GetString(22464));
+            reader = Database.GetDataReader(ResourceTextLookup.GetString(22653) + traegerId.ToString() + ResourceTextLookup.GetString(22464));
             while (reader.Read() == true)
             {
                 row = new String[] { reader.GetInt32(0).ToString(), reader.GetString(1), reader.GetDateTime(2).ToShortDateString(), reader.GetString(3) };
-                coursesList.Items.Add(new ListViewItem(row));
+                coursesList.Items.Add(new ListViewItem(row) { Name = row[0] });
             }
             reader.Close();
 

@@ -43,7 +43,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(88, 23);
             this.btnCancel.TabIndex = 8;
-            this.btnCancel.Text = "";
+            this.btnCancel.Text = "Abbrechen";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // clbFormulare
@@ -83,7 +83,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblDatei.Name = "lblDatei";
             this.lblDatei.Size = new System.Drawing.Size(86, 13);
             this.lblDatei.TabIndex = 25;
-            this.lblDatei.Text = "";
+            this.lblDatei.Text = "Datensicherung:";
             // 
             // btnOk
             // 
@@ -94,7 +94,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(88, 23);
             this.btnOk.TabIndex = 28;
-            this.btnOk.Text = "";
+            this.btnOk.Text = "Wiederherstellen";
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // lblFormulare
@@ -105,7 +105,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblFormulare.Name = "lblFormulare";
             this.lblFormulare.Size = new System.Drawing.Size(75, 13);
             this.lblFormulare.TabIndex = 27;
-            this.lblFormulare.Text = "";
+            this.lblFormulare.Text = "Wiederherzustellende Datenbank:";
             // 
             // SicherungRestore
             // 
@@ -126,7 +126,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.Name = "SicherungRestore";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "";
+            this.Text = "Wiederherstellung";
             ((System.ComponentModel.ISupportInitialize)(this.clbFormulare)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtDatei.Properties)).EndInit();
             this.ResumeLayout(false);

@@ -62,7 +62,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 lFiles.Add(zipFile.Name);
             }
-            if (!lFiles.Contains("SicherungTypFormular.dat") &&
+            if (!lFiles.Contains("SicherungTypDatenbank.dat") &&
                 !lFiles.Contains("SicherungTypStatistik.dat"))
             {
                 DialogResult dlg = MessageBox.Show("Die angegebene Datei ist keine Wiederherstellungsdatei.", "Wiederherstellung", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -73,9 +73,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 clbFormulare.Items.Clear();
                 foreach (string sName in lFiles)
                 {
-                    if (sName.StartsWith("Formular-"))
+                    if (sName.StartsWith("Datenbank-"))
                     {
-                        if (sName.EndsWith(".frm"))
+                        if (sName.EndsWith(".vdb5"))
                             clbFormulare.Items.Add(sName.Substring(10, sName.Length - 15));
                     }
                 }
@@ -102,7 +102,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             if (clbFormulare.CheckedItemsCount < 1)
             {
               DialogResult result = MessageBox.Show(
-              "Keine Formulare angegeben.", "Wiederherstellung",
+              "Keine Datenbank gewählt.", "Wiederherstellung",
               MessageBoxButtons.OK,
               MessageBoxIcon.Error);
               return;
@@ -111,7 +111,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             List<string> lFiles = new List<string>();
             foreach (object item in clbFormulare.CheckedItems)
             {
-                lFiles.Add(String.Format("Formular-{0}.frm", item));
+                lFiles.Add(String.Format("Datenbank-{0}.vdb5", item));
             }
 
             string baseDir = Environment.CurrentDirectory;
@@ -124,9 +124,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     {
                         foreach (ZipItem zipFile in archive)
                         {
-                            if (zipFile.Name.StartsWith("Formular-"))
+                            if (zipFile.Name.StartsWith("Datenbank-"))
                             {
-                                if (lFiles.Contains(zipFile.Name.Substring(10)))
+                                if (lFiles.Contains(zipFile.Name))
                                 {
                                     string file = Path.Combine(Einstellungen.FormularPfad(), zipFile.Name.Substring(10));
                                     if (!LiegtImOrdner(Einstellungen.FormularPfad(), file))
@@ -134,22 +134,22 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                                     if (File.Exists(file))
                                     {
                                         if (MessageBox.Show(
-                                            String.Format("Das Formular '{0}' ist bereits vorhanden. Soll es überschrieben werden?", zipFile.Name.Substring(10, zipFile.Name.Length - 15)),
+                                            String.Format("Die Datenbank '{0}' ist bereits vorhanden. Soll sie überschrieben werden?", zipFile.Name.Substring(10, zipFile.Name.Length - 15)),
                                             "Wiederherstellung",
                                             MessageBoxButtons.YesNo,
                                             MessageBoxIcon.Question) != DialogResult.Yes)
                                             continue;
                                         File.Copy(file, String.Format("{0}.{1:yyyyMMddHHmmss}.bak", file, DateTime.Now));
-                                        if (file.StartsWith(baseDir))
-                                        {
-                                            DialogResult result = MessageBox.Show("Der Zugriff auf die Datei wurde verweigert.");
-                                        }
                                     }
                                     
+                                    Database.Close();
                                     using (Stream stream = File.Open(file, FileMode.Create))
                                     {
                                         zipFile.Extract(stream);
                                     }
+                                    AppSettings.DatabaseName = file;
+                                    Database.FileName = file;
+                                    AppSettings.Save(ErrorDisplayMode.MessageBox);
                                 }
                             }
                         }
@@ -158,7 +158,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 catch (Exception ex)
                 {
                     DialogResult result = MessageBox.Show(
-                    "Es ist ein Fehler aufgetreten.\nSichern wurde abgebrochen." + ex.Message,"Wiederherstellung",
+                    "Es ist ein Fehler aufgetreten.\nDie Wiederherstellung wurde abgebrochen.\n" + ex.Message,"Wiederherstellung",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
                     return;

@@ -81,7 +81,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(315, 23);
 			this.btnOk.TabIndex = 5;
-			this.btnOk.Text = "btnOk";
+			this.btnOk.Text = "OK";
 			this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
 			// 
 			// llblEmailAufnahme
@@ -94,7 +94,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.llblEmailAufnahme.Size = new System.Drawing.Size(314, 40);
 			this.llblEmailAufnahme.TabIndex = 6;
 			this.llblEmailAufnahme.TabStop = true;
-			this.llblEmailAufnahme.Text = "llblEmailAufnahme";
+			this.llblEmailAufnahme.Text = "Möchte Ihre Feuerwehr in die Referenzliste der Anwender aufgenommen werden?\r\nSchreiben Sie uns: aufnahme@product.example";
 			this.llblEmailAufnahme.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.llblEmailAufnahme.UseCompatibleTextRendering = true;
 			this.llblEmailAufnahme.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblEmailAufnahme_LinkClicked);
@@ -107,7 +107,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.llblEmailSupport.Size = new System.Drawing.Size(112, 13);
 			this.llblEmailSupport.TabIndex = 8;
 			this.llblEmailSupport.TabStop = true;
-			this.llblEmailSupport.Text = "llblEmailSupport";
+			this.llblEmailSupport.Text = "support@vendor.example";
 			this.llblEmailSupport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblEmailSupport_LinkClicked);
 			// 
 			// llblWebSite
@@ -118,7 +118,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.llblWebSite.Size = new System.Drawing.Size(111, 13);
 			this.llblWebSite.TabIndex = 9;
 			this.llblWebSite.TabStop = true;
-			this.llblWebSite.Text = "llblWebSite";
+			this.llblWebSite.Text = "www.product.example";
 			this.llblWebSite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblWebSite_LinkClicked);
 			// 
 			// lblEmail
@@ -129,7 +129,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.lblEmail.Name = "lblEmail";
 			this.lblEmail.Size = new System.Drawing.Size(35, 13);
 			this.lblEmail.TabIndex = 10;
-			this.lblEmail.Text = "lblEmail";
+			this.lblEmail.Text = "E-Mail:";
 			// 
 			// lblWeb
 			// 
@@ -139,7 +139,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.lblWeb.Name = "lblWeb";
 			this.lblWeb.Size = new System.Drawing.Size(46, 13);
 			this.lblWeb.TabIndex = 11;
-			this.lblWeb.Text = "lblWeb";
+			this.lblWeb.Text = "Internet:";
 			// 
 			// pbBanner
 			// 
@@ -168,7 +168,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			this.btnCldMakeToClip.Name = "btnCldMakeToClip";
 			this.btnCldMakeToClip.Size = new System.Drawing.Size(85, 23);
 			this.btnCldMakeToClip.TabIndex = 14;
-			this.btnCldMakeToClip.Text = "btnCldMakeToClip";
+			this.btnCldMakeToClip.Text = "Datenordner";
 			this.btnCldMakeToClip.Click += new System.EventHandler(this.btnCldMakeToClip_Click);
 			// 
 			// Info

@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using FenlaLia.AtemschutzVerwaltung.v1.Startup;
 using Singletons;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
@@ -15,7 +16,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
 			AppVersion v = new AppVersion(Assembly.GetExecutingAssembly().GetName().Version);
 			lblInfoVers.Text = v.ToString();
-			lblTitle.Text = "Über Atemschutzverwaltung ERROR " + v;
+			lblTitle.Text = "Über Atemschutzverwaltung " + v;
 
 			FillInfo();
 		}

@@ -47,7 +47,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
             this.InitializeComponent();
             UebungId = truppId;
-            VistaDB.Provider.VistaDBDataReader readerUebung = VistaDBPathHelper.GetVistaDBSchutzKleidung(string.Concat(ResourceTextLookup.GetString(1821), this.UebungId.ToString()));
+            VistaDB.Provider.VistaDBDataReader readerUebung = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(1821), this.UebungId.ToString()));
             bool result = readerUebung.Read();
             //Textbox Thema
             this.txtThema.Text = readerUebung.GetString(0);
@@ -68,7 +68,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             int counter = readerUebung.GetInt32(5);
             readerUebung.Close();
 
-            readerUebung = VistaDBPathHelper.GetVistaDBSchutzKleidung(string.Concat(ResourceTextLookup.GetString(1993), counter.ToString()));
+            readerUebung = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(1993), counter.ToString()));
             result = readerUebung.Read();
             this.LetztesDatum = readerUebung.GetDateTime(1);
             readerUebung.Close();
@@ -80,11 +80,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 if (this.cbxMessTrupp.SelectedIndex == 0)
                 {
-                    ausruestung = "Übungsetagen";
+                    ausruestung = ResourceTextLookup.GetString(2080);
                 }
                 else
                 {
-                    ausruestung = "Schwerer Atemschutz";
+                    ausruestung = ResourceTextLookup.GetString(2087);
                 }
             }
             else
@@ -92,7 +92,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 ausruestung = "";
             }
 
-            VistaDB.Provider.VistaDBDataReader readerTruppmitglieder = VistaDBPathHelper.GetVistaDBSchutzKleidung(string.Concat(ResourceTextLookup.GetString(2094), counter.ToString(), ResourceTextLookup.GetString(2310)));
+            VistaDB.Provider.VistaDBDataReader readerTruppmitglieder = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(2094), counter.ToString(), ResourceTextLookup.GetString(2310)));
             while (readerTruppmitglieder.Read())
             {
                 this.lvwTruppMitglieder.Items.Add(new System.Windows.Forms.ListViewItem(new string[] { "", readerTruppmitglieder.GetInt32(0).ToString(), readerTruppmitglieder.GetString(2) + ResourceTextLookup.GetString(1385) + readerTruppmitglieder.GetString(1), ausruestung, "", "" }));
@@ -101,7 +101,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
             foreach (ListViewItem item in this.lvwTruppMitglieder.Items)
             {
-                readerTruppmitglieder = VistaDBPathHelper.GetVistaDBSchutzKleidung(string.Concat(ResourceTextLookup.GetString(2466), item.SubItems[1].Text, ResourceTextLookup.GetString(2602), this.UebungId.ToString()));
+                readerTruppmitglieder = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(2466), item.SubItems[1].Text, ResourceTextLookup.GetString(2602), this.UebungId.ToString()));
                 if (readerTruppmitglieder.Read())
                 {
                     item.Checked = true;
@@ -174,7 +174,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblUebungsart.Name = "lblUebungsart";
             this.lblUebungsart.Size = new System.Drawing.Size(50, 16);
             this.lblUebungsart.TabIndex = 0;
-            this.lblUebungsart.Text = "Art der Übung:";
+            this.lblUebungsart.Text = ResourceTextLookup.GetString(14);
             // 
             // lblDatum
             // 
@@ -183,7 +183,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblDatum.Name = "lblDatum";
             this.lblDatum.Size = new System.Drawing.Size(65, 16);
             this.lblDatum.TabIndex = 1;
-            this.lblDatum.Text = "Datum der Übung:";
+            this.lblDatum.Text = ResourceTextLookup.GetString(44);
             // 
             // lblMessTrupp
             // 
@@ -192,7 +192,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblMessTrupp.Name = "lblMessTrupp";
             this.lblMessTrupp.Size = new System.Drawing.Size(42, 16);
             this.lblMessTrupp.TabIndex = 2;
-            this.lblMessTrupp.Text = "Messtrupp:";
+            this.lblMessTrupp.Text = ResourceTextLookup.GetString(80);
             // 
             // lblStoerTrupp
             // 
@@ -201,7 +201,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblStoerTrupp.Name = "lblStoerTrupp";
             this.lblStoerTrupp.Size = new System.Drawing.Size(63, 16);
             this.lblStoerTrupp.TabIndex = 3;
-            this.lblStoerTrupp.Text = "Truppmitglied:";
+            this.lblStoerTrupp.Text = ResourceTextLookup.GetString(108);
             // 
             // lblThema
             // 
@@ -210,7 +210,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.lblThema.Name = "lblThema";
             this.lblThema.Size = new System.Drawing.Size(44, 16);
             this.lblThema.TabIndex = 4;
-            this.lblThema.Text = "Thema:";
+            this.lblThema.Text = ResourceTextLookup.GetString(146);
             // 
             // txtThema
             // 
@@ -223,7 +223,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // 
             // datDatum
             // 
-            this.datDatum.CustomFormat = "dd.MM.yyyy";
+            this.datDatum.CustomFormat = "dd.MM.yyyy HH:mm";
             this.datDatum.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.datDatum.Location = new System.Drawing.Point(112, 120);
             this.datDatum.Name = "datDatum";
@@ -255,11 +255,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // 
             this.cbxUebungsart.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxUebungsart.Items.AddRange(new object[] {
-            "- Übungsart Sammler -",
-            "Gang frei",
-            "Grüne Flamme",
-            "Rauch-im-Ziel",
-            "Wettkampf"});
+            ResourceTextLookup.GetString(332),
+            ResourceTextLookup.GetString(345),
+            ResourceTextLookup.GetString(374),
+            ResourceTextLookup.GetString(397),
+            ResourceTextLookup.GetString(422)});
             this.cbxUebungsart.Location = new System.Drawing.Point(112, 40);
             this.cbxUebungsart.Name = "cbxUebungsart";
             this.cbxUebungsart.Size = new System.Drawing.Size(240, 21);
@@ -270,11 +270,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // 
             this.cbxMessTrupp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxMessTrupp.Items.AddRange(new object[] {
-            "- Messtrupp -",
-            "Messtrupp 1",
-            "Messtrupp 2",
-            "Probemessung",
-            "Wettkampfmessung"});
+            ResourceTextLookup.GetString(474),
+            ResourceTextLookup.GetString(519),
+            ResourceTextLookup.GetString(564),
+            ResourceTextLookup.GetString(629),
+            ResourceTextLookup.GetString(672)});
             this.cbxMessTrupp.Location = new System.Drawing.Point(112, 64);
             this.cbxMessTrupp.Name = "cbxMessTrupp";
             this.cbxMessTrupp.Size = new System.Drawing.Size(240, 21);
@@ -288,12 +288,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.chkSynchArbeitsbuch.Name = "chkSynchArbeitsbuch";
             this.chkSynchArbeitsbuch.Size = new System.Drawing.Size(344, 16);
             this.chkSynchArbeitsbuch.TabIndex = 26;
-            this.chkSynchArbeitsbuch.Text = "Übungsergebnisse in Arbeitsbuch der Truppmitglieder eintragen";
+            this.chkSynchArbeitsbuch.Text = ResourceTextLookup.GetString(3795);
             this.chkSynchArbeitsbuch.CheckedChanged += new System.EventHandler(this.chkSynchArbeitsbuch_CheckedChanged);
             // 
             // datArbeitsbuchDatum
             // 
-            this.datArbeitsbuchDatum.CustomFormat = "dd.MM.yyyy";
+            this.datArbeitsbuchDatum.CustomFormat = "dd.MM.yyyy HH:mm";
             this.datArbeitsbuchDatum.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.datArbeitsbuchDatum.Location = new System.Drawing.Point(112, 144);
             this.datArbeitsbuchDatum.Name = "datArbeitsbuchDatum";
@@ -320,7 +320,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             this.btnHinzufuegen.Name = "btnHinzufuegen";
             this.btnHinzufuegen.Size = new System.Drawing.Size(112, 23);
             this.btnHinzufuegen.TabIndex = 1;
-            this.btnHinzufuegen.Text = "Truppmitglied hinz.";
+            this.btnHinzufuegen.Text = ResourceTextLookup.GetString(872);
             this.btnHinzufuegen.Click += new System.EventHandler(this.btnHinzufuegen_Click);
             // 
             // lvwTruppMitglieder
@@ -355,22 +355,22 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             // 
             // StatusTruppMitglied
             // 
-            this.StatusTruppMitglied.Text = "Leistung";
+            this.StatusTruppMitglied.Text = ResourceTextLookup.GetString(925);
             this.StatusTruppMitglied.Width = 148;
             // 
             // ThemaTruppMitglied
             // 
-            this.ThemaTruppMitglied.Text = "Datum";
+            this.ThemaTruppMitglied.Text = ResourceTextLookup.GetString(934);
             this.ThemaTruppMitglied.Width = 45;
             // 
             // Ausrüstung
             // 
-            this.Ausrüstung.Text = "Atemschut.ausrüstung";
+            this.Ausrüstung.Text = ResourceTextLookup.GetString(945);
             this.Ausrüstung.Width = 45;
             // 
             // Gerätewart
             // 
-            this.Gerätewart.Text = "Gerätewart";
+            this.Gerätewart.Text = ResourceTextLookup.GetString(950);
             this.Gerätewart.Width = 45;
             // 
             // BearbeiteTruppUebung
@@ -421,15 +421,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             }
             if (this.chkSynchArbeitsbuch.Checked)
             {
-                if (this.datDatum.Value == this.LetztesDatum)
+                if (this.datDatum.Value < this.LetztesDatum)
                 {
-                    DialogResult dr = MessageBox.Show("Das übungsdatum muss einzigartig sein");
+                    DialogResult dr = MessageBox.Show(ResourceTextLookup.GetString(1088));
                     bool flag2 = this.datDatum.Focus();
                     return;
                 }
                 if (this.datDatum.Value > this.datArbeitsbuchDatum.Value)
                 {
-                    DialogResult dr = MessageBox.Show("Das übungsdatum muss im Arbeitsbuch nach dem richtigen datum stehen");
+                    DialogResult dr = MessageBox.Show(ResourceTextLookup.GetString(1189));
                     bool flag3 = this.datDatum.Focus();
                     return;
                 }
@@ -440,7 +440,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 bool flag4 = this.lvwTruppMitglieder.Focus();
                 return;
             }
-            string thema = ResourceTextLookup.GetString(1373) + MainApplicationHelpers.ValidateControls.ValidateString(this.txtThema.Text) + ResourceTextLookup.GetString(1373);
+            string thema = ResourceTextLookup.GetString(1373) + Database.Escape(this.txtThema.Text) + ResourceTextLookup.GetString(1373);
             string uebungsart = this.cbxUebungsart.SelectedIndex.ToString();
             string messTrupp = this.cbxMessTrupp.SelectedIndex.ToString();
             string datum = ResourceTextLookup.GetString(1376);
@@ -452,13 +452,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 arbeitsbuchDatum = ResourceTextLookup.GetString(1373) + this.datArbeitsbuchDatum.Value.ToShortDateString() + ResourceTextLookup.GetString(1385) +
                     this.datArbeitsbuchDatum.Value.ToShortTimeString() + ResourceTextLookup.GetString(1373);
             }
-            MainApplicationHelpers.SqlStatement.ExecuteVistaDbSchutzKleidungSqlStatement(ResourceTextLookup.GetString(1388) + thema +
+            Database.ExecuteNonQuery(ResourceTextLookup.GetString(1388) + thema +
                 ResourceTextLookup.GetString(1459) + uebungsart +
                 ResourceTextLookup.GetString(1488) + messTrupp +
                 ResourceTextLookup.GetString(1509) + datum +
                 ResourceTextLookup.GetString(1522) + arbeitsbuchDatum +
                 ResourceTextLookup.GetString(1535) + this.UebungId.ToString());
-            MainApplicationHelpers.SqlStatement.ExecuteVistaDbSchutzKleidungSqlStatement(ResourceTextLookup.GetString(1556) + this.UebungId.ToString());
+            Database.ExecuteNonQuery(ResourceTextLookup.GetString(1556) + this.UebungId.ToString());
             foreach (ListViewItem bereichMitglied in this.lvwTruppMitglieder.CheckedItems)
             {
                 int Int1;
@@ -470,11 +470,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 {
                     Int1 = 0;
                 }
-                string datumMitglied = ResourceTextLookup.GetString(1373) + MainApplicationHelpers.ValidateControls.ValidateString(bereichMitglied.SubItems[4].Text) + ResourceTextLookup.GetString(1373);
-                string zeitMitglied = ResourceTextLookup.GetString(1373) + MainApplicationHelpers.ValidateControls.ValidateString(bereichMitglied.SubItems[5].Text) + ResourceTextLookup.GetString(1373);
+                string datumMitglied = ResourceTextLookup.GetString(1373) + Database.Escape(bereichMitglied.SubItems[4].Text) + ResourceTextLookup.GetString(1373);
+                string zeitMitglied = ResourceTextLookup.GetString(1373) + Database.Escape(bereichMitglied.SubItems[5].Text) + ResourceTextLookup.GetString(1373);
                 string leistung = (Int1 != 0 && this.cbxMessTrupp.Enabled) ? Int1.ToString() : ResourceTextLookup.GetString(1376);
                 //Update Übungsarbeitsbuchtabelle
-                MainApplicationHelpers.SqlStatement.ExecuteVistaDbSchutzKleidungSqlStatement(ResourceTextLookup.GetString(1653) + this.UebungId.ToString() +
+                Database.ExecuteNonQuery(ResourceTextLookup.GetString(1653) + this.UebungId.ToString() +
                     ResourceTextLookup.GetString(1813) + bereichMitglied.SubItems[1].Text +
                     ResourceTextLookup.GetString(1813) + leistung +
                     ResourceTextLookup.GetString(1813) + datumMitglied +
@@ -535,12 +535,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             }
             using (BearbeiteTruppmitglied bearbeiteTruppmitglied = new BearbeiteTruppmitglied(false, leistung, truppMitglied.SubItems[4].Text, truppMitglied.SubItems[5].Text))
             {
-                bearbeiteTruppmitglied.ShowDialog();
+                if (bearbeiteTruppmitglied.ShowDialog() != DialogResult.OK) return;
                 ListViewItem.ListViewSubItem truppLeistung = truppMitglied.SubItems[3];
-                int Dauer = bearbeiteTruppmitglied.Leistung;
+                int Dauer = bearbeiteTruppmitglied.Druck;
                 truppLeistung.Text = Dauer.ToString();
-                truppMitglied.SubItems[4].Text = bearbeiteTruppmitglied.Datum.ToString();
-                truppMitglied.SubItems[5].Text = bearbeiteTruppmitglied.Zeit.ToString();
+                truppMitglied.SubItems[4].Text = bearbeiteTruppmitglied.Pa.ToString();
+                truppMitglied.SubItems[5].Text = bearbeiteTruppmitglied.Maske.ToString();
             }
         }
 

@@ -791,5 +791,70 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         }
 
         #endregion
+
+        private System.Windows.Forms.Label labelPhaseOne;
+        private System.Windows.Forms.Label labelPhaseTwo;
+        private System.Windows.Forms.Panel panelPhaseOne;
+        private System.Windows.Forms.Label labelMissionValue8;
+        private System.Windows.Forms.Label labelMissionCaption8;
+        private System.Windows.Forms.Label labelMissionValue3;
+        private System.Windows.Forms.Label labelMissionCaption3;
+        private System.Windows.Forms.Label labelMissionValue7;
+        private System.Windows.Forms.Label labelMissionCaption7;
+        private System.Windows.Forms.Button buttonEditMission;
+        private System.Windows.Forms.Label labelMissionValue6;
+        private System.Windows.Forms.Label labelMissionValue5;
+        private System.Windows.Forms.Label labelMissionValue4;
+        private System.Windows.Forms.Label labelMissionValue2;
+        private System.Windows.Forms.Label labelMissionValue1;
+        private System.Windows.Forms.Label labelMissionCaption6;
+        private System.Windows.Forms.Label labelMissionCaption5;
+        private System.Windows.Forms.Label labelMissionCaption4;
+        private System.Windows.Forms.Label labelMissionCaption2;
+        private System.Windows.Forms.Label labelMissionCaption1;
+        private System.Windows.Forms.Panel panelHeader;
+        private System.Windows.Forms.Label labelHeaderValue5;
+        private System.Windows.Forms.Label labelHeaderCaption5;
+        private System.Windows.Forms.Label labelHeaderValue7;
+        private System.Windows.Forms.Label labelHeaderValue6;
+        private System.Windows.Forms.Label labelHeaderValue4;
+        private System.Windows.Forms.Label labelHeaderValue3;
+        private System.Windows.Forms.Label labelHeaderCaption7;
+        private System.Windows.Forms.Label labelHeaderCaption6;
+        private System.Windows.Forms.Label labelHeaderCaption4;
+        private System.Windows.Forms.Label labelHeaderCaption3;
+        private System.Windows.Forms.Label labelHeaderSubheading;
+        private System.Windows.Forms.Label labelHeaderValue2;
+        private System.Windows.Forms.Label labelHeaderValue1;
+        private System.Windows.Forms.Label labelHeaderCaption2;
+        private System.Windows.Forms.Label labelHeaderCaption1;
+        private System.Windows.Forms.Label labelHeaderHeading;
+        private System.Windows.Forms.Label labelTitle;
+        private System.Windows.Forms.Label labelPhaseThree;
+        private System.Windows.Forms.Label labelHeaderTitle;
+        private System.Windows.Forms.Panel panelPhaseTwo;
+        private System.Windows.Forms.Button buttonDelete;
+        private System.Windows.Forms.Button buttonAddTroops;
+        private System.Windows.Forms.ListView listViewMissions;
+        private System.Windows.Forms.ColumnHeader columnMission1;
+        private System.Windows.Forms.ColumnHeader columnMission2;
+        private System.Windows.Forms.ColumnHeader columnMission3;
+        private System.Windows.Forms.ColumnHeader columnMission4;
+        private System.Windows.Forms.Panel panelPhaseThree;
+        private System.Windows.Forms.Button buttonEditRemarks;
+        private System.Windows.Forms.Label labelRemarks;
+        private System.Windows.Forms.Panel panelFooter;
+        private System.Windows.Forms.Button buttonEditTroop;
+        private System.Windows.Forms.Button buttonRemoveTroop;
+        private System.Windows.Forms.Button buttonNewTroop;
+        private System.Windows.Forms.ListView listViewTroops;
+        private System.Windows.Forms.ColumnHeader columnTroop1;
+        private System.Windows.Forms.ColumnHeader columnTroop2;
+        private System.Windows.Forms.ColumnHeader columnTroop3;
+        private System.Windows.Forms.ColumnHeader columnTroop4;
+        private System.Windows.Forms.ColumnHeader columnTroop5;
+        private System.Windows.Forms.ColumnHeader columnTroop6;
+        private System.Windows.Forms.Label labelFooterTitle;
+        private System.Windows.Forms.Button buttonPrintReport;
     }
 }

@@ -7,7 +7,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
     using System.IO;
     using System.Windows.Forms;
     using DevExpress.XtraBars;
-    using FenlaLia.AtemschutzVerwaltung.v1.Bausteine;
     using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
     using FenlaLia.AtemschutzVerwaltung.v1.Reports;
     using Singletons;
@@ -186,6 +185,27 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             }
         }
 
+        private void DeleteCarrier(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!Globals.Frage(string.Concat("Soll der Geräteträger ", this.Text, " mit allen seinen Daten gelöscht werden?"))) return;
+
+                foreach (string table in new[] { "Belastungen WHERE Traeger", "G26 WHERE Traeger", "Lehrgaenge WHERE Traeger", "Funktionen WHERE Traeger",
+                    "Anwesenheit WHERE TruppID", "Einsatz_Anwesenheit WHERE TraegerID", "TruppUebungMitglieder WHERE TraegerID", "TruppEinsatzMitglieder WHERE TraegerID", "Traeger WHERE ID" })
+                {
+                    Globals.WHO.ExecuteNonQuery(string.Concat("DELETE FROM ", table, "=", traegerId.ToString(), ";"));
+                }
+                SaveChangesRunner.Run();
+                Close();
+            }
+            catch (Exception ex)
+            {
+                ErrorManager.LastError(ex, this, sender, e);
+                throw;
+            }
+        }
+
         private void HandleEmptyAction(object sender, EventArgs e)
         {
             try
@@ -206,11 +226,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             VistaDBParameter param = null;
             try
             {
-                if (photoPicture.Image == null) return;
-
-                ms = new MemoryStream();
-                photoPicture.Image.Save(ms, ImageFormat.Jpeg);
-                picbyte = ms.ToArray();
+                if (photoPicture.Image != null)
+                {
+                    ms = new MemoryStream();
+                    photoPicture.Image.Save(ms, ImageFormat.Jpeg);
+                    picbyte = ms.ToArray();
+                }
 
                 ppObj = Globals.WHO.NewDBCommand(string.Concat(ResourceTextLookup.GetString(27108), traegerId.ToString(), ResourceTextLookup.GetString(10043)));
 
@@ -320,6 +341,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             {
                 dlg = EingabeJahr.Instance();
                 var x = dlg.ShowDialog();
+                if (x != DialogResult.OK) return;
 
                 frm = new Atemschutznachweis(traegerId, dlg.jahr);
                 PrintReport(frm);

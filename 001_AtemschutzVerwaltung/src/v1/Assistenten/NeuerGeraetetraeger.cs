@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AtemschutzVerwaltung.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using Singletons;
@@ -131,7 +130,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 			{
 				cbxTruppfuehrer.Items.Add(vistaDBDataReader.GetValue(0));
 			}
-			cbxTruppfuehrer.SelectedIndex = 0;
+			if (cbxTruppfuehrer.Items.Count > 0)
+			{
+				cbxTruppfuehrer.SelectedIndex = 0;
+			}
 			DateTimePicker obj = dtpSeit;
 			DateTime value = dtpGueltigBis.Value;
 			obj.Value = value.AddYears(3);
@@ -775,8 +777,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 				txtLehrgangOrt.Text = ResourceTextLookup.GetString(9418);
 			}
 			VistaDBDataReader reader = SingletonHolder136.ExecuteReader(string.Concat(ResourceTextLookup.GetString(9583), PersonNameFormatter.Format(cbxTruppfuehrer.Text), ResourceTextLookup.GetString(9682)));
-			reader.Read();
-			int truppfuehrerId = reader.GetInt32(0);
+			bool hatGruppe = reader.Read();
+			int truppfuehrerId = hatGruppe ? reader.GetInt32(0) : 0;
 			reader.Close();
 			string personenNummer = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(txtPersonenNummer.Text), ResourceTextLookup.GetString(1373));
 			string nachname = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(txtNachname.Text), ResourceTextLookup.GetString(1373));
@@ -800,7 +802,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 				DateTime stantortValue = dateTimePicker1.Value;
 				stantortDatum = string.Concat(ResourceTextLookup.GetString(1373), stantortValue.ToShortDateString(), ResourceTextLookup.GetString(1373));
 			}
-			string truppfuehrer = truppfuehrerId.ToString();
+			string truppfuehrer = hatGruppe ? truppfuehrerId.ToString() : ResourceTextLookup.GetString(9687);
 			string[] insert = new string[23]
 			{
 				ResourceTextLookup.GetString(43879),

@@ -1,4 +1,3 @@
-using FenlaLia.AtemschutzVerwaltung.v1.Components;
 using Singletons;
 using System;
 using System.Collections.Generic;
@@ -45,7 +44,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
       InitializeComponent();
       this.iTruppenId = truppId;
 
-      VistaDBDataReader myReader = Database.ExecuteSQLReader(ResourceTextLookup.GetString(3002) + this.iTruppenId.ToString());
+      VistaDBDataReader myReader = Database.GetDataReader(ResourceTextLookup.GetString(3002) + this.iTruppenId.ToString());
 
       myReader.Read();
       this.txtKategorie.Text = myReader.GetString(0);
@@ -60,7 +59,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
       int iTruppenID = myReader.GetInt32(5);
       myReader.Close();
 
-      myReader = Database.ExecuteSQLReader(ResourceTextLookup.GetString(3178) + iTruppenID.ToString());
+      myReader = Database.GetDataReader(ResourceTextLookup.GetString(3178) + iTruppenID.ToString());
       myReader.Read();
       this.dbNow = myReader.GetDateTime(1);
       myReader.Close();
@@ -75,7 +74,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
         maxAirString = ResourceTextLookup.GetString(2087);
       }
 
-      myReader = Database.ExecuteSQLReader(String.Concat(
+      myReader = Database.GetDataReader(String.Concat(
         ResourceTextLookup.GetString(3275),
         iTruppenID.ToString(),
         ResourceTextLookup.GetString(2310)));
@@ -91,7 +90,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
       myReader.Close();
 
       foreach (ListViewItem lvItem in this.lvwTMListe.Items) {
-        myReader = Database.ExecuteSQLReader(String.Concat(
+        myReader = Database.GetDataReader(String.Concat(
           ResourceTextLookup.GetString(3495),
           lvItem.SubItems[1].Text,
           ResourceTextLookup.GetString(2602),
@@ -243,11 +242,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
       // 
       this.cmbStandort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbStandort.Items.AddRange(new object[] {
-            "Feuerwehrmagazin - 1. Stock",
-            "Pausenkiosk - Treppenhaus?",
-            "Sportplatzwiese beim Zivilstützpunkt",
-            "Beidseits des Solebades",
-            "Schneefräsenhaus"});
+            ResourceTextLookup.GetString(332),
+            ResourceTextLookup.GetString(345),
+            ResourceTextLookup.GetString(374),
+            ResourceTextLookup.GetString(397),
+            ResourceTextLookup.GetString(422)});
       this.cmbStandort.Location = new System.Drawing.Point(112, 40);
       this.cmbStandort.Name = "cmbStandort";
       this.cmbStandort.Size = new System.Drawing.Size(240, 21);
@@ -258,11 +257,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
       // 
       this.cmbAuftrag.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbAuftrag.Items.AddRange(new object[] {
-            "Bergwehrübung",
-            "Dachstockbrand Schulhaus Doppleschwand",
-            "Waldbrandübung bei der Hasenmatt",
-            "Kaminbrand in Marbach",
-            "Übung im alten Pausenkiosk"});
+            ResourceTextLookup.GetString(474),
+            ResourceTextLookup.GetString(519),
+            ResourceTextLookup.GetString(564),
+            ResourceTextLookup.GetString(629),
+            ResourceTextLookup.GetString(672)});
       this.cmbAuftrag.Location = new System.Drawing.Point(112, 64);
       this.cmbAuftrag.Name = "cmbAuftrag";
       this.cmbAuftrag.Size = new System.Drawing.Size(240, 21);
@@ -419,7 +418,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
         }
       }
 
-      if (this.lvwTMListe.Items.Count < 1) {
+      if (this.lvwTMListe.CheckedItems.Count < 1) {
         MessageBox.Show(ResourceTextLookup.GetString(1284));
         lvwTMListe.Focus();
         return;
@@ -443,7 +442,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
         myAusrueckZeit = String.Concat(new string[] { quote, ausrueck.ToShortDateString(), separator, ausrueck.ToLongTimeString(), quote });
       }
 
-      Database.ExecuteSQLNonQuery(String.Concat(new string[] {
+      Database.ExecuteNonQuery(String.Concat(new string[] {
         ResourceTextLookup.GetString(2668), myKategorie,
         ResourceTextLookup.GetString(1459), myImStandort,
         ResourceTextLookup.GetString(1488), myOrt,
@@ -451,9 +450,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
         ResourceTextLookup.GetString(1522), myAusrueckZeit,
         ResourceTextLookup.GetString(1535), iTruppenId.ToString() }));
 
-      Database.ExecuteSQLNonQuery(ResourceTextLookup.GetString(2741) + iTruppenId.ToString());
+      Database.ExecuteNonQuery(ResourceTextLookup.GetString(2741) + iTruppenId.ToString());
 
-      foreach (ListViewItem lvItem in this.lvwTMListe.Items) {
+      foreach (ListViewItem lvItem in this.lvwTMListe.CheckedItems) {
         int iZeit;
         try {
           iZeit = int.Parse(lvItem.SubItems[3].Text);
@@ -475,7 +474,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
         Eintrag[8] = listSeparator;
         Eintrag[9] = myAngabe2;
         Eintrag[10] = ResourceTextLookup.GetString(1818);
-        Database.ExecuteSQLNonQuery(string.Concat(Eintrag));
+        Database.ExecuteNonQuery(string.Concat(Eintrag));
       }
 
       this.DialogResult = DialogResult.OK;
@@ -519,10 +518,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
       }
 
       BearbeiteTruppmitglied dlg = new BearbeiteTruppmitglied(false, iZeit, lvItem.SubItems[4].Text, lvItem.SubItems[5].Text);
-      dlg.ShowDialog();
-      lvItem.SubItems[3].Text = dlg.Zeit.ToString();
-      lvItem.SubItems[4].Text = Convert.ToString(dlg.Geraet);
-      lvItem.SubItems[5].Text = Convert.ToString(dlg.Volumen);
+      if (dlg.ShowDialog() != DialogResult.OK) {
+        return;
+      }
+      lvItem.SubItems[3].Text = dlg.Druck.ToString();
+      lvItem.SubItems[4].Text = Convert.ToString(dlg.Pa);
+      lvItem.SubItems[5].Text = Convert.ToString(dlg.Maske);
     }
 
     #endregion

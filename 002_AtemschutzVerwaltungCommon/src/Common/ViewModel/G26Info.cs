@@ -84,7 +84,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
                 else
                 {
                     var t = Nächste; var dt = t.Value;
-                    return dt.Month;
+                    return dt.Year * 100 + dt.Month;
                 }
             }
         }
@@ -135,7 +135,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
                     // check if the gültig is really less than or equals to the 
                     // current datetime as the sql will return a datetime when it 
                     // should effectivly return nothing. 
-                    if (dr.GetBoolean(3) && !dr.IsDBNull(2) && dr.GetDateTime(2) <= DateTime.Now)
+                    if (dr.GetBoolean(3) && !dr.IsDBNull(2))
                     {
                         n.Nächste = dr.GetDateTime(2);
                     }

@@ -67,31 +67,31 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
 
         public UebersichtQuer(string[] gruppen) {
             InitializeComponent();
-            this.Traeger.DataSource = FilterView.GetTraeger(true);
-            Image img = FachdienstView.LoadLogo();
+            this.Traeger.DataSource = Model.TraegerInfo.Get(true);
+            Image img = ReportLogo.Image;
             if (img != null) {
-                if (img.Width / img.Height > 0.75) {
+                if ((float)img.Height / img.Width > 0.75) {
                     Bild.HeightF = 300f;
-                    Bild.WidthF = 300 * img.Height / img.Width;
+                    Bild.WidthF = 300 * img.Width / img.Height;
                     Bild.LeftF = 397f - Bild.WidthF;
                 }
                 else {
-                    Bild.HeightF = 397 * img.Width / img.Height;
+                    Bild.HeightF = 397 * img.Height / img.Width;
                 }
                 Bild.Image = img;
             }
 
             if (gruppen.Length > 0) {
                 bool b = true;
-                StringBuilder sb = new StringBuilder("Gruppe: ");
+                StringBuilder sb = new StringBuilder("[Gruppe] In ('");
                 foreach (string i in gruppen) {
                     if (!b) {
-                        sb.Append(" UND ");
+                        sb.Append("', '");
                     }
                     b = false;
                     sb.Append(i.Replace("'", "''"));
                 }
-                sb.Append(".");
+                sb.Append("')");
                 this.FilterString = sb.ToString();
             }
         }
@@ -195,8 +195,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.Detail.Name = "Detail";
             this.Detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.Detail.SortFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
-            new DevExpress.XtraReports.UI.GroupField("DIENSTGRAD_NAME", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending),
-            new DevExpress.XtraReports.UI.GroupField("ABC_TEILNAHME_NAME", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+            new DevExpress.XtraReports.UI.GroupField("Nachname", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending),
+            new DevExpress.XtraReports.UI.GroupField("Vorname", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.Detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // rightLine
@@ -213,7 +213,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // gewObjektnummer
             // 
             this.gewObjektnummer.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_GEW_NR_GEW_OBJEKTNUMMER_GEW_NR", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "EinsatzPA", "{0:dd.MM.yy}")});
             this.gewObjektnummer.Dpi = 254F;
             this.gewObjektnummer.LocationFloat = new DevExpress.Utils.PointFloat(2387F, 21.00001F);
             this.gewObjektnummer.Name = "gewObjektnummer";
@@ -225,7 +225,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // untersuchungVom
             // 
             this.untersuchungVom.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_UNTERSUCHUNG_VOM", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "BelastungDatum", "{0:dd.MM.yy}")});
             this.untersuchungVom.Dpi = 254F;
             this.untersuchungVom.LocationFloat = new DevExpress.Utils.PointFloat(1825F, 21.00001F);
             this.untersuchungVom.Name = "untersuchungVom";
@@ -237,7 +237,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // rueckzugZumDatum
             // 
             this.rueckzugZumDatum.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_RUECKZUG_ZUM", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "UebungPA", "{0:dd.MM.yy}")});
             this.rueckzugZumDatum.Dpi = 254F;
             this.rueckzugZumDatum.LocationFloat = new DevExpress.Utils.PointFloat(2207F, 21.00001F);
             this.rueckzugZumDatum.Name = "rueckzugZumDatum";
@@ -249,7 +249,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // einsatzfaehig
             // 
             this.einsatzfaehig.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Checked", null, "TRAEGER.TRAEGER_EINSATZFAEHIG")});
+            new DevExpress.XtraReports.UI.XRBinding("Checked", null, "TauglichPA")});
             this.einsatzfaehig.Dpi = 254F;
             this.einsatzfaehig.LocationFloat = new DevExpress.Utils.PointFloat(1223F, 21.00001F);
             this.einsatzfaehig.Name = "einsatzfaehig";
@@ -260,7 +260,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // aemterVeralteted
             // 
             this.aemterVeralteted.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_ANGENOMMEN", "{0:dd.MM.yyyy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LehrgangPA", "{0:dd.MM.yyyy}")});
             this.aemterVeralteted.Dpi = 254F;
             this.aemterVeralteted.LocationFloat = new DevExpress.Utils.PointFloat(862.9998F, 21.00001F);
             this.aemterVeralteted.Name = "aemterVeralteted";
@@ -295,7 +295,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // untersuchungBis
             // 
             this.untersuchungBis.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_UNTERSUCHUNG_BIS", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "G26Naechste", "{0:dd.MM.yy}")});
             this.untersuchungBis.Dpi = 254F;
             this.untersuchungBis.LocationFloat = new DevExpress.Utils.PointFloat(1645F, 21.00001F);
             this.untersuchungBis.Name = "untersuchungBis";
@@ -307,7 +307,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // gewNr
             // 
             this.gewNr.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_GEW_NR_GEW_OBJEKTNUMMER_STR", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Personalnummer")});
             this.gewNr.Dpi = 254F;
             this.gewNr.LocationFloat = new DevExpress.Utils.PointFloat(1043F, 21.00001F);
             this.gewNr.Name = "gewNr";
@@ -319,7 +319,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // AktivBox
             // 
             this.AktivBox.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Checked", null, "TRAEGER.TRAEGER_IST_NACHRUECKER")});
+            new DevExpress.XtraReports.UI.XRBinding("Checked", null, "Chargiert")});
             this.AktivBox.Dpi = 254F;
             this.AktivBox.LocationFloat = new DevExpress.Utils.PointFloat(642.9997F, 21.00001F);
             this.AktivBox.Name = "AktivBox";
@@ -330,7 +330,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // atemschutztag
             // 
             this.atemschutztag.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_ATEMSCHUTZTAG", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "UebungTheorie", "{0:dd.MM.yy}")});
             this.atemschutztag.Dpi = 254F;
             this.atemschutztag.LocationFloat = new DevExpress.Utils.PointFloat(2027F, 21.00001F);
             this.atemschutztag.Name = "atemschutztag";
@@ -342,7 +342,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // gewReserviertVonDatum
             // 
             this.gewReserviertVonDatum.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_GEW_OBJEKT_NUMMER_GEW_RESERVIERT_VON", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "G26Datum", "{0:dd.MM.yy}")});
             this.gewReserviertVonDatum.Dpi = 254F;
             this.gewReserviertVonDatum.LocationFloat = new DevExpress.Utils.PointFloat(1465F, 21.00001F);
             this.gewReserviertVonDatum.Name = "gewReserviertVonDatum";
@@ -354,7 +354,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // geburtstag
             // 
             this.geburtstag.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_GEBURTSTAG", "{0:dd.MM.yy}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Geburtsdatum", "{0:dd.MM.yy}")});
             this.geburtstag.Dpi = 254F;
             this.geburtstag.LocationFloat = new DevExpress.Utils.PointFloat(440.9999F, 21.00001F);
             this.geburtstag.Name = "geburtstag";
@@ -370,14 +370,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.traegerName.Name = "traegerName";
             this.traegerName.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.traegerName.SizeF = new System.Drawing.SizeF(419.9998F, 41.99999F);
-            this.traegerName.Text = "[TRAEGER.TRAEGER_NAME], [TRAEGER.TRAEGER_VORNAME]";
+            this.traegerName.Text = "[Nachname], [Vorname]";
             this.traegerName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // Strasse
             // 
             this.Strasse.BackColor = System.Drawing.Color.LightGray;
             this.Strasse.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_STRASSE")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Gruppe")});
             this.Strasse.Dpi = 254F;
             this.Strasse.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold);
             this.Strasse.LocationFloat = new DevExpress.Utils.PointFloat(0F, 61F);
@@ -457,7 +457,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.strObjektnummer.Name = "strObjektnummer";
             this.strObjektnummer.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.strObjektnummer.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.strObjektnummer.Text = "GEW-Nr.";
+            this.strObjektnummer.Text = "Pers.-Nr.";
             this.strObjektnummer.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // GewNrr
@@ -490,7 +490,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.ausgeschiedenesDatum.Name = "ausgeschiedenesDatum";
             this.ausgeschiedenesDatum.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.ausgeschiedenesDatum.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.ausgeschiedenesDatum.Text = "reserviert bis";
+            this.ausgeschiedenesDatum.Text = "Theorie";
             this.ausgeschiedenesDatum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // reserviertBis
@@ -501,7 +501,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.reserviertBis.Name = "reserviertBis";
             this.reserviertBis.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.reserviertBis.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.reserviertBis.Text = "reserviert bis";
+            this.reserviertBis.Text = "G26 vom";
             this.reserviertBis.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // geboren
@@ -581,7 +581,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // gesamtZahl
             // 
             this.gesamtZahl.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_VORNAME")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Nachname")});
             this.gesamtZahl.Dpi = 254F;
             this.gesamtZahl.LocationFloat = new DevExpress.Utils.PointFloat(0F, 63.99997F);
             this.gesamtZahl.Name = "gesamtZahl";
@@ -612,7 +612,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.lastDateOfUntersuchung.Name = "lastDateOfUntersuchung";
             this.lastDateOfUntersuchung.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.lastDateOfUntersuchung.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.lastDateOfUntersuchung.Text = "erneuern";
+            this.lastDateOfUntersuchung.Text = "G26 bis";
             this.lastDateOfUntersuchung.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // HeaderDienstgradAbcTeilname
@@ -640,7 +640,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.erstmaligAusgeschieden});
             this.HeaderDienstgradAbcTeilname.Dpi = 254F;
             this.HeaderDienstgradAbcTeilname.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
-            new DevExpress.XtraReports.UI.GroupField("TRAEGER.TRAEGER_STRASSE", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+            new DevExpress.XtraReports.UI.GroupField("Gruppe", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.HeaderDienstgradAbcTeilname.HeightF = 230F;
             this.HeaderDienstgradAbcTeilname.Name = "HeaderDienstgradAbcTeilname";
             this.HeaderDienstgradAbcTeilname.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
@@ -656,7 +656,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.headerTRAEGER_GEW_NR.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerTRAEGER_GEW_NR.SizeF = new System.Drawing.SizeF(540.0002F, 42F);
             this.headerTRAEGER_GEW_NR.StylePriority.UseTextAlignment = false;
-            this.headerTRAEGER_GEW_NR.Text = "befristet";
+            this.headerTRAEGER_GEW_NR.Text = "G26 / Belastung";
             this.headerTRAEGER_GEW_NR.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
             // headerTRAEGER_AUSGEBILDETES_DATUM
@@ -668,7 +668,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.headerTRAEGER_AUSGEBILDETES_DATUM.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerTRAEGER_AUSGEBILDETES_DATUM.SizeF = new System.Drawing.SizeF(540.0004F, 42F);
             this.headerTRAEGER_AUSGEBILDETES_DATUM.StylePriority.UseTextAlignment = false;
-            this.headerTRAEGER_AUSGEBILDETES_DATUM.Text = "ausgeschieden";
+            this.headerTRAEGER_AUSGEBILDETES_DATUM.Text = "Übung / Einsatz";
             this.headerTRAEGER_AUSGEBILDETES_DATUM.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
             // topLineHeader
@@ -690,7 +690,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.firstDateOfUntersuchung.Name = "firstDateOfUntersuchung";
             this.firstDateOfUntersuchung.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.firstDateOfUntersuchung.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.firstDateOfUntersuchung.Text = "Erstmalig";
+            this.firstDateOfUntersuchung.Text = "Belastung";
             this.firstDateOfUntersuchung.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // erneuernAusgeschieden
@@ -701,7 +701,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.erneuernAusgeschieden.Name = "erneuernAusgeschieden";
             this.erneuernAusgeschieden.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.erneuernAusgeschieden.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.erneuernAusgeschieden.Text = "erneuern";
+            this.erneuernAusgeschieden.Text = "Praxis";
             this.erneuernAusgeschieden.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // vn
@@ -741,7 +741,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             // 
             this.gruppenZahl.BackColor = System.Drawing.Color.LightGray;
             this.gruppenZahl.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TRAEGER.TRAEGER_STRASSE")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Gruppe")});
             this.gruppenZahl.Dpi = 254F;
             this.gruppenZahl.LocationFloat = new DevExpress.Utils.PointFloat(1143F, 60.99999F);
             this.gruppenZahl.Name = "gruppenZahl";
@@ -762,7 +762,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.erstmaligAusgeschieden.Name = "erstmaligAusgeschieden";
             this.erstmaligAusgeschieden.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.erstmaligAusgeschieden.SizeF = new System.Drawing.SizeF(180F, 42F);
-            this.erstmaligAusgeschieden.Text = "Erstmalig";
+            this.erstmaligAusgeschieden.Text = "Einsatz";
             this.erstmaligAusgeschieden.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // TopMargin

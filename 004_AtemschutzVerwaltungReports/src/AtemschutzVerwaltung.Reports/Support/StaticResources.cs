@@ -1,6 +1,6 @@
 namespace AtemschutzVerwaltung.Common
 {
-    internal static class StaticResources
+    public static class StaticResources
     {
         /// <summary>Feature state of the licence: the program sets <see cref="FeaturesDisabled"/> from its licence check at start.</summary>
         public static class Version

@@ -23,10 +23,10 @@ using DevExpress.XtraReports.UI;
             this.InitializeComponent();
 
             //Lade Daten
-            uebungInfoBindingSource.DataSource = FenlaLia.AtemschutzVerwaltung.v1.BAL.Uebungsberichte.DevExpress.GetUebungsberichtData(uebungsId);
+            uebungInfoBindingSource.DataSource = Model.UebungInfo.GetById(uebungsId);
 
             //Bild anzeigen
-            Image imgUebung = FenlaLia.AtemschutzVerwaltung.v1.Misc.ImageHelper.CreateDatabaseBackupImage();
+            Image imgUebung = ReportLogo.Image;
             if (imgUebung != null)
             {
                 //Kleine Überprüfung ob das Bild verzerrt werden würde wenn Seitenverhältnis 397x127px eingehalten wird, wenn ja wird die Standardhöhe angepasst.
@@ -119,9 +119,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Uebungsbericht
         private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
         private System.Windows.Forms.BindingSource uebungInfoBindingSource;
-        private XRPanel xrp;
-        private XRPictureBox xrptbtFotoAnzeige;
-        private XRLabel lblVersion;
+        private DevExpress.XtraReports.UI.XRPanel xrp;
+        private DevExpress.XtraReports.UI.XRPictureBox xrptbtFotoAnzeige;
+        private DevExpress.XtraReports.UI.XRLabel lblVersion;
         private System.ComponentModel.IContainer components;
     }
 }

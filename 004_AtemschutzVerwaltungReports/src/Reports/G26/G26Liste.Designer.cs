@@ -13,7 +13,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
         private DevExpress.XtraReports.UI.XRLine footerLine;
         private DevExpress.XtraReports.UI.ReportFooterBand reportFooter;
         public DevExpress.XtraReports.UI.XRLabel reportFooterLabel;
-        private DevExpress.XtraReports.UI.XRLabel titleLabel;
+        protected DevExpress.XtraReports.UI.XRLabel titleLabel;
         public DevExpress.XtraReports.UI.XRLabel FireDepartmentLabel;
         private DevExpress.XtraReports.UI.XRLine headerLine;
         private DevExpress.XtraReports.UI.XRLabel detailTextLabel;
@@ -58,17 +58,17 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.detailFormattedLabel});
             this.detail.Dpi = 254F;
             this.detail.HeightF = 66F;
-            this.detail.Name = "";
+            this.detail.Name = "detail";
             this.detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // detailTextLabel
             // 
             this.detailTextLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Name")});
             this.detailTextLabel.Dpi = 254F;
             this.detailTextLabel.LocationFloat = new DevExpress.Utils.PointFloat(318F, 0F);
-            this.detailTextLabel.Name = "";
+            this.detailTextLabel.Name = "detailTextLabel";
             this.detailTextLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.detailTextLabel.SizeF = new System.Drawing.SizeF(1375F, 64F);
             this.detailTextLabel.Text = "";
@@ -77,10 +77,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             // detailFormattedLabel
             // 
             this.detailFormattedLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Nächste", "{0:dd.MM.yyyy}")});
             this.detailFormattedLabel.Dpi = 254F;
             this.detailFormattedLabel.LocationFloat = new DevExpress.Utils.PointFloat(85F, 0F);
-            this.detailFormattedLabel.Name = "";
+            this.detailFormattedLabel.Name = "detailFormattedLabel";
             this.detailFormattedLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.detailFormattedLabel.SizeF = new System.Drawing.SizeF(233F, 64F);
             this.detailFormattedLabel.Text = "";
@@ -95,7 +95,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.titleLabel});
             this.pageHeader.Dpi = 254F;
             this.pageHeader.HeightF = 188F;
-            this.pageHeader.Name = "";
+            this.pageHeader.Name = "pageHeader";
             this.pageHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.pageHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
@@ -105,14 +105,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.logo});
             this.logoPanel.Dpi = 254F;
             this.logoPanel.LocationFloat = new DevExpress.Utils.PointFloat(1293F, 0F);
-            this.logoPanel.Name = "";
+            this.logoPanel.Name = "logoPanel";
             this.logoPanel.SizeF = new System.Drawing.SizeF(400F, 127F);
             // 
             // logo
             // 
             this.logo.Dpi = 254F;
             this.logo.LocationFloat = new DevExpress.Utils.PointFloat(0.0001220703F, 0F);
-            this.logo.Name = "";
+            this.logo.Name = "logo";
             this.logo.SizeF = new System.Drawing.SizeF(397F, 127F);
             this.logo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.ZoomImage;
             // 
@@ -122,27 +122,27 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.headerLine.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             this.headerLine.LineWidth = 3;
             this.headerLine.LocationFloat = new DevExpress.Utils.PointFloat(0F, 127F);
-            this.headerLine.Name = "";
+            this.headerLine.Name = "headerLine";
             this.headerLine.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.headerLine.SizeF = new System.Drawing.SizeF(1693F, 21F);
             // 
             // FireDepartmentLabel
             // 
             this.FireDepartmentLabel.Dpi = 254F;
-            this.FireDepartmentLabel.Font = new System.Drawing.Font("", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.FireDepartmentLabel.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.FireDepartmentLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 63.99997F);
-            this.FireDepartmentLabel.Name = "";
+            this.FireDepartmentLabel.Name = "FireDepartmentLabel";
             this.FireDepartmentLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.FireDepartmentLabel.SizeF = new System.Drawing.SizeF(1293F, 63F);
-            this.FireDepartmentLabel.Text = "";
+            this.FireDepartmentLabel.Text = "feuerwehr";
             this.FireDepartmentLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // titleLabel
             // 
             this.titleLabel.Dpi = 254F;
-            this.titleLabel.Font = new System.Drawing.Font("", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.titleLabel.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.titleLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.titleLabel.Name = "";
+            this.titleLabel.Name = "titleLabel";
             this.titleLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.titleLabel.SizeF = new System.Drawing.SizeF(1293F, 64F);
             this.titleLabel.Text = "";
@@ -157,7 +157,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.pageNumberInfo});
             this.pageFooter.Dpi = 254F;
             this.pageFooter.HeightF = 77F;
-            this.pageFooter.Name = "";
+            this.pageFooter.Name = "pageFooter";
             this.pageFooter.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.pageFooter.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
@@ -166,7 +166,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.footerLine.Dpi = 254F;
             this.footerLine.LineWidth = 3;
             this.footerLine.LocationFloat = new DevExpress.Utils.PointFloat(4F, 6F);
-            this.footerLine.Name = "";
+            this.footerLine.Name = "footerLine";
             this.footerLine.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.footerLine.SizeF = new System.Drawing.SizeF(1693F, 21F);
             // 
@@ -174,7 +174,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             // 
             this.dateTimeInfo.Dpi = 254F;
             this.dateTimeInfo.LocationFloat = new DevExpress.Utils.PointFloat(4F, 27F);
-            this.dateTimeInfo.Name = "";
+            this.dateTimeInfo.Name = "dateTimeInfo";
             this.dateTimeInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.dateTimeInfo.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
             this.dateTimeInfo.SizeF = new System.Drawing.SizeF(572F, 43F);
@@ -184,7 +184,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             // 
             this.pageNumberInfo.Dpi = 254F;
             this.pageNumberInfo.LocationFloat = new DevExpress.Utils.PointFloat(1464F, 27F);
-            this.pageNumberInfo.Name = "";
+            this.pageNumberInfo.Name = "pageNumberInfo";
             this.pageNumberInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.pageNumberInfo.SizeF = new System.Drawing.SizeF(233F, 43F);
             this.pageNumberInfo.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
@@ -195,20 +195,20 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.groupLabel});
             this.groupHeader.Dpi = 254F;
             this.groupHeader.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
-            new DevExpress.XtraReports.UI.GroupField("", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+            new DevExpress.XtraReports.UI.GroupField("MonatSort", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.groupHeader.HeightF = 64F;
-            this.groupHeader.Name = "";
+            this.groupHeader.Name = "groupHeader";
             this.groupHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.groupHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // groupLabel
             // 
             this.groupLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Monat")});
             this.groupLabel.Dpi = 254F;
-            this.groupLabel.Font = new System.Drawing.Font("", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.groupLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.groupLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.groupLabel.Name = "";
+            this.groupLabel.Name = "groupLabel";
             this.groupLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.groupLabel.SizeF = new System.Drawing.SizeF(1693F, 64F);
             this.groupLabel.Text = "";
@@ -220,7 +220,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             this.reportFooterLabel});
             this.reportFooter.Dpi = 254F;
             this.reportFooter.HeightF = 153F;
-            this.reportFooter.Name = "";
+            this.reportFooter.Name = "reportFooter";
             this.reportFooter.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.reportFooter.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
@@ -228,23 +228,23 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             // 
             this.reportFooterLabel.Dpi = 254F;
             this.reportFooterLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 64F);
-            this.reportFooterLabel.Name = "";
+            this.reportFooterLabel.Name = "reportFooterLabel";
             this.reportFooterLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.reportFooterLabel.SizeF = new System.Drawing.SizeF(1693F, 64F);
-            this.reportFooterLabel.Text = "";
+            this.reportFooterLabel.Text = "gez.";
             this.reportFooterLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // topMargin
             // 
             this.topMargin.Dpi = 254F;
             this.topMargin.HeightF = 201F;
-            this.topMargin.Name = "";
+            this.topMargin.Name = "topMargin";
             // 
             // bottomMargin
             // 
             this.bottomMargin.Dpi = 254F;
             this.bottomMargin.HeightF = 201F;
-            this.bottomMargin.Name = "";
+            this.bottomMargin.Name = "bottomMargin";
             // 
             // bindingSource1
             // 
@@ -254,11 +254,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             // 
             this.footerLabel.Dpi = 254F;
             this.footerLabel.LocationFloat = new DevExpress.Utils.PointFloat(600F, 27F);
-            this.footerLabel.Name = "";
+            this.footerLabel.Name = "footerLabel";
             this.footerLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.footerLabel.SizeF = new System.Drawing.SizeF(489.9792F, 43F);
             this.footerLabel.StylePriority.UseTextAlignment = false;
-            this.footerLabel.Text = "";
+            this.footerLabel.Text = "Atemschutz-Verwaltung";
             this.footerLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
             // G26Liste

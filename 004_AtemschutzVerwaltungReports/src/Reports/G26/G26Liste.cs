@@ -12,7 +12,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
         {
             InitializeComponent();
 
-            Image img = Binaries.FW_Logo;
+            Image img = ReportLogo.Image;
             if (img != null)
             {
                 if ((float)img.Height / img.Width > 0.75f)
@@ -28,7 +28,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
                 logo.Image = img;
             }
 
-            bindingSource1.DataSource = ArchivedG26Info.GetAll();
+            bindingSource1.DataSource = G26Info.GetAll();
+            if (jahr < 9999)
+                FilterString = "[Jahr] = " + jahr;
 
             titleLabel.Text = string.Format(Strings.report_g26_gez, jahr);
             
@@ -57,7 +59,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             }
             catch(Exception e)
             {
-                EntryPoint.Fehlerbehandlung(e, this, disposing);
+                Debug.Error(e, this, disposing);
                 throw;
             }
         }

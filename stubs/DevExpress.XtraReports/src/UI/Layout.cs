@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
@@ -278,6 +279,12 @@ namespace DevExpress.XtraReports.UI
                 {
                     for (int n = 0; n < rb.ReportPrintOptions.DetailCountOnEmptyDataSource; n++)
                         PlaceDetail(detail);
+                }
+                // Detail reports with a data source of their own print their rows once.
+                foreach (DetailReportBand sub in subReports)
+                {
+                    if (sub.DataSource != null && !ReferenceEquals(sub.DataSource, rb.DataSource))
+                        ProcessSubReport(rb, sub, null);
                 }
                 return;
             }

@@ -97,51 +97,18 @@ namespace DevExpress.XtraReports.UI
 
         public static bool? ToBool(object value)
         {
-            if (value == null || value == DBNull.Value)
-                return null;
-            if (value is bool)
-                return (bool)value;
-            if (value is CheckState)
-                return (CheckState)value == CheckState.Checked;
-            string s = value as string;
-            if (s != null)
-            {
-                bool b;
-                if (bool.TryParse(s, out b))
-                    return b;
-                return s == "1";
-            }
-            try
-            {
-                return Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0;
-            }
-            catch (Exception)
-            {
-                return null;
-            }
+            return DevExpress.Data.Filtering.Criteria.ToBool(value);
         }
 
         /// <summary>Orders values for sorting and grouping: nulls first, numbers by value, strings by the current culture.</summary>
         public static int Compare(object a, object b)
         {
-            if (a == null || a == DBNull.Value)
-                return b == null || b == DBNull.Value ? 0 : -1;
-            if (b == null || b == DBNull.Value)
-                return 1;
-            if (IsNumber(a) && IsNumber(b))
-                return Convert.ToDecimal(a).CompareTo(Convert.ToDecimal(b));
-            if (a is string || b is string)
-                return string.Compare(Convert.ToString(a, CultureInfo.CurrentCulture), Convert.ToString(b, CultureInfo.CurrentCulture), StringComparison.CurrentCultureIgnoreCase);
-            IComparable ca = a as IComparable;
-            if (ca != null && a.GetType() == b.GetType())
-                return ca.CompareTo(b);
-            return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCultureIgnoreCase);
+            return DevExpress.Data.Filtering.Criteria.Order(a, b);
         }
 
         public static bool IsNumber(object value)
         {
-            return value is int || value is long || value is short || value is byte || value is decimal ||
-                   value is double || value is float || value is uint || value is ulong || value is ushort || value is sbyte;
+            return DevExpress.Data.Filtering.Criteria.IsNumber(value);
         }
     }
 }

@@ -340,7 +340,10 @@ namespace DevExpress.XtraReports.UI
         internal void ApplyStyle(Brick brick)
         {
             brick.BackColor = BackColor;
-            brick.Sides = (BorderSide)Borders;
+            BorderSide borders = Borders;
+            for (XRControl c = Parent; borders == BorderSide.None && (c is XRTableRow || c is XRTable); c = c.Parent)
+                borders = c.Borders;
+            brick.Sides = borders;
             brick.BorderColor = BorderColor;
             brick.BorderWidth = Math.Max(0, BorderWidth) * GraphicsDpi.Document / GraphicsDpi.Pixel;
             TextBrick textBrick = brick as TextBrick;
@@ -401,7 +404,7 @@ namespace DevExpress.XtraReports.UI
 
     public class XRTableCell : XRLabel
     {
-        public float Weight { get; set; } = 1f;
+        public double Weight { get; set; } = 1d;
     }
 
     public class XRTableCellCollection : Collection<XRTableCell>
@@ -440,7 +443,7 @@ namespace DevExpress.XtraReports.UI
             get { return cells; }
         }
 
-        public float Weight { get; set; } = 1f;
+        public double Weight { get; set; } = 1d;
     }
 
     public class XRTableRowCollection : Collection<XRTableRow>
@@ -490,20 +493,20 @@ namespace DevExpress.XtraReports.UI
 
         internal IEnumerable<KeyValuePair<XRTableCell, RectangleF>> GetCells(RectangleF bounds)
         {
-            float totalRowWeight = 0;
+            double totalRowWeight = 0;
             foreach (XRTableRow row in rows)
                 totalRowWeight += row.Weight;
             float y = bounds.Top;
             foreach (XRTableRow row in rows)
             {
-                float h = totalRowWeight > 0 ? bounds.Height * row.Weight / totalRowWeight : 0;
-                float totalCellWeight = 0;
+                float h = totalRowWeight > 0 ? (float)(bounds.Height * row.Weight / totalRowWeight) : 0;
+                double totalCellWeight = 0;
                 foreach (XRTableCell cell in row.Cells)
                     totalCellWeight += cell.Weight;
                 float x = bounds.Left;
                 foreach (XRTableCell cell in row.Cells)
                 {
-                    float w = totalCellWeight > 0 ? bounds.Width * cell.Weight / totalCellWeight : 0;
+                    float w = totalCellWeight > 0 ? (float)(bounds.Width * cell.Weight / totalCellWeight) : 0;
                     yield return new KeyValuePair<XRTableCell, RectangleF>(cell, new RectangleF(x, y, w, h));
                     x += w;
                 }

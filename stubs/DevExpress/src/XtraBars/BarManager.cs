@@ -358,8 +358,6 @@ namespace DevExpress.XtraBars
             List<BarDockControl> docks = new List<BarDockControl>();
             foreach (ToolStrip strip in strips)
             {
-                if (f != null && f.MainMenuStrip == strip)
-                    f.MainMenuStrip = null;
                 BarLinkUI.Clear(strip.Items);
                 BarDockControl dock = strip.Parent as BarDockControl;
                 if (dock != null)

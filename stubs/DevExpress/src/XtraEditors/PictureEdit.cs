@@ -1,4 +1,5 @@
 // Stand-in for DevExpress XtraEditors (own code written from the callers).
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -23,7 +24,7 @@ namespace DevExpress.XtraEditors
 
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Items.Add("Laden...", null, delegate { LoadImage(); });
-            menu.Items.Add("Löschen", null, delegate { Image = null; });
+            menu.Items.Add("Löschen", null, delegate { Image = null; OnEditValueChanged(); });
             ContextMenuStrip = menu;
         }
 
@@ -45,6 +46,16 @@ namespace DevExpress.XtraEditors
                     Image = new Bitmap(image);
                 }
             }
+            OnEditValueChanged();
+        }
+
+        /// <summary>Raised when the user loads or clears the picture.</summary>
+        public event EventHandler EditValueChanged;
+
+        private void OnEditValueChanged()
+        {
+            if (EditValueChanged != null)
+                EditValueChanged(this, EventArgs.Empty);
         }
     }
 }

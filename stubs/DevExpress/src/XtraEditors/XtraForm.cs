@@ -24,6 +24,15 @@ namespace DevExpress.XtraEditors
 
     public class DropDownButton : Button
     {
+        /// <summary>The menu shown below the button when it is clicked.</summary>
+        public DevExpress.XtraBars.PopupMenu DropDownControl { get; set; }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            base.OnClick(e);
+            if (DropDownControl != null)
+                DropDownControl.ShowPopup(PointToScreen(new System.Drawing.Point(0, Height)));
+        }
     }
 
     public enum ImageLocation

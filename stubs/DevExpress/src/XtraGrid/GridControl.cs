@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid
                 if (view != null && e.RowIndex >= 0)
                     view.RaiseDoubleClick();
             };
+            grid.DataBindingComplete += delegate { ApplyFilter(); };
             Controls.Add(grid);
         }
 
@@ -87,6 +88,27 @@ namespace DevExpress.XtraGrid
         internal object GetRowObject(int index)
         {
             return index >= 0 && index < grid.Rows.Count ? grid.Rows[index].DataBoundItem : null;
+        }
+
+        // Shows only the rows that pass the main view's ActiveFilterString ([Property] = value ...).
+        internal void ApplyFilter()
+        {
+            GridView view = mainView as GridView;
+            if (view == null || grid.DataSource == null)
+                return;
+            var pass = DevExpress.Data.Filtering.Criteria.Parse(view.ActiveFilterString);
+            CurrencyManager manager = (CurrencyManager)BindingContext[grid.DataSource];
+            manager.SuspendBinding();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                object item = row.DataBoundItem;
+                row.Visible = item == null || pass(field =>
+                {
+                    var property = item.GetType().GetProperty(field);
+                    return property == null ? null : property.GetValue(item, null);
+                });
+            }
+            manager.ResumeBinding();
         }
 
         // Columns of the main view that are Visible, in VisibleIndex order; a cell shows the row's property FieldName.

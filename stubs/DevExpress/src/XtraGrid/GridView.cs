@@ -103,6 +103,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GridControl == null ? null : GridControl.GetRowObject(rowHandle);
         }
 
+        private string activeFilterString;
+
+        /// <summary>The filter on the rows shown, e.g. "[Aktiv] = True And [Sirene] = False"; empty shows all.</summary>
+        public string ActiveFilterString
+        {
+            get { return activeFilterString; }
+            set
+            {
+                activeFilterString = value;
+                if (GridControl != null)
+                    GridControl.ApplyFilter();
+            }
+        }
+
         public object GetFocusedRow()
         {
             return GetRow(FocusedRowHandle);

@@ -124,9 +124,10 @@ namespace DevExpress.XtraPrinting
             {
                 using (Graphics g = Graphics.FromImage(measureBitmap))
                 using (StringFormat format = CreateStringFormat(TextAlignment.TopLeft, wordWrap))
+                using (Font unitFont = GdiGraphics.ToUnitFont(font, GraphicsDpi.Document))
                 {
-                    g.PageUnit = GraphicsUnit.Document;
-                    return g.MeasureString(text, font, new SizeF(Math.Max(1, width), float.MaxValue), format).Height;
+                    g.PageUnit = GraphicsUnit.Pixel;
+                    return g.MeasureString(text, unitFont, new SizeF(Math.Max(1, width), float.MaxValue), format).Height;
                 }
             }
         }
@@ -139,8 +140,9 @@ namespace DevExpress.XtraPrinting
             {
                 using (Graphics g = Graphics.FromImage(measureBitmap))
                 using (StringFormat format = CreateStringFormat(TextAlignment.TopLeft, false))
+                using (Font unitFont = GdiGraphics.ToUnitFont(font, GraphicsDpi.UnitToDpi(unit)))
                 {
-                    g.PageUnit = unit;
+                    g.PageUnit = GraphicsUnit.Pixel;
                     foreach (string paragraph in text.Replace("\r", "").Split('\n'))
                     {
                         if (!wordWrap || width <= 0)
@@ -152,7 +154,7 @@ namespace DevExpress.XtraPrinting
                         foreach (string word in paragraph.Split(' '))
                         {
                             string candidate = line.Length == 0 ? word : line + " " + word;
-                            if (line.Length > 0 && g.MeasureString(candidate, font, PointF.Empty, format).Width > width)
+                            if (line.Length > 0 && g.MeasureString(candidate, unitFont, PointF.Empty, format).Width > width)
                             {
                                 result.Add(line);
                                 line = word;

@@ -28,14 +28,26 @@ namespace DevExpress.XtraPrinting
         void DrawCheckBox(RectangleF rect, CheckState state);
     }
 
-    /// <summary>IGraphics over a System.Drawing.Graphics (preview, printing, image export).</summary>
+    /// <summary>
+    /// IGraphics over a System.Drawing.Graphics (preview, printing) whose world units are 1/<c>dpi</c> inch
+    /// (document units by default). Its page unit stays Pixel and the caller scales by a world transform;
+    /// fonts are turned into fonts of world-unit size, which GDI+ (and libgdiplus) draw at the transformed size.
+    /// </summary>
     public class GdiGraphics : IGraphics
     {
         readonly Graphics graphics;
+        readonly float dpi;
 
         public GdiGraphics(Graphics graphics)
+            : this(graphics, GraphicsDpi.Document)
+        {
+        }
+
+        public GdiGraphics(Graphics graphics, float dpi)
         {
             this.graphics = graphics;
+            this.dpi = dpi;
+            PageUnit = GraphicsUnit.Document;
         }
 
         public Graphics Graphics
@@ -43,10 +55,13 @@ namespace DevExpress.XtraPrinting
             get { return graphics; }
         }
 
-        public GraphicsUnit PageUnit
+        /// <summary>The unit the caller draws in (document units); the underlying graphics keeps its own.</summary>
+        public GraphicsUnit PageUnit { get; set; }
+
+        /// <summary>A copy of <paramref name="font"/> whose size is given in units of 1/<paramref name="dpi"/> inch.</summary>
+        public static Font ToUnitFont(Font font, float dpi)
         {
-            get { return graphics.PageUnit; }
-            set { graphics.PageUnit = value; }
+            return new Font(font.FontFamily, font.SizeInPoints * dpi / GraphicsDpi.Point, font.Style, GraphicsUnit.Pixel);
         }
 
         public RectangleF ClipBounds
@@ -63,7 +78,8 @@ namespace DevExpress.XtraPrinting
 
         public void DrawString(string s, Font font, Brush brush, RectangleF bounds, StringFormat format)
         {
-            graphics.DrawString(s, font, brush, bounds, format);
+            using (Font unitFont = ToUnitFont(font, dpi))
+                graphics.DrawString(s, unitFont, brush, bounds, format);
         }
 
         public void DrawLine(Pen pen, PointF pt1, PointF pt2)
@@ -93,7 +109,7 @@ namespace DevExpress.XtraPrinting
 
         public void DrawCheckBox(RectangleF rect, CheckState state)
         {
-            float w = GraphicsUnitConverter.Convert(1f, GraphicsDpi.Pixel, GraphicsDpi.UnitToDpi(PageUnit));
+            float w = dpi / GraphicsDpi.Pixel;
             using (Pen pen = new Pen(Color.Black, w))
             {
                 graphics.FillRectangle(Brushes.White, rect);

@@ -149,8 +149,7 @@ namespace DevExpress.XtraPrinting.Native
             Bitmap bitmap = new Bitmap(13, 13);
             using (Graphics g = Graphics.FromImage(bitmap))
             {
-                g.PageUnit = GraphicsUnit.Pixel;
-                new GdiGraphics(g).DrawCheckBox(new RectangleF(0, 0, 12, 12), state);
+                new GdiGraphics(g, GraphicsDpi.Pixel).DrawCheckBox(new RectangleF(0, 0, 12, 12), state);
             }
             return bitmap;
         }
@@ -158,13 +157,13 @@ namespace DevExpress.XtraPrinting.Native
 
     public static class TextFormatter
     {
-        /// <summary>The lines a text takes in a box (units of <paramref name="unit"/>); lines below the box are dropped.</summary>
+        /// <summary>The lines a text takes in a box (units of <paramref name="unit"/>); lines that start below the box are dropped.</summary>
         public static string[] FormatMultilineText(string text, Font font, float width, float height, GraphicsUnit unit, StringFormat format)
         {
             bool wrap = format == null || (format.FormatFlags & StringFormatFlags.NoWrap) == 0;
             string[] lines = TextBrick.SplitLines(text, font, width, unit, wrap);
             float lineHeight = font.SizeInPoints * font.FontFamily.GetLineSpacing(font.Style) / font.FontFamily.GetEmHeight(font.Style) * GraphicsDpi.UnitToDpi(unit) / GraphicsDpi.Point;
-            int fit = lineHeight > 0 ? Math.Max(1, (int)Math.Floor(height / lineHeight + 0.01f)) : lines.Length;
+            int fit = lineHeight > 0 ? Math.Max(1, (int)Math.Ceiling(height / lineHeight - 0.05f)) : lines.Length;
             if (fit >= lines.Length)
                 return lines;
             string[] result = new string[fit];

@@ -284,8 +284,9 @@ namespace DevExpress.XtraPrinting
                     e.HasMorePages = false;
                     return;
                 }
-                e.Graphics.PageUnit = GraphicsUnit.Document;
-                e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX * 3f, -e.PageSettings.HardMarginY * 3f);
+                e.Graphics.PageUnit = GraphicsUnit.Pixel;
+                e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX * e.Graphics.DpiX / 100f, -e.PageSettings.HardMarginY * e.Graphics.DpiY / 100f);
+                e.Graphics.ScaleTransform(e.Graphics.DpiX / GraphicsDpi.Document, e.Graphics.DpiY / GraphicsDpi.Document);
                 document.Pages[index].Draw(new GdiGraphics(e.Graphics));
                 index++;
                 e.HasMorePages = index <= last;

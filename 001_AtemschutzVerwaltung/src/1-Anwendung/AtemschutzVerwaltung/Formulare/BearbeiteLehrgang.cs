@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using FenlaLia.VistaDbWrapper;
-using FenlaLia.AtemschutzVerwaltung.Funktionen;
 using FenlaLia.AtemschutzVerwaltung.Extensions;
 using Singletons;
 
@@ -40,7 +38,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 Text = ResourceTextLookup.GetString(41008);
 
                 //// Werte aus DB laden
-                var rdr = Dbm.DbParameterizedReader("SELECT * FROM mhf_se_lehrgang WHERE mhf_se_l_id=" + m_lehrgangsId + ";");
+                var rdr = Database.GetDataReader("SELECT * FROM Lehrgaenge WHERE ID=" + m_lehrgangsId + ";");
 
                 var write = rdr.Read();
 
@@ -53,6 +51,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 Text = ResourceTextLookup.GetString(41508);
             }
+        }
+
+        public static BearbeiteLehrgang Instance(int lehrgangsId, int traegerId)
+        {
+            return new BearbeiteLehrgang(lehrgangsId, traegerId);
         }
 
         protected override void Dispose(bool disposing)
@@ -216,21 +219,21 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
                 if (m_lehrgangsId > 0)
                 {
-                    sql = "UPDATE mhf_Se_Lehrgang SET Name = '"
-                        + txtBezeichnung.Text.Replace("'", "''") + "', Zeitpunkt = '"
+                    sql = "UPDATE Lehrgaenge SET Bezeichnung = '"
+                        + txtBezeichnung.Text.Replace("'", "''") + "', Datum = '"
                         + dtpVom.Value + "', Ort = '"
-                        + txtOrt.Text.Replace("'", "''") + "' WHERE mhf_se_l_id = "
+                        + txtOrt.Text.Replace("'", "''") + "' WHERE ID = "
                         + m_lehrgangsId + ";";
                 }
                 else
                 {
-                    sql = "INSERT INTO mhf_Se_Lehrgang (mhf_id, Name, Zeitpunkt, Ort) VALUES ("
+                    sql = "INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum, Ort) VALUES ("
                         + m_traegerId
                         + ", '" + txtBezeichnung.Text.Replace("'", "''")
                         + "', '" + dtpVom.Value
                         + "', '" + txtOrt.Text.Replace("'", "''") + "');";
                 }
-                bool ok = Dbm.ExecuteSql(sql);
+                bool ok = Database.ExecuteNonQuery(sql) > 0;
 
                 Close();
             }

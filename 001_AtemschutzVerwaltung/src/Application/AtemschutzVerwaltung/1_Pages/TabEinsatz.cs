@@ -11,6 +11,23 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
     /// </summary>
     public partial class TabEinsatz : Form
     {
+        private int einsatzId;
+        private DateTime missionDate;
+        private readonly System.Drawing.Color activeColor = System.Drawing.Color.FromArgb(200, 230, 230, 250);
+        private readonly System.Drawing.Color inactiveColor = System.Drawing.Color.FromArgb(35, 211, 211, 211);
+
+        public TabEinsatz(int id)
+        {
+            InitializeComponent();
+            this.einsatzId = id;
+            this.LoadDeploymentReport();
+        }
+
+        public int GetID()
+        {
+            return this.einsatzId;
+        }
+
         private void OnEditMissionClick(object sender,EventArgs e)
         {
             Formulare.BearbeiteEinsatz neu = null;
@@ -31,9 +48,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         {
             try
             {
-                this.labelPhaseOne.ForeColor = this.activeColor;
-                this.labelPhaseTwo.ForeColor = this.inactiveColor;
-                this.labelPhaseThree.ForeColor = this.inactiveColor;
+                this.labelPhaseOne.BackColor = this.activeColor;
+                this.labelPhaseTwo.BackColor = this.inactiveColor;
+                this.labelPhaseThree.BackColor = this.inactiveColor;
                 this.panelPhaseOne.Visible = true;
                 this.panelPhaseTwo.Visible = false;
                 this.panelPhaseThree.Visible =  false;
@@ -49,9 +66,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         {
             try
             {
-                this.labelPhaseTwo.ForeColor = this.activeColor;
-                this.labelPhaseOne.ForeColor = this.inactiveColor;
-                this.labelPhaseThree.ForeColor = this.inactiveColor;
+                this.labelPhaseTwo.BackColor = this.activeColor;
+                this.labelPhaseOne.BackColor = this.inactiveColor;
+                this.labelPhaseThree.BackColor = this.inactiveColor;
                 this.panelPhaseTwo.Visible = true;
                 this.panelPhaseOne.Visible = false;
                 this.panelPhaseThree.Visible =  false;
@@ -67,9 +84,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         {
             try
             {
-                this.labelPhaseThree.ForeColor = this.activeColor;
-                this.labelPhaseOne.ForeColor = this.inactiveColor;
-                this.labelPhaseTwo.ForeColor = this.inactiveColor;
+                this.labelPhaseThree.BackColor = this.activeColor;
+                this.labelPhaseOne.BackColor = this.inactiveColor;
+                this.labelPhaseTwo.BackColor = this.inactiveColor;
                 this.panelPhaseThree.Visible =  true;
                 this.panelPhaseOne.Visible = false;
                 this.panelPhaseTwo.Visible = false;
@@ -94,15 +111,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                     foreach (int item in dialog.Dateien())
                     {
                         int dateiIndex= item;
-                        reader = DatenbankLeser.GeöffneterAdapter("SELECT Id FROM Zusatzdateiauswahl WHERE DatumTag = "+this.einsatzId.ToString()+" AND Dateien_ID = "+dateiIndex.ToString());
+                        reader = DatenbankLeser.GeöffneterAdapter("SELECT ID FROM Einsatz_Anwesenheit WHERE EinsatzID = "+this.einsatzId.ToString()+" AND TraegerID = "+dateiIndex.ToString());
                         if (!reader.HasRows)
                         {
                             para_array = new String[5];
-                            para_array[0] = "UPDATE Zusatzdateiauswahl SET Datum = '";
+                            para_array[0] = "INSERT INTO Einsatz_Anwesenheit (EinsatzID, TraegerID) VALUES (";
                             para_array[1] = this.einsatzId.ToString();
-                            para_array[2] = "', Dateien_ID = ";
+                            para_array[2] = ", ";
                             para_array[3] = dateiIndex.ToString();
-                            para_array[4] = " WHERE Id =";
+                            para_array[4] = ")";
                             Boolean nicht_vergessen= DatenbankLeser.Anfragestring_Ausführen(String.Concat(para_array));
                         } 
                         reader.Close();
@@ -127,10 +144,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                     return;
                 }
 
-                reader = DatenbankLeser.GeöffneterAdapter("SELECT Datum FROM Einsaetze WHERE Id = "+this.listViewMissions.SelectedItems[0].Text+" AND Datum > "+this.einsatzId.ToString());
-                if (reader.HasRows)
+                reader = DatenbankLeser.GeöffneterAdapter("SELECT m.Trupp FROM TruppEinsatzMitglieder m JOIN TruppEinsatz t ON t.ID = m.Trupp JOIN Einsatz_Anwesenheit a ON a.TraegerID = m.TraegerID AND a.EinsatzID = t.EinsatzID WHERE a.ID = "+this.listViewMissions.SelectedItems[0].Text+" AND t.EinsatzID = "+this.einsatzId.ToString());
+                bool imTrupp = reader.HasRows;
+                reader.Close();
+                if (imTrupp)
                 {
-                    MessageBox.Show("Für eine Berichtsausgabe ist kein früherer Einsatz möglich als Vorheriger");
+                    MessageBox.Show("Der Teilnehmer gehört zu einem Trupp dieses Einsatzes und kann nicht entfernt werden.");
                     return;
                 }
                 if (App.MeldungsAngabe(String.Concat(ResourceTextLookup.GetString(40563), this.listViewMissions.SelectedItems[0].SubItems[1].Text, ResourceTextLookup.GetString(26723))))
@@ -252,7 +271,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                 DialogResult ergebnis = neu.ShowDialog();
                 para_array = new String[5];
                 para_array[0] = ResourceTextLookup.GetString(49785);
-                para_array[1] = DatenbankLeser.Maskieren(neu.Bemerkung);
+                para_array[1] = DatenbankLeser.Maskieren(neu.Bemerkungen);
                 para_array[2] = ResourceTextLookup.GetString(12778);
                 para_array[3] = this.einsatzId.ToString();
                 para_array[4] = ResourceTextLookup.GetString(10043);

@@ -1,4 +1,3 @@
-using FenlaLia.AtemschutzVerwaltung.Common.Klassen;
 using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
 using DevExpress.XtraWizard;
 using Singletons;
@@ -71,7 +70,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             cbTrupp.SelectedIndex = 0;
 
             //Uebungsinformationen laden
-            VistaDBDataReader reader = Datenbankzugriff.Abfragen(string.Concat(ResourceTextLookup.GetString(1993), ausgewaehlteUebungsid.ToString()));
+            VistaDBDataReader reader = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(1993), ausgewaehlteUebungsid.ToString()));
             reader.Read();
             wzpgWillkommen.IntroductionText = string.Concat(ResourceTextLookup.GetString(46814), reader.GetString(0), ResourceTextLookup.GetString(5567));
             ausgewaehlteUebung = reader.GetDateTime(1);
@@ -83,7 +82,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             reader.Close();
 
             //Truppmitglieder dieser Übung hinzufügen
-            reader = Datenbankzugriff.Abfragen(string.Concat(ResourceTextLookup.GetString(46978), ausgewaehlteUebungsid.ToString(), ResourceTextLookup.GetString(2310)));
+            reader = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(46978), ausgewaehlteUebungsid.ToString(), ResourceTextLookup.GetString(2310)));
             while (reader.Read())
             {
                 lvTruppmitglieder.Items.Add(new ListViewItem(new string[] { "", reader.GetInt32(0).ToString(), string.Concat(reader.GetString(2), ResourceTextLookup.GetString(1385), reader.GetString(1)), "", "", "", reader.GetString(4) }));
@@ -521,12 +520,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             {
                 einsatzzeit = 200;
             }
-            BearbeiteTruppmitglied bearbeiteTruppmitglied = BearbeiteTruppmitglied.Erstellen(false, einsatzzeit,
+            BearbeiteTruppmitglied bearbeiteTruppmitglied = new BearbeiteTruppmitglied(false, einsatzzeit,
                 lvTruppmitglieder.SelectedItems[0].SubItems[4].Text, lvTruppmitglieder.SelectedItems[0].SubItems[5].Text);
-            bearbeiteTruppmitglied.ShowDialog(this);
-            lvTruppmitglieder.SelectedItems[0].SubItems[3].Text = bearbeiteTruppmitglied.Einsatzzeit.ToString();
-            lvTruppmitglieder.SelectedItems[0].SubItems[4].Text = Convert.ToString(bearbeiteTruppmitglied.Entfernung);
-            lvTruppmitglieder.SelectedItems[0].SubItems[5].Text = Convert.ToString(bearbeiteTruppmitglied.GemesseneZeit);
+            if (bearbeiteTruppmitglied.ShowDialog(this) != DialogResult.OK) return;
+            lvTruppmitglieder.SelectedItems[0].SubItems[3].Text = bearbeiteTruppmitglied.Druck.ToString();
+            lvTruppmitglieder.SelectedItems[0].SubItems[4].Text = Convert.ToString(bearbeiteTruppmitglied.Pa);
+            lvTruppmitglieder.SelectedItems[0].SubItems[5].Text = Convert.ToString(bearbeiteTruppmitglied.Maske);
         }
 
         private void wizardControl_CancelClick(object sender, System.ComponentModel.CancelEventArgs e)
@@ -602,7 +601,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             string trenner = ResourceTextLookup.GetString(1813);
             string leer = ResourceTextLookup.GetString(1376);
 
-            string beschreibung = string.Concat(hochkomma, Datenbankzugriff.Maskieren(tbBeschreibung.Text), hochkomma);
+            string beschreibung = string.Concat(hochkomma, Database.Escape(tbBeschreibung.Text), hochkomma);
             int bezeichnungIndex = cbBezeichnung.SelectedIndex;
             string bezeichnung = bezeichnungIndex.ToString();
             int truppIndex = cbTrupp.SelectedIndex;
@@ -622,7 +621,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             }
 
             // Übungseintrag speichern
-            Datenbankzugriff.Ausfuehren(string.Concat(new string[] {
+            Database.ExecuteNonQuery(string.Concat(new string[] {
                 ResourceTextLookup.GetString(46551), ausgewaehlteUebungsid.ToString(),
                 trenner, beschreibung,
                 trenner, bezeichnung,
@@ -631,7 +630,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 trenner, ende,
                 ResourceTextLookup.GetString(5266) }));
 
-            VistaDBDataReader reader = Datenbankzugriff.Abfragen(string.Concat(ResourceTextLookup.GetString(46725), ausgewaehlteUebungsid.ToString(), ResourceTextLookup.GetString(5364)));
+            VistaDBDataReader reader = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(46725), ausgewaehlteUebungsid.ToString(), ResourceTextLookup.GetString(5364)));
             reader.Read();
             int eintragsId = reader.GetInt32(0);
             reader.Close();
@@ -653,10 +652,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                     einsatzzeit = 0;
                 }
 
-                string entfernung = string.Concat(hochkomma, Datenbankzugriff.Maskieren(item.SubItems[4].Text), hochkomma);
-                string gemesseneZeit = string.Concat(hochkomma, Datenbankzugriff.Maskieren(item.SubItems[5].Text), hochkomma);
+                string entfernung = string.Concat(hochkomma, Database.Escape(item.SubItems[4].Text), hochkomma);
+                string gemesseneZeit = string.Concat(hochkomma, Database.Escape(item.SubItems[5].Text), hochkomma);
 
-                Datenbankzugriff.Ausfuehren(string.Concat(new string[] {
+                Database.ExecuteNonQuery(string.Concat(new string[] {
                     ResourceTextLookup.GetString(1653), eintragsId.ToString(),
                     trenner, item.SubItems[1].Text,
                     trenner, einsatzzeit == 0 ? leer : einsatzzeit.ToString(),

@@ -90,7 +90,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.lblBeschreibung.Name = "lblBeschreibung";
             this.lblBeschreibung.Size = new System.Drawing.Size(50, 13);
             this.lblBeschreibung.TabIndex = 0;
-            this.lblBeschreibung.Text = "Bemerkung:";
+            this.lblBeschreibung.Text = ResourceTextLookup.GetString(14);
             // 
             // lblTyp
             // 
@@ -99,7 +99,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.lblTyp.Name = "lblTyp";
             this.lblTyp.Size = new System.Drawing.Size(63, 13);
             this.lblTyp.TabIndex = 1;
-            this.lblTyp.Text = "Einsatztyp *:";
+            this.lblTyp.Text = ResourceTextLookup.GetString(44);
             // 
             // lblBenutzer
             // 
@@ -108,7 +108,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.lblBenutzer.Name = "lblBenutzer";
             this.lblBenutzer.Size = new System.Drawing.Size(42, 13);
             this.lblBenutzer.TabIndex = 21;
-            this.lblBenutzer.Text = "Truppführer:";
+            this.lblBenutzer.Text = ResourceTextLookup.GetString(80);
             // 
             // colTyp
             // 
@@ -127,12 +127,12 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             // 
             // colTemp
             // 
-            this.colTemp.Text = "Temp Anfang";
+            this.colTemp.Text = ResourceTextLookup.GetString(934);
             this.colTemp.Width = 45;
             // 
             // colTempEnde
             // 
-            this.colTempEnde.Text = "Temp Ende";
+            this.colTempEnde.Text = ResourceTextLookup.GetString(945);
             this.colTempEnde.Width = 45;
             // 
             // colWert
@@ -154,7 +154,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.chkTempAuswahl.Name = "chkTempAuswahl";
             this.chkTempAuswahl.Size = new System.Drawing.Size(444, 16);
             this.chkTempAuswahl.TabIndex = 4;
-            this.chkTempAuswahl.Text = "Alle Rauchtaucher anwählen, deren Tauglichkeit demnächst abläuft";
+            this.chkTempAuswahl.Text = ResourceTextLookup.GetString(3795);
             this.chkTempAuswahl.CheckedChanged += new System.EventHandler(this.chkTempAuswahl_CheckedChanged);
             // 
             // txtErinnerung
@@ -169,11 +169,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             // 
             this.dtpAttest.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.dtpAttest.Items.AddRange(new object[] {
-            "so oder so",
-            "interne Attest",
-            "Hauptuntersuchung",
-            "DGUV Vorsorge",
-            "Tauchtauglichkeit"});
+            ResourceTextLookup.GetString(474),
+            ResourceTextLookup.GetString(519),
+            ResourceTextLookup.GetString(564),
+            ResourceTextLookup.GetString(629),
+            ResourceTextLookup.GetString(672)});
             this.dtpAttest.Location = new System.Drawing.Point(156, 56);
             this.dtpAttest.Name = "dtpAttest";
             this.dtpAttest.Size = new System.Drawing.Size(306, 21);
@@ -183,11 +183,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             // 
             this.dtpTauglichkeit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.dtpTauglichkeit.Items.AddRange(new object[] {
-            "so oder so",
-            "Hauptuntersuchung",
-            "DGUV Vorsorge",
-            "Tauchtauglichkeit",
-            "Hundertwasserschnorcheltest"});
+            ResourceTextLookup.GetString(332),
+            ResourceTextLookup.GetString(345),
+            ResourceTextLookup.GetString(374),
+            ResourceTextLookup.GetString(397),
+            ResourceTextLookup.GetString(422)});
             this.dtpTauglichkeit.Location = new System.Drawing.Point(156, 29);
             this.dtpTauglichkeit.Name = "dtpTauglichkeit";
             this.dtpTauglichkeit.Size = new System.Drawing.Size(306, 21);
@@ -224,7 +224,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.btnNamenErfassen.Name = "btnNamenErfassen";
             this.btnNamenErfassen.Size = new System.Drawing.Size(112, 23);
             this.btnNamenErfassen.TabIndex = 2;
-            this.btnNamenErfassen.Text = "Namen erfassen";
+            this.btnNamenErfassen.Text = ResourceTextLookup.GetString(872);
             this.btnNamenErfassen.Click += new System.EventHandler(this.btnNamenErfassen_Click);
             // 
             // lblTempEmpf
@@ -234,7 +234,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.lblTempEmpf.Name = "lblTempEmpf";
             this.lblTempEmpf.Size = new System.Drawing.Size(63, 13);
             this.lblTempEmpf.TabIndex = 35;
-            this.lblTempEmpf.Text = "Temperatur:";
+            this.lblTempEmpf.Text = ResourceTextLookup.GetString(108);
             // 
             // lblTemp
             // 
@@ -243,7 +243,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.lblTemp.Name = "lblTemp";
             this.lblTemp.Size = new System.Drawing.Size(45, 13);
             this.lblTemp.TabIndex = 34;
-            this.lblTemp.Text = "Start am:";
+            this.lblTemp.Text = ResourceTextLookup.GetString(146);
             // 
             // dtpTemp
             // 
@@ -288,7 +288,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             this.lblDauer.Name = "lblDauer";
             this.lblDauer.Size = new System.Drawing.Size(58, 13);
             this.lblDauer.TabIndex = 36;
-            this.lblDauer.Text = "Kontrolle in";
+            this.lblDauer.Text = ResourceTextLookup.GetString(3673);
             // 
             // lblMannschaft
             // 

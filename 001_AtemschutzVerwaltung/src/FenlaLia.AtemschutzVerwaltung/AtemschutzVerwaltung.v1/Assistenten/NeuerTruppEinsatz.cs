@@ -141,13 +141,17 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                                                            , this.lvTrupps.SelectedItems[0].SubItems[5].Text);
 
             DialogResult result = frm.ShowDialog(this);
+            if (result != DialogResult.OK)
+            {
+                return;
+            }
 
             ListViewItem.ListViewSubItem item = this.lvTrupps.SelectedItems[0].SubItems[3];
             int value = frm.Druck;
 
             item.Text = value.ToString();
-            this.lvTrupps.SelectedItems[0].SubItems[4].Text = frm.Anfang.ToString();
-            this.lvTrupps.SelectedItems[0].SubItems[5].Text = frm.Ende.ToString();
+            this.lvTrupps.SelectedItems[0].SubItems[4].Text = frm.Pa;
+            this.lvTrupps.SelectedItems[0].SubItems[5].Text = frm.Maske;
         }
 
 
@@ -179,7 +183,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                 if (this.txtErinnerung.Text == string.Empty)
                 {
-                    DialogResult meldung = MessageBox.Show("Bitte geben Sie eine Einsatzart ein!");
+                    DialogResult meldung = MessageBox.Show(ResourceTextLookup.GetString(1035));
 
                     this.txtErinnerung.Focus();
 
@@ -191,7 +195,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 {
                     if (DateTime.Compare(this.dtpNeuesDatum.Value, this.dtpHeute) < 0)
                     {
-                        DialogResult meldung = MessageBox.Show("Das Neuuntersuchungsdatum des Attests liegt in der Vergangenheit!");
+                        DialogResult meldung = MessageBox.Show(ResourceTextLookup.GetString(1088));
 
                         this.dtpNeuesDatum.Focus();
 
@@ -201,7 +205,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                     if (DateTime.Compare(this.dtpNeuesDatum.Value, this.dtpControl.Value) > 0)
                     {
-                        DialogResult meldung = MessageBox.Show("Das Neuuntersuchungsdatum des Attests liegt zeitlich hinter dem Untersuchungazeitraum!");
+                        DialogResult meldung = MessageBox.Show(ResourceTextLookup.GetString(1189));
 
                         this.dtpControl.Focus();
 
@@ -235,9 +239,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             // Feststellung
             if (e.Page == this.wpFeststellung)
             {
-                if (this.lvTrupps.Items.Count < 1)
+                if (this.lvTrupps.CheckedItems.Count < 1)
                 {
-                    MessageBox.Show("Bitte geben Sie einen Truppname ein!");
+                    MessageBox.Show(ResourceTextLookup.GetString(1284));
 
                     this.lvTrupps.Focus();
 
@@ -306,7 +310,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             reader.Close();
 
             // Truppmitglieder speichern
-            foreach (ListViewItem zeile in this.lvTrupps.Items)
+            foreach (ListViewItem zeile in this.lvTrupps.CheckedItems)
             {
                 int druck;
                 try

@@ -37,10 +37,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             InitializeComponent();
 
             this.traegerId = traegerId;
-            VistaDBDataReader rdr = DAL.ValueReader(
-                        string.Format("SELECT {0}, {1}, {2}, {3} FROM {4} WHERE TraegerId={5}",
-                                            "Abgelaufen", "Verwaltet_Von", "BasislehrgangId", "Gueltig_Bis",
-                                            "Basislehrgang", this.traegerId));
+            VistaDBDataReader rdr = Database.GetDataReader(
+                        string.Format("SELECT {0}, {1}, {2}, {3} FROM {4} WHERE ID={5}",
+                                            "Geburtstag", "Eintrittsdatum", "Status", "Austritt",
+                                            "Traeger", this.traegerId));
             rdr.Read();
             this.geburtsdatum = rdr.GetDateTime(0);
 
@@ -51,6 +51,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 dtpBis.Value = rdr.GetDateTime(3);
 
             rdr.Close();
+        }
+
+        public static BearbeiteBasislehrgaenge Instance(int traegerId)
+        {
+            return new BearbeiteBasislehrgaenge(traegerId);
         }
 
         /// <summary>
@@ -280,14 +285,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
                 updateStatement = new string[]                              
                 { 
-                    "UPDATE Basislehrgang SET BasislehrgangId=",
+                    "UPDATE Traeger SET Status=",
                     lehrgangId,
-                    ",Verwaltet_Von=", gueltigBis,
-                    ",Gueltig_Bis=", verwaltetVonStr,
-                    " WHERE Traeger_Id=", this.traegerId.ToString()
+                    ",Eintrittsdatum=", gueltigBis,
+                    ",Austritt=", verwaltetVonStr,
+                    " WHERE ID=", this.traegerId.ToString()
                 };
                 // Update durchführen
-                DAL.NonQuery(string.Concat(updateStatement));
+                Database.ExecuteNonQuery(string.Concat(updateStatement));
                 this.Close();
             }
             catch (Exception ex)

@@ -77,7 +77,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				this.Liste.Items.Clear();
 
 				// ALLE Übungsgruppen holen..
-				DB = DatenbankFunktionenLesend.ExecuteReader(ResourceTextLookup.GetString(56962));
+				DB = Database.GetDataReader(ResourceTextLookup.GetString(56962));
 
 				while (DB.Read())
 				{
@@ -456,9 +456,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 }
 
                 // Gibt es diese Übungsgruppe bereits?
-                DB = DatenbankFunktionenLesend.ExecuteReader(string.Concat(
+                DB = Database.GetDataReader(string.Concat(
                     ResourceTextLookup.GetString(58458),
-                    DatenbankFunktionen.SqlText(this.EingabeName.Text),
+                    Database.Escape(this.EingabeName.Text),
                     ResourceTextLookup.GetString(9682)));
 
                 if (DB.HasRows)
@@ -489,11 +489,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 // Übungsgruppe einfügen ..
                 befehl = new string[5];
                 befehl[0] = ResourceTextLookup.GetString(58650);
-                befehl[1] = DatenbankFunktionen.SqlText(this.EingabeName.Text);
+                befehl[1] = Database.Escape(this.EingabeName.Text);
                 befehl[2] = ResourceTextLookup.GetString(12992);
                 befehl[3] = this.EingabeSortNr.Text;
                 befehl[4] = ResourceTextLookup.GetString(5266);
-                DatenbankFunktionenSchreibend.ExecuteNonQuery(string.Concat(befehl));
+                Database.ExecuteNonQuery(string.Concat(befehl));
 
                 // Liste aktualisieren ..
                 this.AktualisiereListe();
@@ -532,13 +532,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 uebungsgruppe = this.Liste.SelectedItems[0].Text.Trim();
 
                 // Wird die Übungsgruppe noch verwendet?
-                DB = DatenbankFunktionenLesend.ExecuteReader(string.Concat(
+                DB = Database.GetDataReader(string.Concat(
                     ResourceTextLookup.GetString(58773),
                     uebungsgruppe,
                     ResourceTextLookup.GetString(10043)));
                 DB.Read();
 
-                if (DB.GetInt32(0) > 1)
+                if (DB.GetInt32(0) > 0)
                 {
                     MessageBox.Show(ResourceTextLookup.GetString(58872));
                     this.AktualisiereListe();
@@ -547,7 +547,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 }
 
                 // Übungsgruppe löschen ..
-                DatenbankFunktionenSchreibend.ExecuteNonQuery(string.Concat(
+                Database.ExecuteNonQuery(string.Concat(
                     ResourceTextLookup.GetString(58989),
                     uebungsgruppe,
                     ResourceTextLookup.GetString(10043)));
@@ -581,7 +581,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
                 this.ausgewaehlteUebungsgruppe = this.Liste.SelectedItems[0].Text.Trim();
 
-                DB = DatenbankFunktionenLesend.ExecuteReader(string.Concat(
+                DB = Database.GetDataReader(string.Concat(
                     ResourceTextLookup.GetString(59062),
                     this.ausgewaehlteUebungsgruppe,
                     ResourceTextLookup.GetString(10043)));
@@ -652,11 +652,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 // Gibt es diese Übungsgruppe bereits?
                 abfrage = new string[5];
                 abfrage[0] = ResourceTextLookup.GetString(58458);
-                abfrage[1] = DatenbankFunktionen.SqlText(this.EingabeNameBearbeiten.Text);
+                abfrage[1] = Database.Escape(this.EingabeNameBearbeiten.Text);
                 abfrage[2] = ResourceTextLookup.GetString(12455);
                 abfrage[3] = this.ausgewaehlteUebungsgruppe;
                 abfrage[4] = ResourceTextLookup.GetString(10043);
-                DB = DatenbankFunktionenLesend.ExecuteReader(string.Concat(abfrage));
+                DB = Database.GetDataReader(string.Concat(abfrage));
 
                 // Prüfen ob ein Datensatz vorhanden ist.
                 if (DB.HasRows)
@@ -687,13 +687,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 // Übungsgruppe updated ..
                 befehl = new string[7];
                 befehl[0] = ResourceTextLookup.GetString(59262);
-                befehl[1] = DatenbankFunktionen.SqlText(this.EingabeNameBearbeiten.Text);
+                befehl[1] = Database.Escape(this.EingabeNameBearbeiten.Text);
                 befehl[2] = ResourceTextLookup.GetString(59341);
                 befehl[3] = this.EingabeSortNrBearbeiten.Text;
                 befehl[4] = ResourceTextLookup.GetString(1535);
                 befehl[5] = this.ausgewaehlteUebungsgruppe;
                 befehl[6] = ResourceTextLookup.GetString(10043);
-                DatenbankFunktionenSchreibend.ExecuteNonQuery(string.Concat(befehl));
+                Database.ExecuteNonQuery(string.Concat(befehl));
 
                 // Liste aktualisieren ..
                 this.AktualisiereListe();

@@ -67,9 +67,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
         {
             InitializeComponent();
 
-            trägerInfoBindingSource.DataSource = Settings.TraegerInfo.Get(true);
+            trägerInfoBindingSource.DataSource = TraegerInfo.Get(true);
 
-            var img = AppUtil.Logo;
+            var img = ReportLogo.Image;
             if(img != null)
             {
                 if ((double)img.Height / img.Width > 0.75 )
@@ -100,6 +100,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
                 }
                 str.Append(".");
                 DisplayName = str.ToString();
+                xrgruppen.Text = DisplayName;
+                FilterString = "[Gruppe] In ('" + string.Join("', '", gruppen.Select(g => g.Replace("'", "''"))) + "')";
             }
 
         }
@@ -192,14 +194,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             this.Detail.Name = "Detail";
             this.Detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.Detail.SortFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
-            new DevExpress.XtraReports.UI.GroupField("", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending),
-            new DevExpress.XtraReports.UI.GroupField("", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+            new DevExpress.XtraReports.UI.GroupField("Nachname", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending),
+            new DevExpress.XtraReports.UI.GroupField("Vorname", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.Detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // detailLabelF2
             // 
             this.detailLabelF2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "G26Datum", "{0:dd.MM.yyyy}")});
             this.detailLabelF2.Dpi = 254F;
             this.detailLabelF2.LocationFloat = new DevExpress.Utils.PointFloat(1460F, 64F);
             this.detailLabelF2.Name = "detailLabelF2";
@@ -211,7 +213,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelF1
             // 
             this.detailLabelF1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "EinsatzPA", "{0:dd.MM.yyyy}")});
             this.detailLabelF1.Dpi = 254F;
             this.detailLabelF1.LocationFloat = new DevExpress.Utils.PointFloat(1460F, 21F);
             this.detailLabelF1.Name = "detailLabelF1";
@@ -223,7 +225,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelE2
             // 
             this.detailLabelE2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "UebungPA", "{0:dd.MM.yyyy}")});
             this.detailLabelE2.Dpi = 254F;
             this.detailLabelE2.LocationFloat = new DevExpress.Utils.PointFloat(1228F, 64F);
             this.detailLabelE2.Name = "detailLabelE2";
@@ -235,7 +237,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailCheckBoxC1
             // 
             this.detailCheckBoxC1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("CheckState", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("CheckState", null, "TauglichCSA")});
             this.detailCheckBoxC1.Dpi = 254F;
             this.detailCheckBoxC1.LocationFloat = new DevExpress.Utils.PointFloat(720F, 21F);
             this.detailCheckBoxC1.Name = "detailCheckBoxC1";
@@ -246,7 +248,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // dateLabel
             // 
             this.dateLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "G26Naechste", "{0:dd.MM.yyyy}")});
             this.dateLabel.Dpi = 254F;
             this.dateLabel.LocationFloat = new DevExpress.Utils.PointFloat(487F, 64F);
             this.dateLabel.Name = "dateLabel";
@@ -281,7 +283,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelE1
             // 
             this.detailLabelE1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "UebungTheorie", "{0:dd.MM.yyyy}")});
             this.detailLabelE1.Dpi = 254F;
             this.detailLabelE1.LocationFloat = new DevExpress.Utils.PointFloat(1228F, 21F);
             this.detailLabelE1.Name = "detailLabelE1";
@@ -293,7 +295,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelC2
             // 
             this.detailLabelC2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LehrgangCSA", "{0:dd.MM.yyyy}")});
             this.detailLabelC2.Dpi = 254F;
             this.detailLabelC2.LocationFloat = new DevExpress.Utils.PointFloat(720F, 64F);
             this.detailLabelC2.Name = "detailLabelC2";
@@ -305,7 +307,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailCheckBoxB1
             // 
             this.detailCheckBoxB1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("CheckState", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("CheckState", null, "TauglichPA")});
             this.detailCheckBoxB1.Dpi = 254F;
             this.detailCheckBoxB1.LocationFloat = new DevExpress.Utils.PointFloat(487F, 21F);
             this.detailCheckBoxB1.Name = "detailCheckBoxB1";
@@ -316,7 +318,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelD2
             // 
             this.detailLabelD2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "BelastungDatum", "{0:dd.MM.yyyy}")});
             this.detailLabelD2.Dpi = 254F;
             this.detailLabelD2.LocationFloat = new DevExpress.Utils.PointFloat(995F, 64F);
             this.detailLabelD2.Name = "detailLabelD2";
@@ -328,7 +330,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelD1
             // 
             this.detailLabelD1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LehrgangPA", "{0:dd.MM.yyyy}")});
             this.detailLabelD1.Dpi = 254F;
             this.detailLabelD1.LocationFloat = new DevExpress.Utils.PointFloat(995F, 21F);
             this.detailLabelD1.Name = "detailLabelD1";
@@ -340,7 +342,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // detailLabelA2
             // 
             this.detailLabelA2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Geburtsdatum", "{0:dd.MM.yyyy}")});
             this.detailLabelA2.Dpi = 254F;
             this.detailLabelA2.LocationFloat = new DevExpress.Utils.PointFloat(21F, 64F);
             this.detailLabelA2.Name = "detailLabelA2";
@@ -356,16 +358,16 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             this.detailStaticLabel.Name = "detailStaticLabel";
             this.detailStaticLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.detailStaticLabel.SizeF = new System.Drawing.SizeF(423F, 42F);
-            this.detailStaticLabel.Text = "";
+            this.detailStaticLabel.Text = "[Nachname], [Vorname]";
             this.detailStaticLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // groupNameLabel
             // 
             this.groupNameLabel.BackColor = System.Drawing.Color.Silver;
             this.groupNameLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Gruppe")});
             this.groupNameLabel.Dpi = 254F;
-            this.groupNameLabel.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.groupNameLabel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.groupNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 61F);
             this.groupNameLabel.Name = "groupNameLabel";
             this.groupNameLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
@@ -416,7 +418,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // feuerwehr
             // 
             this.feuerwehr.Dpi = 254F;
-            this.feuerwehr.Font = new System.Drawing.Font("", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.feuerwehr.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.feuerwehr.LocationFloat = new DevExpress.Utils.PointFloat(0.0001220703F, 63.00002F);
             this.feuerwehr.Name = "feuerwehr";
             this.feuerwehr.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
@@ -427,89 +429,89 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // titleLabel
             // 
             this.titleLabel.Dpi = 254F;
-            this.titleLabel.Font = new System.Drawing.Font("", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.titleLabel.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.titleLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
             this.titleLabel.Name = "titleLabel";
             this.titleLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.titleLabel.SizeF = new System.Drawing.SizeF(1293F, 64F);
-            this.titleLabel.Text = "";
+            this.titleLabel.Text = "Personalliste";
             this.titleLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelC2
             // 
             this.headerLabelC2.Dpi = 254F;
-            this.headerLabelC2.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelC2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelC2.LocationFloat = new DevExpress.Utils.PointFloat(720F, 188F);
             this.headerLabelC2.Name = "headerLabelC2";
             this.headerLabelC2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelC2.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelC2.Text = "";
+            this.headerLabelC2.Text = "Lehrgang CSA";
             this.headerLabelC2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelB1
             // 
             this.headerLabelB1.Dpi = 254F;
-            this.headerLabelB1.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelB1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelB1.LocationFloat = new DevExpress.Utils.PointFloat(487F, 146F);
             this.headerLabelB1.Name = "headerLabelB1";
             this.headerLabelB1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelB1.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelB1.Text = "";
+            this.headerLabelB1.Text = "tauglich PA";
             this.headerLabelB1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelC1
             // 
             this.headerLabelC1.Dpi = 254F;
-            this.headerLabelC1.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelC1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelC1.LocationFloat = new DevExpress.Utils.PointFloat(720F, 146F);
             this.headerLabelC1.Name = "headerLabelC1";
             this.headerLabelC1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelC1.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelC1.Text = "";
+            this.headerLabelC1.Text = "tauglich CSA";
             this.headerLabelC1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelD2
             // 
             this.headerLabelD2.Dpi = 254F;
-            this.headerLabelD2.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelD2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelD2.LocationFloat = new DevExpress.Utils.PointFloat(995F, 188F);
             this.headerLabelD2.Name = "headerLabelD2";
             this.headerLabelD2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelD2.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelD2.Text = "";
+            this.headerLabelD2.Text = "Belastung";
             this.headerLabelD2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelD1
             // 
             this.headerLabelD1.Dpi = 254F;
-            this.headerLabelD1.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelD1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelD1.LocationFloat = new DevExpress.Utils.PointFloat(995F, 146F);
             this.headerLabelD1.Name = "headerLabelD1";
             this.headerLabelD1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelD1.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelD1.Text = "";
+            this.headerLabelD1.Text = "Lehrgang PA";
             this.headerLabelD1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelA2
             // 
             this.headerLabelA2.Dpi = 254F;
-            this.headerLabelA2.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelA2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelA2.LocationFloat = new DevExpress.Utils.PointFloat(21F, 188F);
             this.headerLabelA2.Name = "headerLabelA2";
             this.headerLabelA2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelA2.SizeF = new System.Drawing.SizeF(423F, 42F);
-            this.headerLabelA2.Text = "";
+            this.headerLabelA2.Text = "geboren";
             this.headerLabelA2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelA1
             // 
             this.headerLabelA1.Dpi = 254F;
-            this.headerLabelA1.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelA1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelA1.LocationFloat = new DevExpress.Utils.PointFloat(21F, 146F);
             this.headerLabelA1.Name = "headerLabelA1";
             this.headerLabelA1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelA1.SizeF = new System.Drawing.SizeF(423F, 42F);
-            this.headerLabelA1.Text = "";
+            this.headerLabelA1.Text = "Name";
             this.headerLabelA1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // PageFooter
@@ -567,13 +569,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // countLabel
             // 
             this.countLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Nachname")});
             this.countLabel.Dpi = 254F;
             this.countLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 64F);
             this.countLabel.Name = "countLabel";
             this.countLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.countLabel.SizeF = new System.Drawing.SizeF(1693F, 63F);
-            xrSummary1.FormatString = "";
+            xrSummary1.FormatString = "Gesamt: {0}";
             xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.Count;
             xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
             this.countLabel.Summary = xrSummary1;
@@ -587,18 +589,18 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             this.gez.Name = "gez";
             this.gez.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.gez.SizeF = new System.Drawing.SizeF(1693F, 63F);
-            this.gez.Text = "";
+            this.gez.Text = "gez.";
             this.gez.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelE1
             // 
             this.headerLabelE1.Dpi = 254F;
-            this.headerLabelE1.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelE1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelE1.LocationFloat = new DevExpress.Utils.PointFloat(1228F, 146F);
             this.headerLabelE1.Name = "headerLabelE1";
             this.headerLabelE1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelE1.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelE1.Text = "";
+            this.headerLabelE1.Text = "Übung Theorie";
             this.headerLabelE1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // GroupHeader1
@@ -623,7 +625,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             this.groupNameLabel});
             this.GroupHeader1.Dpi = 254F;
             this.GroupHeader1.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
-            new DevExpress.XtraReports.UI.GroupField("", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+            new DevExpress.XtraReports.UI.GroupField("Gruppe", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.GroupHeader1.HeightF = 230F;
             this.GroupHeader1.Name = "GroupHeader1";
             this.GroupHeader1.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
@@ -633,45 +635,45 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // headerLabelF1
             // 
             this.headerLabelF1.Dpi = 254F;
-            this.headerLabelF1.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelF1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelF1.LocationFloat = new DevExpress.Utils.PointFloat(1460F, 146F);
             this.headerLabelF1.Name = "headerLabelF1";
             this.headerLabelF1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelF1.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelF1.Text = "";
+            this.headerLabelF1.Text = "Einsatz";
             this.headerLabelF1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelF2
             // 
             this.headerLabelF2.Dpi = 254F;
-            this.headerLabelF2.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelF2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelF2.LocationFloat = new DevExpress.Utils.PointFloat(1460F, 188F);
             this.headerLabelF2.Name = "headerLabelF2";
             this.headerLabelF2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelF2.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelF2.Text = "";
+            this.headerLabelF2.Text = "G26 vom";
             this.headerLabelF2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelE2
             // 
             this.headerLabelE2.Dpi = 254F;
-            this.headerLabelE2.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelE2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelE2.LocationFloat = new DevExpress.Utils.PointFloat(1228F, 188F);
             this.headerLabelE2.Name = "headerLabelE2";
             this.headerLabelE2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelE2.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelE2.Text = "";
+            this.headerLabelE2.Text = "Übung Praxis";
             this.headerLabelE2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLabelB2
             // 
             this.headerLabelB2.Dpi = 254F;
-            this.headerLabelB2.Font = new System.Drawing.Font("", 9.75F, System.Drawing.FontStyle.Bold);
+            this.headerLabelB2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.headerLabelB2.LocationFloat = new DevExpress.Utils.PointFloat(487F, 188F);
             this.headerLabelB2.Name = "headerLabelB2";
             this.headerLabelB2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.headerLabelB2.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.headerLabelB2.Text = "";
+            this.headerLabelB2.Text = "G26 gültig bis";
             this.headerLabelB2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // headerLineRight
@@ -700,13 +702,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             // 
             this.groupCountLabel.BackColor = System.Drawing.Color.Silver;
             this.groupCountLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Nachname")});
             this.groupCountLabel.Dpi = 254F;
             this.groupCountLabel.LocationFloat = new DevExpress.Utils.PointFloat(1143F, 61F);
             this.groupCountLabel.Name = "groupCountLabel";
             this.groupCountLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.groupCountLabel.SizeF = new System.Drawing.SizeF(550F, 64F);
-            xrSummary2.FormatString = "";
+            xrSummary2.FormatString = "Anzahl: {0}";
             xrSummary2.Func = DevExpress.XtraReports.UI.SummaryFunc.Count;
             xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.groupCountLabel.Summary = xrSummary2;

@@ -118,13 +118,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.detailTitleLabel.Name = "xrLabel9";
             this.detailTitleLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.detailTitleLabel.SizeF = new System.Drawing.SizeF(232F, 42F);
-            this.detailTitleLabel.Text = "Sammelpunkt:";
+            this.detailTitleLabel.Text = "Alarmzeit:";
             this.detailTitleLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // detailTitleBand
             // 
             this.detailTitleBand.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Sammelpunkt")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Alarmzeit", "{0:dd.MM.yyyy HH:mm}")});
             this.detailTitleBand.Dpi = 254F;
             this.detailTitleBand.LocationFloat = new DevExpress.Utils.PointFloat(1206F, 127F);
             this.detailTitleBand.Name = "detailTitleBand";
@@ -140,7 +140,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // detailNameLabel
             // 
             this.detailNameLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Lage")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Beschreibung")});
             this.detailNameLabel.Dpi = 254F;
             this.detailNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(254F, 190F);
             this.detailNameLabel.Name = "xrLabel7";
@@ -156,7 +156,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.detailLabelBottom.Name = "xrLabel1";
             this.detailLabelBottom.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.detailLabelBottom.SizeF = new System.Drawing.SizeF(233F, 43F);
-            this.detailLabelBottom.Text = "Lage:";
+            this.detailLabelBottom.Text = "Beschreibung:";
             this.detailLabelBottom.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // detailLabelTop
@@ -166,13 +166,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.detailLabelTop.Name = "xrLabel2";
             this.detailLabelTop.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.detailLabelTop.SizeF = new System.Drawing.SizeF(232F, 42F);
-            this.detailLabelTop.Text = "Objekt:";
+            this.detailLabelTop.Text = "Einsatz:";
             this.detailLabelTop.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // detailLabelTopRight
             // 
             this.detailLabelTopRight.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Objekt")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Titel")});
             this.detailLabelTopRight.Dpi = 254F;
             this.detailLabelTopRight.LocationFloat = new DevExpress.Utils.PointFloat(1206F, 64F);
             this.detailLabelTopRight.Name = "xrLabel6";
@@ -184,7 +184,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // detailLabelBottomLeft
             // 
             this.detailLabelBottomLeft.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "EinsatzleitungOrt")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Einsatzleitung")});
             this.detailLabelBottomLeft.Dpi = 254F;
             this.detailLabelBottomLeft.LocationFloat = new DevExpress.Utils.PointFloat(254F, 381F);
             this.detailLabelBottomLeft.Name = "detailLabelBottomLeft";
@@ -231,7 +231,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.fieldLabelLeft.Name = "xrLabel11";
             this.fieldLabelLeft.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.fieldLabelLeft.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.fieldLabelLeft.Text = "Taktische Einheit:";
+            this.fieldLabelLeft.Text = "Art:";
             this.fieldLabelLeft.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // fieldLabelLower
@@ -241,7 +241,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.fieldLabelLower.Name = "xrLabel10";
             this.fieldLabelLower.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.fieldLabelLower.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.fieldLabelLower.Text = "Stichwort:";
+            this.fieldLabelLower.Text = "Bericht:";
             this.fieldLabelLower.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // fieldLabelBottomLeft
@@ -251,7 +251,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.fieldLabelBottomLeft.Name = "xrLabel4";
             this.fieldLabelBottomLeft.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.fieldLabelBottomLeft.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.fieldLabelBottomLeft.Text = "Strasse:";
+            this.fieldLabelBottomLeft.Text = "Ort:";
             this.fieldLabelBottomLeft.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // dataLabelLeft
@@ -261,13 +261,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.dataLabelLeft.Name = "xrLabel12";
             this.dataLabelLeft.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.dataLabelLeft.SizeF = new System.Drawing.SizeF(233F, 42F);
-            this.dataLabelLeft.Text = "Ext. Einsatzleitung:";
+            this.dataLabelLeft.Text = "Verantwortlich:";
             this.dataLabelLeft.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // dataLabelMiddle
             // 
             this.dataLabelMiddle.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Strasse")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Ort")});
             this.dataLabelMiddle.Dpi = 254F;
             this.dataLabelMiddle.LocationFloat = new DevExpress.Utils.PointFloat(254F, 127F);
             this.dataLabelMiddle.Name = "xrLabel5";
@@ -279,7 +279,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // patientLabelRight
             // 
             this.patientLabelRight.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "ExterneEinsatzleitung", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Verantwortlicher", "{0}")});
             this.patientLabelRight.Dpi = 254F;
             this.patientLabelRight.LocationFloat = new DevExpress.Utils.PointFloat(254F, 64F);
             this.patientLabelRight.Name = "xrLabel3";
@@ -291,7 +291,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // dataLabelLower
             // 
             this.dataLabelLower.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Stichwort")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Bericht")});
             this.dataLabelLower.Dpi = 254F;
             this.dataLabelLower.LocationFloat = new DevExpress.Utils.PointFloat(254F, 254F);
             this.dataLabelLower.Name = "xrLabel14";
@@ -303,7 +303,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // summaryLabel
             // 
             this.summaryLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "BesondereBemerkungen")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Bemerkungen")});
             this.summaryLabel.Dpi = 254F;
             this.summaryLabel.LocationFloat = new DevExpress.Utils.PointFloat(952F, 254F);
             this.summaryLabel.Name = "summaryLabel";
@@ -315,7 +315,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // sectionLabelBottom
             // 
             this.sectionLabelBottom.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "TaktischeEinheit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Art", "{0}")});
             this.sectionLabelBottom.Dpi = 254F;
             this.sectionLabelBottom.LocationFloat = new DevExpress.Utils.PointFloat(254F, 318F);
             this.sectionLabelBottom.Name = "sectionLabelBottom";
@@ -357,7 +357,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // headerLabel
             // 
             this.headerLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Strasse", "Einsatzort: {0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.dataSource, "Ort", "Einsatzort: {0}")});
             this.headerLabel.Dpi = 254F;
             this.headerLabel.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.headerLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
@@ -434,7 +434,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.employeeDetailReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.reportDetailBand,
             this.reportHeader});
-            this.employeeDetailReport.DataMember = "Personal";
+            this.employeeDetailReport.DataMember = "Anwesend";
             this.employeeDetailReport.DataSource = this.dataSource;
             this.employeeDetailReport.Dpi = 254F;
             this.employeeDetailReport.Level = 0;
@@ -458,7 +458,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // reportDetailLabel
             // 
             this.reportDetailLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Personal.Name")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Anwesend.Name")});
             this.reportDetailLabel.Dpi = 254F;
             this.reportDetailLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
             this.reportDetailLabel.Name = "xrLabel21";
@@ -484,7 +484,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.reportHeaderLabel.Name = "xrLabel19";
             this.reportHeaderLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.reportHeaderLabel.SizeF = new System.Drawing.SizeF(550F, 43F);
-            this.reportHeaderLabel.Text = "Personalbedarf gem. Rohrbelegung";
+            this.reportHeaderLabel.Text = "Anwesende Einsatzkräfte";
             this.reportHeaderLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // secondDetailReport
@@ -493,7 +493,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.secondDetailBand,
             this.secondReportHeader,
             this.groupHeader});
-            this.secondDetailReport.DataMember = "RohreBelegung";
+            this.secondDetailReport.DataMember = "Mitglieder";
             this.secondDetailReport.DataSource = this.dataSource;
             this.secondDetailReport.Dpi = 254F;
             this.secondDetailReport.Level = 1;
@@ -517,7 +517,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // secondDetailLabelTopRight
             // 
             this.secondDetailLabelTopRight.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Ausleihnummer.Name", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.Maske", "{0}")});
             this.secondDetailLabelTopRight.Dpi = 254F;
             this.secondDetailLabelTopRight.LocationFloat = new DevExpress.Utils.PointFloat(1185F, 0F);
             this.secondDetailLabelTopRight.Name = "xrLabel37";
@@ -529,7 +529,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // secondDetailLabelRight
             // 
             this.secondDetailLabelRight.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Manometer.Name", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.Druck", "{0} bar")});
             this.secondDetailLabelRight.Dpi = 254F;
             this.secondDetailLabelRight.LocationFloat = new DevExpress.Utils.PointFloat(1439F, 0F);
             this.secondDetailLabelRight.Name = "xrLabel36";
@@ -541,7 +541,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // secondDetailLabelLeft
             // 
             this.secondDetailLabelLeft.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.AnzahlPersGesamt")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.Name")});
             this.secondDetailLabelLeft.Dpi = 254F;
             this.secondDetailLabelLeft.LocationFloat = new DevExpress.Utils.PointFloat(85F, 0F);
             this.secondDetailLabelLeft.Name = "xrLabel34";
@@ -552,7 +552,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // secondDetailLabelFar
             // 
             this.secondDetailLabelFar.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Position", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.Pressluftatmer", "PA: {0}")});
             this.secondDetailLabelFar.Dpi = 254F;
             this.secondDetailLabelFar.LocationFloat = new DevExpress.Utils.PointFloat(804F, 0F);
             this.secondDetailLabelFar.Name = "xrLabel33";
@@ -579,7 +579,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.secondReportHeaderLabel.Name = "xrLabel23";
             this.secondReportHeaderLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.secondReportHeaderLabel.SizeF = new System.Drawing.SizeF(550F, 43F);
-            this.secondReportHeaderLabel.Text = "Personalbedarf gem. Objektplan";
+            this.secondReportHeaderLabel.Text = "Trupps";
             this.secondReportHeaderLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
             // groupHeader
@@ -591,7 +591,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             this.groupHeaderLabelRight});
             this.groupHeader.Dpi = 254F;
             this.groupHeader.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
-            new DevExpress.XtraReports.UI.GroupField("Name", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
+            new DevExpress.XtraReports.UI.GroupField("TruppId", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.groupHeader.GroupUnion = DevExpress.XtraReports.UI.GroupUnion.WholePage;
             this.groupHeader.HeightF = 64F;
             this.groupHeader.Name = "GroupHeader1";
@@ -602,7 +602,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // groupFieldLabel
             // 
             this.groupFieldLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Ausleihnummer.Nummer", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.Aufgabe", "{0}")});
             this.groupFieldLabel.Dpi = 254F;
             this.groupFieldLabel.LocationFloat = new DevExpress.Utils.PointFloat(1461F, 21F);
             this.groupFieldLabel.Name = "xrLabel28";
@@ -614,7 +614,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // groupHeaderLabelMid
             // 
             this.groupHeaderLabelMid.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Manometer.Nummer", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.ZeitEin", "Ein: {0:HH:mm}")});
             this.groupHeaderLabelMid.Dpi = 254F;
             this.groupHeaderLabelMid.LocationFloat = new DevExpress.Utils.PointFloat(572F, 21F);
             this.groupHeaderLabelMid.Name = "xrLabel30";
@@ -626,7 +626,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // groupHeaderLabelFar
             // 
             this.groupHeaderLabelFar.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Personen", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.ZeitAus", "Aus: {0:HH:mm}")});
             this.groupHeaderLabelFar.Dpi = 254F;
             this.groupHeaderLabelFar.LocationFloat = new DevExpress.Utils.PointFloat(1228F, 21F);
             this.groupHeaderLabelFar.Name = "xrLabel31";
@@ -638,7 +638,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             // groupHeaderLabelRight
             // 
             this.groupHeaderLabelRight.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RohreBelegung.Gemischt", "{0}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Mitglieder.TruppId", "Trupp {0}")});
             this.groupHeaderLabelRight.Dpi = 254F;
             this.groupHeaderLabelRight.LocationFloat = new DevExpress.Utils.PointFloat(0F, 21F);
             this.groupHeaderLabelRight.Name = "xrLabel32";

@@ -1,6 +1,5 @@
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using FenlaLia.AtemschutzVerwaltung.v1.Reports.Json;
 using FenlaLia.AtemschutzVerwaltung.v1.Model;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
@@ -10,26 +9,26 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
         public Einsatzbericht(int einsatzId)
         {
             InitializeComponent();
-            dataSource.DataSource = JsonLoader.LoadEinsatzInfo(einsatzId);
+            dataSource.DataSource = EinsatzInfo.GetById(einsatzId);
 
-            Image image = ResourceLoader.GetLogo();
+            Image image = ReportLogo.Image;
             if (image != null)
             {
-                if (((double)image.Width / image.Height) > 0.75)
+                if (((double)image.Height / image.Width) > 0.75)
                 {
                     photoBox.HeightF = 300f;
-                    photoBox.WidthF = 300 * image.Height / image.Width;
-                    photoBox.TopF = 397f - photoBox.HeightF;
+                    photoBox.WidthF = 300 * image.Width / image.Height;
+                    photoBox.LeftF = 397f - photoBox.WidthF;
                 }
                 else
                 {
-                    photoBox.HeightF = 397 * image.Width / image.Height;
+                    photoBox.HeightF = 397 * image.Height / image.Width;
 
                 }
                 photoBox.Image = image;
             }
 
-            titleLabel.Text = ResourceLoader.GetTitle();
+            titleLabel.Text = "Einsatzbericht";
         }
    }
 }

@@ -15,7 +15,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
         public DevExpress.XtraReports.UI.XRLabel FooterNoteLabel;
         public DevExpress.XtraReports.UI.XRLabel feuerwehr;
         private DevExpress.XtraReports.UI.XRLine headerLine;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel2;
+        protected DevExpress.XtraReports.UI.XRLabel xrLabel2;
         private DevExpress.XtraReports.UI.XRLabel nameLabel;
         private DevExpress.XtraReports.UI.XRLabel dateLabel;
         private DevExpress.XtraReports.UI.XRCheckBox doneCheckBox;
@@ -23,7 +23,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
         private DevExpress.XtraReports.UI.TopMarginBand topMarginBand;
         private DevExpress.XtraReports.UI.BottomMarginBand bottomMarginBand;
         private System.Windows.Forms.BindingSource belastungInfoBindingSource;
-        private DevExpress.XtraReports.UI.XRLabel remarkLabel;
+        protected DevExpress.XtraReports.UI.XRLabel remarkLabel;
         private DevExpress.XtraReports.UI.XRPanel logoPanel;
         private DevExpress.XtraReports.UI.XRPictureBox logoPic;
         private DevExpress.XtraReports.UI.XRLabel footerInfoLabel;
@@ -33,7 +33,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
         {
             InitializeComponent();
             xrLabel2.Text = String.Format("Gerätewart, {0}", jahr.ToString());
-            var logo = Logo.Load();
+            var logo = ReportLogo.Image;
             if (logo != null)
             {
                 if (logo.Height / (float)logo.Width > 0.75)
@@ -48,7 +48,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
                 }
                 logoPic.Image = logo;
             }
-            belastungInfoBindingSource.DataSource = Model.BelastungInfo.GetBemerkungen(jahr);
+            belastungInfoBindingSource.DataSource = Model.BelastungInfo.GetByJahr(jahr);
         }
 
         protected override void Dispose(bool disposing)
@@ -106,7 +106,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
             // remarkLabel
             // 
             this.remarkLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                new DevExpress.XtraReports.UI.XRBinding("Text", null, "Bemerkung")});
+                new DevExpress.XtraReports.UI.XRBinding("Text", null, "Bemerkungen")});
             this.remarkLabel.Dpi = 254F;
             this.remarkLabel.LocationFloat = new DevExpress.Utils.PointFloat(849.1667F, 0F);
             this.remarkLabel.Name = "remarkLabel";
@@ -129,7 +129,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
             // doneCheckBox
             // 
             this.doneCheckBox.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                new DevExpress.XtraReports.UI.XRBinding("CheckState", null, "Erledigt")});
+                new DevExpress.XtraReports.UI.XRBinding("CheckState", null, "Bestanden")});
             this.doneCheckBox.Dpi = 254F;
             this.doneCheckBox.LocationFloat = new DevExpress.Utils.PointFloat(614F, 0F);
             this.doneCheckBox.Name = "doneCheckBox";

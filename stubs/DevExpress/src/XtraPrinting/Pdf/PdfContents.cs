@@ -152,12 +152,12 @@ namespace DevExpress.XtraPrinting.Export.Pdf
         {
             if (CurrentFont == null || string.IsNullOrEmpty(text))
                 return 0;
-            using (Font font = new Font(CurrentFont.Font.FontFamily, CurrentFontSize, CurrentFont.Font.Style, GraphicsUnit.Point))
+            using (Font font = new Font(CurrentFont.Font.FontFamily, CurrentFontSize, CurrentFont.Font.Style, GraphicsUnit.Pixel))
             using (Bitmap bitmap = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(bitmap))
             using (StringFormat format = new StringFormat(StringFormat.GenericTypographic))
             {
-                g.PageUnit = GraphicsUnit.Point;
+                g.PageUnit = GraphicsUnit.Pixel;
                 format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
                 return g.MeasureString(text, font, PointF.Empty, format).Width;
             }

@@ -6,9 +6,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using ClassLibary;
-    using FenlaLia.Autopilot.Common.Database;
-    using FenlaLia.BaseImplementations;
     using VistaDB;
     using VistaDB.Provider;
 
@@ -42,15 +39,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
             if (nurAktive)
             {
-                sqlQuery = "SELECT AtemschutzUebersicht.ID, AtemschutzMaske.Name, AtemschutzMaske.Vorname, Min(BRDaten.Zeit) AS Datum, BRDaten.Nr FROM AtemschutzUebersicht INNER JOIN AtemschutzMaske ON AtemschutzUebersicht.ID = AtemschutzMaske.ID INNER JOIN BRDaten ON AtemschutzUebersicht.ID = BRDaten.MaskenNr WHERE BRDaten.Zeit<" + datum.ToString() + " Group By (AtemschutzUebersicht.ID), (AtemschutzMaske.Name), (AtemschutzMaske.Vorname), (BRDaten.Nr) Having Max(BRDaten.Zeit)>(" + datum.ToString() + ")  ORDER BY BRDaten.Nr";
+                sqlQuery = "SELECT ID, Nachname, Vorname, Eintrittsdatum, Personalnummer FROM Traeger WHERE Eintrittsdatum <= '" + datum.ToString() + "' AND (Austritt IS NULL OR Austritt >= '" + datum.ToString() + "') ORDER BY Nachname, Vorname";
             }
             else
             {
-                sqlQuery = "SELECT AtemschutzUebersicht.ID, AtemschutzMaske.Name, AtemschutzMaske.Vorname, Min(BRDaten.Zeit) AS Datum, BRDaten.Nr FROM AtemschutzUebersicht INNER JOIN AtemschutzMaske ON AtemschutzUebersicht.ID = AtemschutzMaske.ID INNER JOIN BRDaten ON AtemschutzUebersicht.ID = BRDaten.MaskenNr Group By (AtemschutzUebersicht.ID), (AtemschutzMaske.Name), (AtemschutzMaske.Vorname), (BRDaten.Nr) ORDER BY BRDaten.Nr";
+                sqlQuery = "SELECT ID, Nachname, Vorname, Eintrittsdatum, Personalnummer FROM Traeger WHERE Eintrittsdatum IS NOT NULL ORDER BY Nachname, Vorname";
                 this.cmdSelectAll.Visible = false;
             }
 
-            VistaDBDataReader objDataReader = Datenbank.GetDataReader(sqlQuery);
+            VistaDBDataReader objDataReader = Database.GetDataReader(sqlQuery);
 
             while (objDataReader.Read())
             {
@@ -230,10 +227,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
         private void cmdOK_Click(object sender, System.EventArgs e)
         {
-            this.mlngSelection = new int[this.lvwAtemschutzTraeger.Items.Count];
+            this.mlngSelection = new int[this.lvwAtemschutzTraeger.CheckedItems.Count];
 
             int intCounter = 0;
-            foreach (ListViewItem objItem in this.lvwAtemschutzTraeger.Items)
+            foreach (ListViewItem objItem in this.lvwAtemschutzTraeger.CheckedItems)
             {
                 this.mlngSelection[intCounter] = Convert.ToInt32(objItem.SubItems[1].Text);
                 intCounter++;
@@ -252,7 +249,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             }
 
             this.lvwAtemschutzTraeger.Items.Clear();
-            VistaDBDataReader objDataReader = Datenbank.GetDataReader("SELECT AtemschutzUebersicht.ID, AtemschutzMaske.Name, AtemschutzMaske.Vorname, Min(BRDaten.Zeit) AS Datum, BRDaten.Nr FROM AtemschutzUebersicht INNER JOIN AtemschutzMaske ON AtemschutzUebersicht.ID = AtemschutzMaske.ID INNER JOIN BRDaten ON AtemschutzUebersicht.ID = BRDaten.MaskenNr Group By (AtemschutzUebersicht.ID), (AtemschutzMaske.Name), (AtemschutzMaske.Vorname), (BRDaten.Nr) ORDER BY BRDaten.Nr");
+            VistaDBDataReader objDataReader = Database.GetDataReader("SELECT ID, Nachname, Vorname, Eintrittsdatum, Personalnummer FROM Traeger WHERE Eintrittsdatum IS NOT NULL ORDER BY Nachname, Vorname");
             while (objDataReader.Read())
             {
                 ListView.ListViewItemCollection objCollection = this.lvwAtemschutzTraeger.Items;

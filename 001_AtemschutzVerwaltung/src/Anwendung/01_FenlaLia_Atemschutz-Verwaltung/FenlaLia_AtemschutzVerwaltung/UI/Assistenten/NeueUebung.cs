@@ -10,11 +10,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
     //// Eigene Namespaces
     using FenlaLia.AtemschutzVerwaltung.v1.Startup;
     using FenlaLia.AtemschutzVerwaltung.v1.Objekte;
-    using FenlaLia.AtemschutzVerwaltung.v1.Interfaces;
-    using FenlaLia.AtemschutzVerwaltung.v1.Shared;
-    using FenlaLia.AtemschutzVerwaltung.v1.CommonUI;
     using DevExpress.XtraWizard;
-    using FenlaLia.AtemschutzVerwaltung.v1.Common;
     using VistaDB.Provider;
     using Singletons;
 
@@ -69,7 +65,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
         {
             InitializeComponent();
 
-            VistaDBDataReader DataReader = VistaDBApplication.ExecuteSQL(ResourceTextLookup.GetString(73269));
+            VistaDBDataReader DataReader = Database.GetDataReader(ResourceTextLookup.GetString(73269));
             while (DataReader.Read())
             {
                 ListView.ListViewItemCollection lvit = this.uiListeTrupps.Items;
@@ -255,7 +251,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label15.Name = "label15";
                 this.label15.Size = new System.Drawing.Size(23, 13);
                 this.label15.TabIndex = 21;
-                this.label15.Text = "Zeit";
+                this.label15.Text = "Art";
 
                 // 
                 // uiBemerkungen
@@ -284,7 +280,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.uiBezeichnung.Name = "label5";
                 this.uiBezeichnung.Size = new System.Drawing.Size(76, 13);
                 this.uiBezeichnung.TabIndex = 4;
-                this.uiBezeichnung.Text = "Bezeichnung";
+                this.uiBezeichnung.Text = "Datum";
 
                 // 
                 // label22
@@ -294,7 +290,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label22.Name = "label22";
                 this.label22.Size = new System.Drawing.Size(75, 13);
                 this.label22.TabIndex = 1;
-                this.label22.Text = "Trainingsbeginn";
+                this.label22.Text = "Beschreibung";
 
                 // 
                 // label21
@@ -347,7 +343,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 // 
                 // comment
                 // 
-                this.comment.Text = "Bemerkung";
+                this.comment.Text = "Name";
                 this.comment.Width = 193;
                 // 
                 // m_idx
@@ -369,7 +365,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label5.Name = "label5";
                 this.label5.Size = new System.Drawing.Size(94, 13);
                 this.label5.TabIndex = 1;
-                this.label5.Text = "Messung eintragen";
+                this.label5.Text = "Teilnehmer:";
 
                 // 
                 // meterLog
@@ -392,7 +388,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 // 
                 // uiEbeneZwei
                 // 
-                this.uiEbeneZwei.DescriptionText = "Trupps auswaehlen.";
+                this.uiEbeneZwei.DescriptionText = "Daten der Übung eingeben.";
                 this.uiEbeneZwei.Size = new System.Drawing.Size(465, 215);
                 this.uiEbeneZwei.Name = "uiEbeneZwei";
                 this.uiEbeneZwei.Text = ResourceTextLookup.GetString(4536);
@@ -425,7 +421,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.ausgabe.Location = new System.Drawing.Point(156, 55);
                 this.ausgabe.MaxLength = 100;
                 this.ausgabe.Name = "ausgabe";
-                this.ausgabe.ReadOnly = true;
+                this.ausgabe.Multiline = true;
                 this.ausgabe.Size = new System.Drawing.Size(306, 48);
                 this.ausgabe.TabIndex = 3;
 
@@ -439,7 +435,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.flRohranlegen.Name = "flRohranlegen";
                 this.flRohranlegen.Size = new System.Drawing.Size(128, 16);
                 this.flRohranlegen.TabIndex = 5;
-                this.flRohranlegen.Text = "Rohr anlegt";
+                this.flRohranlegen.Text = "Praxis";
 
                 // 
                 // Bereitgestellt
@@ -451,7 +447,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.Bereitgestellt.Name = "Bereitgestellt";
                 this.Bereitgestellt.Size = new System.Drawing.Size(120, 16);
                 this.Bereitgestellt.TabIndex = 4;
-                this.Bereitgestellt.Text = "bereitgestellt";
+                this.Bereitgestellt.Text = "Theorie";
 
                 // 
                 // wizardPage1
@@ -502,7 +498,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.ClientSize = new System.Drawing.Size(497, 360);
                 this.Controls.Add(this.uiWizard);
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-                this.Text = "Neue training anlegen";
+                this.Text = "Neue Übung anlegen";
                 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
                 this.Name = "NeueUebung";
                 #endregion - Objekte -
@@ -553,7 +549,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                     this.ausgabe.Text = this.ausgabe.Text.Trim();
                     this.uiBemerkungen.Text = this.uiBemerkungen.Text.Trim();
 
-                    if (this.Trainingsbeginn.Value < DateTime.Now)
+                    if (this.Trainingsbeginn.Value.Date > DateTime.Today)
                     {
                         DialogResult MessageError = MessageBox.Show(ResourceTextLookup.GetString(70495));
 
@@ -586,7 +582,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                     }
                     this.uiListeThemen.Items.Clear();
 
-                    DataReader = VistaDBApplication.ExecuteSQL(
+                    DataReader = Database.GetDataReader(
                         ResourceTextLookup.GetString(69143) + this.Trainingsbeginn.Value.ToString() +
                         ResourceTextLookup.GetString(37375) + this.Trainingsbeginn.Value.ToString() +
                         ResourceTextLookup.GetString(69407));
@@ -631,15 +627,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
             try
             {
                 string ergebnis = ResourceTextLookup.GetString(1373);
-                string datum = ergebnis + this.Trainingsbeginn.Value.ToString() + ResourceTextLookup.GetString(1373);
-                string name = ResourceTextLookup.GetString(1373) + ErrorManager.HarteKonvertierungVonString(this.meterLog.Text) + ResourceTextLookup.GetString(1373);
-                string ausgabeWert = ResourceTextLookup.GetString(1373) + ErrorManager.HarteKonvertierungVonString(this.ausgabe.Text) + ResourceTextLookup.GetString(1373);
+                string datum = ergebnis + this.Trainingsbeginn.Value.ToShortDateString() + ResourceTextLookup.GetString(1373);
+                string name = ResourceTextLookup.GetString(1373) + Database.Escape(this.meterLog.Text) + ResourceTextLookup.GetString(1373);
+                string ausgabeWert = ResourceTextLookup.GetString(1373) + Database.Escape(this.ausgabe.Text) + ResourceTextLookup.GetString(1373);
 
                 string spannung = (this.Bereitgestellt.Checked == true) ? ResourceTextLookup.GetString(12599) : ResourceTextLookup.GetString(9418);
 
                 string regler = this.flRohranlegen.Checked == true ? ResourceTextLookup.GetString(12599) : ResourceTextLookup.GetString(9418);
 
-                string laenge = ResourceTextLookup.GetString(1373) + ErrorManager.HarteKonvertierungVonString(this.uiBemerkungen.Text) + ResourceTextLookup.GetString(1373);
+                string laenge = ResourceTextLookup.GetString(1373) + Database.Escape(this.uiBemerkungen.Text) + ResourceTextLookup.GetString(1373);
 
                 //******** Table Spaltenkompaibel nach Reihenfolge des Tables  
                 string[] inhalt =  {
@@ -651,14 +647,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                     ResourceTextLookup.GetString(1813), laenge,
                     ResourceTextLookup.GetString(5266)
                                    };
-                VistaDBApplication.ExecuteNonQuery(string.Concat(inhalt));
+                Database.ExecuteNonQuery(string.Concat(inhalt));
 
                 string[] str = {
                     ResourceTextLookup.GetString(73173), datum,
                     ResourceTextLookup.GetString(73246), name,
                     ResourceTextLookup.GetString(5364)
                                };
-                DataReader = VistaDBApplication.ExecuteSQL(string.Concat(str));
+                DataReader = Database.GetDataReader(string.Concat(str));
                 DataReader.Read();
                 neueUebungId = DataReader.GetInt32(0);
                 DataReader.Close();
@@ -670,7 +666,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                         ResourceTextLookup.GetString(1813), trupp.SubItems[1].Text,
                         ResourceTextLookup.GetString(1818)
                                        };
-                    bool eingetragen = VistaDBApplication.ExecuteNonQuery(string.Concat(eintrag));
+                    bool eingetragen = Database.ExecuteNonQuery(string.Concat(eintrag)) > 0;
                 }
 
                 foreach (ListViewItem teilnehmer in this.uiListeThemen.CheckedItems)
@@ -680,7 +676,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                         ResourceTextLookup.GetString(1813), teilnehmer.SubItems[1].Text,
                         ResourceTextLookup.GetString(1818)
                                        };
-                    bool eingetragen = VistaDBApplication.ExecuteNonQuery(string.Concat(eintrag));
+                    bool eingetragen = Database.ExecuteNonQuery(string.Concat(eintrag)) > 0;
                 }
 
                 this.errechneterspannungsabfall = neueUebungId;

@@ -23,7 +23,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Untauglich
 		private DevExpress.XtraReports.UI.XRLine footerLine;
 		private DevExpress.XtraReports.UI.ReportFooterBand ReportFooter;
 		public DevExpress.XtraReports.UI.XRLabel SignatureLabel;
-		private DevExpress.XtraReports.UI.XRLabel titleLabel;
+		protected DevExpress.XtraReports.UI.XRLabel titleLabel;
 		private DevExpress.XtraReports.UI.XRLabel detailCaptionLabel;
 		private DevExpress.XtraReports.UI.XRLabel groupLabel;
 		private DevExpress.XtraReports.UI.XRLabel headerLeftLabel;
@@ -44,7 +44,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Untauglich
 		{
 			InitializeComponent();
 
-			System.Drawing.Image img = Database.Default.FeuerwehrImage;
+			System.Drawing.Image img = ReportLogo.Image;
 			if ( img != null )
 			{
 				// drucke oben rechts ein feuerwehrlogo, wenn vorhanden
@@ -62,7 +62,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Untauglich
 				this.picFeuerwehr.Image = img;
 			}
 
-			this.sqlAtemschutzUntauglich_trader1.DataSource = Database.Default.GetAtemschutzUntauglich( true );
+			this.sqlAtemschutzUntauglich_trader1.DataSource = TraegerInfo.Get( true );
 			StringBuilder filter = new StringBuilder( Messages.V0003 );
 
 			if ( gruppen.Length > 0 )
@@ -412,8 +412,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Untauglich
 				}
 
 				sb = new StringBuilder();
-				if ( !info._Eignung_WBT_Zusatz.IsEmpty() ) AddLine( sb, StringLookup.Get( 3715 ) );
-				if ( !info._Eignung_G26_Zusatz.IsEmpty() ) AddLine( sb, Messages.V0020 );
+				if ( !info.TauglichBelastung ) AddLine( sb, StringLookup.Get( 3715 ) );
+				if ( !info.TauglichG26 ) AddLine( sb, Messages.V0020 );
+				if ( !info.TauglichPATheorie ) AddLine( sb, "Unterweisung (Theorie) fehlt oder ist älter als 12 Monate" );
+				if ( !info.TauglichPAPraxis ) AddLine( sb, "Übung oder Einsatz unter Atemschutz fehlt oder ist älter als 12 Monate" );
+				if ( info.TauglichPA && !info.TauglichCSAPraxis ) AddLine( sb, "CSA-Übung oder -Einsatz fehlt oder ist älter als 12 Monate" );
 
 				lbl.Text = sb.ToString();
 			}

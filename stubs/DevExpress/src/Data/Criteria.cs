@@ -1,16 +1,17 @@
-// Stand-in for DevExpress XtraReports (own code written from the callers).
+// Stand-in for DevExpress Data filtering (own code written from the callers).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Windows.Forms;
 
-namespace DevExpress.XtraReports.UI
+namespace DevExpress.Data.Filtering
 {
     /// <summary>
     /// Filter strings of reports: [Field] compared (=, &lt;&gt;, &lt;, &lt;=, &gt;, &gt;=) with 'text', numbers, True/False or null,
     /// [Field] In ('a', 'b'), [Field] Is Null, joined with And / Or / Not and parentheses.
     /// </summary>
-    internal sealed class Criteria
+    public sealed class Criteria
     {
         delegate object Node(Func<string, object> field);
 
@@ -32,7 +33,7 @@ namespace DevExpress.XtraReports.UI
             c.SkipSpace();
             if (c.pos < c.text.Length)
                 throw c.Error("unexpected text");
-            return f => ReportData.ToBool(node(f)) == true;
+            return f => ToBool(node(f)) == true;
         }
 
         Exception Error(string message)
@@ -73,7 +74,7 @@ namespace DevExpress.XtraReports.UI
             while (TakeWord("Or") || TakeSymbol("||"))
             {
                 Node a = left, b = ParseAnd();
-                left = f => ReportData.ToBool(a(f)) == true || ReportData.ToBool(b(f)) == true;
+                left = f => ToBool(a(f)) == true || ToBool(b(f)) == true;
             }
             return left;
         }
@@ -84,7 +85,7 @@ namespace DevExpress.XtraReports.UI
             while (TakeWord("And") || TakeSymbol("&&"))
             {
                 Node a = left, b = ParseNot();
-                left = f => ReportData.ToBool(a(f)) == true && ReportData.ToBool(b(f)) == true;
+                left = f => ToBool(a(f)) == true && ToBool(b(f)) == true;
             }
             return left;
         }
@@ -94,7 +95,7 @@ namespace DevExpress.XtraReports.UI
             if (TakeWord("Not") || TakeSymbol("!"))
             {
                 Node inner = ParseNot();
-                return f => ReportData.ToBool(inner(f)) != true;
+                return f => ToBool(inner(f)) != true;
             }
             return ParseComparison();
         }
@@ -229,18 +230,18 @@ namespace DevExpress.XtraReports.UI
             if (a == null || b == null)
                 return a == null && b == null;
             if (a is bool || b is bool)
-                return ReportData.ToBool(a) == ReportData.ToBool(b);
+                return ToBool(a) == ToBool(b);
             return Compare(a, b) == 0;
         }
 
         static int Compare(object a, object b)
         {
-            if (a != null && b != null && ReportData.IsNumber(a) != ReportData.IsNumber(b))
+            if (a != null && b != null && IsNumber(a) != IsNumber(b))
             {
                 decimal d;
-                if (ReportData.IsNumber(a) && decimal.TryParse(Convert.ToString(b, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d))
+                if (IsNumber(a) && decimal.TryParse(Convert.ToString(b, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d))
                     b = d;
-                else if (ReportData.IsNumber(b) && decimal.TryParse(Convert.ToString(a, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d))
+                else if (IsNumber(b) && decimal.TryParse(Convert.ToString(a, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d))
                     a = d;
             }
             if (a is string && b != null && !(b is string))
@@ -249,7 +250,56 @@ namespace DevExpress.XtraReports.UI
                 a = Convert.ToString(a, CultureInfo.CurrentCulture);
             if (a is string && b is string)
                 return string.Compare((string)a, (string)b, StringComparison.Ordinal);
-            return ReportData.Compare(a, b);
+            return Order(a, b);
+        }
+
+        public static bool? ToBool(object value)
+        {
+            if (value == null || value == DBNull.Value)
+                return null;
+            if (value is bool)
+                return (bool)value;
+            if (value is CheckState)
+                return (CheckState)value == CheckState.Checked;
+            string s = value as string;
+            if (s != null)
+            {
+                bool b;
+                if (bool.TryParse(s, out b))
+                    return b;
+                return s == "1";
+            }
+            try
+            {
+                return Convert.ToDouble(value, CultureInfo.InvariantCulture) != 0;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Orders values for sorting and grouping: nulls first, numbers by value, strings by the current culture.</summary>
+        public static int Order(object a, object b)
+        {
+            if (a == null || a == DBNull.Value)
+                return b == null || b == DBNull.Value ? 0 : -1;
+            if (b == null || b == DBNull.Value)
+                return 1;
+            if (IsNumber(a) && IsNumber(b))
+                return Convert.ToDecimal(a).CompareTo(Convert.ToDecimal(b));
+            if (a is string || b is string)
+                return string.Compare(Convert.ToString(a, CultureInfo.CurrentCulture), Convert.ToString(b, CultureInfo.CurrentCulture), StringComparison.CurrentCultureIgnoreCase);
+            IComparable ca = a as IComparable;
+            if (ca != null && a.GetType() == b.GetType())
+                return ca.CompareTo(b);
+            return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        public static bool IsNumber(object value)
+        {
+            return value is int || value is long || value is short || value is byte || value is decimal ||
+                   value is double || value is float || value is uint || value is ulong || value is ushort || value is sbyte;
         }
     }
 }

@@ -1,0 +1,129 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FenlaLia.AtemschutzVerwaltung.v1.Assistenten;
+using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
+using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
+using Singletons;
+using Xunit;
+
+namespace AtemschutzVerwaltung.Tests
+{
+    /// <summary>The program's start: first-run wizard, login, licence and the tamper check.</summary>
+    [Collection("Datenbank")]
+    public class StartTests
+    {
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        internal static object Call(object owner, string name, params object[] args)
+        {
+            Type type = owner as Type ?? owner.GetType();
+            return type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(owner is Type ? null : owner, args);
+        }
+
+        /// <summary>Runs the first-run wizard's finish as the user fills it in; returns the new user's name.</summary>
+        internal static string CreateDatabaseWithAdministrator(string passwort)
+        {
+            string name = "admin" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (Ersteinrichtung wizard = new Ersteinrichtung())
+            {
+                Field<RadioButton>(wizard, "radioButton1").Checked = true;
+                Field<DevExpress.XtraWizard.WizardPage>(wizard, "wpOptionen").Visible = true;
+                Field<TextBox>(wizard, "txt_adresse").Text = "Feuerwehr " + name;
+                Field<TextBox>(wizard, "txt_ort").Text = "Musterstadt";
+                Field<TextBox>(wizard, "txt_plz").Text = name;
+                Field<TextBox>(wizard, "txt_mail").Text = passwort;
+                Field<TextBox>(wizard, "txt_baujahr").Text = passwort;
+                Call(wizard, "btn_finish_Click", wizard, new CancelEventArgs());
+            }
+            DataBase.Refresh();
+            return name;
+        }
+
+        [Fact]
+        public void FirstRunCreatesTheDatabaseAndAnAdministratorWhoLogsInWithHisPasswordOnly()
+        {
+            string name = CreateDatabaseWithAdministrator("Geheim1");
+
+            Assert.True(DataBase.Exists());
+            Assert.Equal(new[] { name }, DataBase.Users.ToArray());
+            Assert.True(Login.Authenticate(name, "Geheim1") > 0);
+            Assert.Equal(0, Login.Authenticate(name, "geheim1"));
+            Assert.Equal(0, Login.Authenticate("niemand", "Geheim1"));
+        }
+
+        [Fact]
+        public void EvaluationCountsItsDaysFromTheFirstStartAndExpires()
+        {
+            string slot = Guid.NewGuid().ToString("N");
+            AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            record.Check();
+            Assert.Equal(LicenseStatus.Valid, record.LicenseState);
+            Assert.True(record.IsEvaluation);
+            Assert.Equal(record.EvaluationDays, record.DaysLeft);
+
+            record.CreatedOn = record.CreatedOn.AddDays(-10);
+            record.Save(record.EvaluationFile);
+            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            record.Check();
+            Assert.Equal(LicenseStatus.Valid, record.LicenseState);
+            Assert.Equal(record.EvaluationDays - 10, record.DaysLeft);
+
+            record.CreatedOn = record.CreatedOn.AddDays(-record.EvaluationDays);
+            record.Save(record.EvaluationFile);
+            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            record.Check();
+            Assert.Equal(LicenseStatus.EvaluationExpired, record.LicenseState);
+            Assert.Equal(0, record.DaysLeft);
+        }
+
+        [Fact]
+        public void ChangedEvaluationRecordsTurnedBackClocksAndLicenceFilesAreRefused()
+        {
+            string slot = Guid.NewGuid().ToString("N");
+            AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            record.Check();
+            byte[] data = File.ReadAllBytes(record.EvaluationFile);
+            data[data.Length / 2] ^= 0x40;
+            File.WriteAllBytes(record.EvaluationFile, data);
+            AssemblyRecord changed = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            changed.Check();
+            Assert.Equal(LicenseStatus.Invalid, changed.LicenseState);
+
+            slot = Guid.NewGuid().ToString("N");
+            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            record.Check();
+            record.lastWriteTime = DateTime.UtcNow.AddDays(5);
+            record.Save(record.EvaluationFile);
+            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+            record.Check();
+            Assert.Equal(LicenseStatus.EvaluationExpired, record.LicenseState);
+
+            string licence = Path.GetTempFileName();
+            record.Kind = Mode.Full;
+            record.Save(licence);
+            AssemblyRecord full = new AssemblyRecord(OptionSet002.Second, licence, "Atemschutzverwaltung");
+            full.Check();
+            Assert.Equal(LicenseStatus.Invalid, full.LicenseState);
+        }
+
+        [Fact]
+        public void StrongNameCheckPassesTheBuiltProgramAndFailsAChangedCopy()
+        {
+            StrongNameChecker.VerifyStrongName();
+
+            string copy = Path.GetTempFileName();
+            byte[] program = File.ReadAllBytes(typeof(StrongNameChecker).Assembly.Location);
+            program[program.Length / 2] ^= 0x01;
+            File.WriteAllBytes(copy, program);
+            object[] args = { copy, false };
+            Assert.False((bool)Call(typeof(StrongNameChecker), "VerifySignatureManaged", args));
+        }
+    }
+}
