@@ -83,7 +83,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label3.Name = "label3";
                 this.label3.Size = new System.Drawing.Size(72, 13);
                 this.label3.TabIndex = 1;
-                this.label3.Text = "Dieser Assistent hilft ihnen beim ersten Konfigurieren der Software.";
+                this.label3.Text = "Name der Feuerwehr";
                 // 
                 // wzErsteinrichtung
                 // 
@@ -238,7 +238,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label19.Name = "label19";
                 this.label19.Size = new System.Drawing.Size(70, 13);
                 this.label19.TabIndex = 5;
-                this.label19.Text = "Baujahr AMG";
+                this.label19.Text = "Passwort wiederholen";
                 // 
                 // label27
                 // 
@@ -247,7 +247,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label27.Name = "label27";
                 this.label27.Size = new System.Drawing.Size(53, 13);
                 this.label27.TabIndex = 4;
-                this.label27.Text = "M-Mail AMG";
+                this.label27.Text = "Passwort";
                 // 
                 // label26
                 // 
@@ -256,7 +256,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label26.Name = "label26";
                 this.label26.Size = new System.Drawing.Size(78, 13);
                 this.label26.TabIndex = 3;
-                this.label26.Text = "PLZ/ Stadt AMG";
+                this.label26.Text = "Benutzername";
                 // 
                 // label25
                 // 
@@ -265,7 +265,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 this.label25.Name = "label25";
                 this.label25.Size = new System.Drawing.Size(103, 13);
                 this.label25.TabIndex = 2;
-                this.label25.Text = "Straße, Hausnummer";
+                this.label25.Text = "Ort";
                 // 
                 // wgpSerienDruck
                 // 

@@ -102,7 +102,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                 if (this.txt_adresse.Text == string.Empty)
                 {
-                    MessageBox.Show("Bitte geben Sie eine Adresse ein.");
+                    MessageBox.Show("Bitte geben Sie den Namen der Feuerwehr ein.");
                     this.txt_adresse.Focus();
                     e.Handled = true;
                     return;
@@ -118,7 +118,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                 if (this.txt_plz.Text == string.Empty)
                 {
-                    MessageBox.Show("Bitte geben Sie eine Postleitzahl ein.");
+                    MessageBox.Show("Bitte geben Sie einen Benutzernamen ein.");
                     this.txt_plz.Focus();
                     e.Handled = true;
                     return;
@@ -126,7 +126,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                 if (this.txt_mail.Text == string.Empty)
                 {
-                    MessageBox.Show("Bitte geben Sie eine E-Mail-Adresse ein.");
+                    MessageBox.Show("Bitte geben Sie ein Passwort ein.");
                     this.txt_mail.Focus();
                     e.Handled = true;
                     return;
@@ -134,7 +134,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                 if (this.txt_mail.Text != this.txt_baujahr.Text)
                 {
-                    MessageBox.Show("Die Eingaben stimmen nicht überein.");
+                    MessageBox.Show("Die Passwörter stimmen nicht überein.");
                     this.txt_mail.Focus();
                     e.Handled = true;
                 }

@@ -449,7 +449,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				this.label4.Name = "label4";
 				this.label4.Size = new System.Drawing.Size(49, 16);
 				this.label4.TabIndex = 30;
-				this.label4.Text = "FSEm BOS 1";
+				this.label4.Text = "FSEM 2";
 				// 
 				// label3
 				// 
@@ -458,7 +458,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 				this.label3.Name = "label3";
 				this.label3.Size = new System.Drawing.Size(53, 16);
 				this.label3.TabIndex = 29;
-				this.label3.Text = "PDAtem";
+				this.label3.Text = "FSEM 1";
 				// 
 				// tgbFuehrerschein
 				// 

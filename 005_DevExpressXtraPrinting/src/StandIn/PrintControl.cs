@@ -457,7 +457,13 @@ namespace DevExpress.XtraPrinting.Control
                 return;
             bool changed = Math.Abs(value - zoom) > 0.0001f;
             zoom = value;
+            // The selected page stays where it was in the view.
+            int index = SelectedPageIndex;
+            bool keep = changed && index >= 0 && index < pageRects.Count;
+            float relative = keep ? (-scroller.AutoScrollPosition.Y - pageRects[index].Top) / pageRects[index].Height : 0;
             UpdateLayout();
+            if (keep && index < pageRects.Count)
+                scroller.AutoScrollPosition = new Point(-scroller.AutoScrollPosition.X, Math.Max(0, (int)(pageRects[index].Top + relative * pageRects[index].Height)));
             if (changed && ZoomChanged != null)
                 ZoomChanged(this, EventArgs.Empty);
             if (changed)

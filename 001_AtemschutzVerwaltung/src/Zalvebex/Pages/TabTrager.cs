@@ -266,7 +266,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             DevExpress.XtraReports.UI.ReportPrintTool rep = null;
             try
             {
-                frm.feuerwehr.Value = Globals.Feuerwehr;
+                frm.FireDepartmentLabel.Text = Globals.Feuerwehr;
                 rep = new DevExpress.XtraReports.UI.ReportPrintTool(frm);
                 rep.PreviewForm.Icon = this.Icon;
                 rep.PreviewForm.Text = string.Concat(ResourceTextLookup.GetString(27194), this.Text);

@@ -5,6 +5,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports
     {
         public const string report_g26_gez = "G26-Untersuchungen {0}";
         public const string report_g26_title = "G26-Liste {0}";
-        public const string report_g26_title_alle = "G26-Liste alle";
+        public const string report_g26_title_alle = "G26-Liste {0}";
     }
 }

@@ -7,6 +7,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             : base(9999)
         {
             titleLabel.Text = "G26-Untersuchungen alle";
+            DisplayName = "G26-Liste alle";
         }
     }
 }

@@ -592,6 +592,9 @@ namespace DevExpress.XtraReports.UI
                     continue;
                 RectangleF r = child.ToDocument(child.BoundsF);
                 r.Offset(bounds.Location);
+                // A panel holds its controls within its bounds.
+                if (control is XRPanel)
+                    r.Intersect(bounds);
                 Emit(child, r, bricks);
             }
         }
