@@ -165,6 +165,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1 {
 					}
 				}
 
+				global::AtemschutzVerwaltung.Common.StaticResources.Version.FeaturesDisabled = licence.LicenseState != LicenseStatus.Valid;
+
 				if (licence.HasExpirationDate) {
 					SplashScreenData splashData = SplashScreenLoader.Data;
 					string format = ResourceTextLookup.GetString(28243);
