@@ -87,14 +87,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 			// llblEmailAufnahme
 			// 
 			this.llblEmailAufnahme.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.llblEmailAufnahme.LinkArea = new System.Windows.Forms.LinkArea(77, 43);
+			this.llblEmailAufnahme.LinkArea = new System.Windows.Forms.LinkArea(45, 24);
 			this.llblEmailAufnahme.Location = new System.Drawing.Point(12, 129);
 			this.llblEmailAufnahme.Margin = new System.Windows.Forms.Padding(3);
 			this.llblEmailAufnahme.Name = "llblEmailAufnahme";
 			this.llblEmailAufnahme.Size = new System.Drawing.Size(314, 40);
 			this.llblEmailAufnahme.TabIndex = 6;
 			this.llblEmailAufnahme.TabStop = true;
-			this.llblEmailAufnahme.Text = "Möchte Ihre Feuerwehr in die Referenzliste der Anwender aufgenommen werden?\r\nSchreiben Sie uns: aufnahme@product.example";
+			this.llblEmailAufnahme.Text = "Aufnahme in die Referenzliste der Anwender:\r\naufnahme@product.example";
 			this.llblEmailAufnahme.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.llblEmailAufnahme.UseCompatibleTextRendering = true;
 			this.llblEmailAufnahme.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblEmailAufnahme_LinkClicked);

@@ -86,7 +86,7 @@ namespace VistaDB.Provider
             string[] patterns = { format.ShortDatePattern, format.ShortDatePattern + " " + format.LongTimePattern, format.ShortDatePattern + " " + format.ShortTimePattern };
             DateTime date;
             if (literal.Length > 2 && DateTime.TryParseExact(literal.Substring(1, literal.Length - 2), patterns, format, DateTimeStyles.None, out date))
-                return "'" + date.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+                return "'" + date.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture) + "'";
             return literal;
         }
 
