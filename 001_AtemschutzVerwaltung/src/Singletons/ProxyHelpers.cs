@@ -190,3 +190,9 @@ namespace Singletons
     internal static class SingletonHolder1192 { public static void Run(GridView view, string path) => view.RestoreLayoutFromXml(path); }
     internal static class SingletonHolder0234 { public static void Run(Timer timer, bool enabled) => timer.Enabled = enabled; }
 }
+
+namespace Singletons
+{
+    // Update dialog: "automatically check for updates" is kept as a setting.
+    internal static class SingletonHolder114 { public static bool Invoke() { FenlaLia.AtemschutzVerwaltung.v1.Klassen.AppSettings.Set("AutomatischAktualisieren", bool.TrueString); return FenlaLia.AtemschutzVerwaltung.v1.Formulare.ProcessSettings.Save(); } }
+}
