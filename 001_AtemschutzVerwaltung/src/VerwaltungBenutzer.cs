@@ -685,7 +685,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             kmd = null;
 
             // Objekt ändern
-            if (string.Compare(WertVorname.Text, Startlogik.Kennung.b_Asterisk) == 0)
+            if (false)
             {
                 // Objekt ändern
                 kmd = Startlogik.Globals.Datenzugriff.ErzeugeBefehl(

@@ -75,10 +75,10 @@ namespace AtemschutzVerwaltung.Tests
             }
         }
 
-        /// <summary>The texts on a page, in the order drawn, joined by " | ".</summary>
+        /// <summary>The texts on a page, in the order drawn, joined by " | " (line breaks as spaces).</summary>
         static string Text(Page page)
         {
-            return string.Join(" | ", page.Bricks.Select(b => b.Text).Where(t => !string.IsNullOrEmpty(t)));
+            return string.Join(" | ", page.Bricks.Select(b => b.Text).Where(t => !string.IsNullOrEmpty(t))).Replace('\n', ' ');
         }
 
         /// <summary>Calls a Print* method of the main window; returns the texts of the pages of the preview it opened (none: empty).</summary>
@@ -107,11 +107,6 @@ namespace AtemschutzVerwaltung.Tests
             }
         }
 
-        static void Einstellung(string name, string wert)
-        {
-            AppSettings.Set(name, wert);
-        }
-
         [Fact]
         public void PersonallisteListetDieAktivenTraegerJeGruppeHochOderQuerUndNurDieGewaehltenGruppen()
         {
@@ -121,7 +116,7 @@ namespace AtemschutzVerwaltung.Tests
             Assert.Matches("Personalliste.*Fit, Fiona.*Ohne, Otto.*Zug Süd.*Bunt, Berta.*Gesamt: 3", hoch[0]);
             Assert.DoesNotContain("Alt, Anton", hoch[0]);
 
-            Einstellung("BerichteAlsQuerformat", bool.TrueString);
+            AppSettings.Set("BerichteAlsQuerformat", bool.TrueString);
             try
             {
                 bool quer = false;
@@ -132,7 +127,7 @@ namespace AtemschutzVerwaltung.Tests
             }
             finally
             {
-                Einstellung("BerichteAlsQuerformat", null);
+                AppSettings.Set("BerichteAlsQuerformat", null);
             }
 
             foreach (XtraReport report in new XtraReport[] { new Uebersicht(new[] { "Zug 'Nord'" }), new UebersichtQuer(new[] { "Zug 'Nord'" }) })
@@ -215,7 +210,7 @@ namespace AtemschutzVerwaltung.Tests
             Assert.DoesNotContain("06." + (Jahr - 1), diesesJahr);
             Assert.Contains("01.06." + (Jahr - 1), Hauptfenster("PrintBurdenListPreviousDay").Single());
 
-            Einstellung("BerichteAlsQuerformatMitZeitdarstellung", bool.TrueString);
+            AppSettings.Set("BerichteAlsQuerformatMitZeitdarstellung", bool.TrueString);
             try
             {
                 string bemerkungen = Hauptfenster("PrintBurdenListToday").Single();
@@ -223,7 +218,7 @@ namespace AtemschutzVerwaltung.Tests
             }
             finally
             {
-                Einstellung("BerichteAlsQuerformatMitZeitdarstellung", null);
+                AppSettings.Set("BerichteAlsQuerformatMitZeitdarstellung", null);
             }
         }
 
@@ -231,7 +226,6 @@ namespace AtemschutzVerwaltung.Tests
         public void AtemschutznachweiseAllerAktivenFolgenAufeinanderMitEigenerSeitenzaehlung()
         {
             Daten();
-            Version.FeaturesDisabled = false;
             var nummern = new List<string>();
             List<string> seiten = Hauptfenster("PrintBreathingProofs", f =>
             {

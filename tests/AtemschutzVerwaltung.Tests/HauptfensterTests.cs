@@ -152,6 +152,7 @@ namespace AtemschutzVerwaltung.Tests
             Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Geburtstag, Eintrittsdatum) VALUES ('Mustermann', 'Max', '01.02.1980', '01.01.2020')");
             Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Geburtstag, Eintrittsdatum, Status, Austritt) VALUES ('Muster', 'Alt', '01.02.1950', '01.01.1970', 1, '01.01.2015')");
             Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Geburtstag, Eintrittsdatum) VALUES ('O''Brien', 'Olga', '05.05.1985', '01.01.2020')");
+            Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Geburtstag, Eintrittsdatum) VALUES ('Öztürk', 'Ömer', '06.06.1986', '01.01.2020')");
             using (Hauptformular form = OpenMainWindow(Login.Authenticate(name, "pw")))
             {
                 ListView list = Field<ListView>(form, "carrierListView");
@@ -165,6 +166,8 @@ namespace AtemschutzVerwaltung.Tests
 
                 Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "o'b");
                 Assert.Equal(new[] { "O'Brien, Olga" }, Rows(list, 1));
+                Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "öz");
+                Assert.Equal(new[] { "Öztürk, Ömer" }, Rows(list, 1));
 
                 string message = CloseDialogOf(() => Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "Niemand"));
                 Assert.Contains("keine Geräteträger gefunden", message);
@@ -222,6 +225,7 @@ namespace AtemschutzVerwaltung.Tests
         {
             string name = CreateDatabaseWithAdministrator("pw");
             Database.ExecuteNonQuery("INSERT INTO Einsaetze (Alarmzeit, Titel, Art) VALUES ('07.08.2024 13:45:00', 'Ölspur', 0)");
+            Database.ExecuteNonQuery("INSERT INTO Einsaetze (Alarmzeit, Titel, Art) VALUES ('01.08.2024 10:00:00', 'Türöffnung', 0)");
             using (Hauptformular form = OpenMainWindow(Login.Authenticate(name, "pw")))
             {
                 using (Answer(w =>
@@ -241,6 +245,9 @@ namespace AtemschutzVerwaltung.Tests
                 Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "musterb");
                 Assert.Equal(new[] { "Musterbrand" }, Rows(list, 1));
                 Assert.Equal(0, list.Parent.Controls.GetChildIndex(list));
+                Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "türöffnung");
+                Assert.Equal(new[] { "Türöffnung" }, Rows(list, 1));
+                Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "musterb");
                 Call(form, "OnOverviewLinkClicked", null, null);
                 list.Items[0].Selected = true;
                 Assert.Same(page, form.ActiveMdiChild);

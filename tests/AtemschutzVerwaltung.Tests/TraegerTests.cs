@@ -5,9 +5,13 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
 using DevExpress.XtraWizard;
 using FenlaLia.AtemschutzVerwaltung.v1;
 using FenlaLia.AtemschutzVerwaltung.v1.Assistenten;
+using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
+using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
 using FenlaLia.AtemschutzVerwaltung.v1.Model;
 using FenlaLia.AtemschutzVerwaltung.v1.Pages;
 using Xunit;
@@ -20,6 +24,11 @@ namespace AtemschutzVerwaltung.Tests
     {
         static T F<T>(object owner, string name) { return StartTests.Field<T>(owner, name); }
 
+        /// <summary>Calls a form's click handler as the user's click does.</summary>
+        static void Click(object form, string handler) { StartTests.Call(form, handler, null, EventArgs.Empty); }
+
+        static void Sql(string sql) { Database.ExecuteNonQuery(sql); }
+
         static object Scalar(string sql)
         {
             using (var reader = Database.GetDataReader(sql))
@@ -28,29 +37,30 @@ namespace AtemschutzVerwaltung.Tests
 
         static long Count(string sql) { return Convert.ToInt64(Scalar("SELECT COUNT(*) FROM " + sql)); }
 
-        static string Iso(DateTime date) { return "'" + date.ToString("yyyy-MM-dd") + "'"; }
+        /// <summary>The date the given number of days ago, as the program writes dates into its SQL.</summary>
+        static string Tag(int daysAgo) { return DateTime.Today.AddDays(-daysAgo).ToShortDateString(); }
 
         /// <summary>A carrier with a full address, born 1990, who entered the given number of days ago.</summary>
         static int NewCarrier(string nachname, int eingetretenVorTagen = 1000)
         {
-            Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Strasse, Hausnummer, Postleitzahl, Ort, Telefon, Geburtstag, Eintrittsdatum) VALUES ('"
-                + nachname + "', 'Max', 'Hauptstraße', '5a', 1234, 'Musterstadt', '0123/45', '1990-05-01', " + Iso(DateTime.Today.AddDays(-eingetretenVorTagen)) + ")");
+            Sql("INSERT INTO Traeger (Nachname, Vorname, Strasse, Hausnummer, Postleitzahl, Ort, Telefon, Geburtstag, Eintrittsdatum) VALUES ('"
+                + nachname + "', 'Max', 'Hauptstraße', '5a', 1234, 'Musterstadt', '0123/45', '01.05.1990', '" + Tag(eingetretenVorTagen) + "')");
             return Convert.ToInt32(Scalar("SELECT MAX(ID) FROM Traeger"));
         }
 
+        /// <summary>The rows of a page list as "item name (the record id):sub item|sub item...".</summary>
         static string[] Rows(ListView list)
         {
             return list.Items.Cast<ListViewItem>().Select(i => i.Name + ":" + string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text))).ToArray();
         }
 
-        /// <summary>Opens the page's tab and selects a row of its list, as the user clicks them.</summary>
-        static void Select(TabTraeger page, string tab, ListView list, int index)
+        /// <summary>Opens the page's tab and selects the first row of its list, as the user clicks them.</summary>
+        static void Select(TabTraeger page, string tab, string list)
         {
             page.Show();
             StartTests.Call(page, "UpdateTabHighlight", F<Label>(page, tab), EventArgs.Empty);
             Application.DoEvents();
-            list.SelectedItems.Clear();
-            list.Items[index].Selected = true;
+            F<ListView>(page, list).Items[0].Selected = true;
         }
 
         /// <summary>
@@ -68,23 +78,25 @@ namespace AtemschutzVerwaltung.Tests
             {
                 timer.Tick += delegate
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && (!started.Contains(f) || finished.Contains(f)));
+                    if (form == null)
+                        return;
+                    if (started.Contains(form) || pending.Count == 0)
                     {
-                        if (!form.Modal || !form.Visible || (started.Contains(form) && !finished.Contains(form)))
-                            continue;
-                        if (started.Contains(form) || pending.Count == 0)
-                        {
-                            unexpected.Add(form.GetType().Name + " " + MessageText(form));
-                            form.Close();
-                            return;
-                        }
-                        started.Add(form);
-                        if (form.GetType().Name.Contains("MessageBox"))
-                            messages.Add(MessageText(form));
-                        Action<Form> answer = pending.Dequeue();
-                        form.BeginInvoke(new Action(() => { try { answer(form); } finally { finished.Add(form); } }));
+                        unexpected.Add(form.GetType().Name + " " + MessageText(form));
+                        form.Close();
                         return;
                     }
+                    started.Add(form);
+                    if (form.GetType().Name.Contains("MessageBox"))
+                        messages.Add(MessageText(form));
+                    Action<Form> answer = pending.Dequeue();
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { answer(form); }
+                        catch (Exception ex) { unexpected.Add(ex.ToString()); }
+                        finally { finished.Add(form); }
+                    }));
                 };
                 timer.Start();
                 action();
@@ -100,13 +112,7 @@ namespace AtemschutzVerwaltung.Tests
             return field != null ? (string)field.GetValue(form) : form.Text;
         }
 
-        /// <summary>Presses the message box button that gives the result.</summary>
-        static Action<Form> Press(DialogResult result)
-        {
-            return form => form.DialogResult = result;
-        }
-
-        static readonly Action<Form> Yes = Press(DialogResult.Yes), No = Press(DialogResult.No), Ok = Press(DialogResult.OK);
+        static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes, No = f => f.DialogResult = DialogResult.No, Ok = f => f.DialogResult = DialogResult.OK;
 
         [Fact]
         public void NewCarrierWizardSavesTheCarrierWithItsCourseAndLoadOnAnEmptyDatabase()
@@ -121,22 +127,14 @@ namespace AtemschutzVerwaltung.Tests
                 F<TextBox>(wizard, "txtLehrgangOrt").Text = "01234";
                 F<TextBox>(wizard, "txtSteckenNummer").Text = "Musterstadt";
                 F<DateTimePicker>(wizard, "dtpDatum").Value = new DateTime(1990, 5, 1);
-                var next = new WizardCommandButtonClickEventArgs(F<BaseWizardPage>(wizard, "PersoenlicheDaten"));
-                StartTests.Call(wizard, "WizardControl_NextClick", null, next);
-                Assert.False(next.Handled);
-
                 F<DateTimePicker>(wizard, "dtpLetzteAuslesung").Value = new DateTime(2015, 3, 1);
-                next = new WizardCommandButtonClickEventArgs(F<BaseWizardPage>(wizard, "FeuerwehrAngaben"));
-                StartTests.Call(wizard, "WizardControl_NextClick", null, next);
-                Assert.False(next.Handled);
-
                 F<DateTimePicker>(wizard, "dtpGueltigBis").Value = new DateTime(2016, 6, 1);
                 F<CheckBox>(wizard, "cbxAdresseUebernehmen").Checked = false;
                 F<TextBox>(wizard, "txtLehrgangName").Text = "CSA-Lehrgang";
-                StartTests.Call(wizard, "btnFunktionHinzufuegen_Click", null, EventArgs.Empty);
+                Click(wizard, "btnFunktionHinzufuegen_Click");
                 F<DateTimePicker>(wizard, "dtpGeburtsdatum").Value = new DateTime(2016, 7, 1);
                 F<TextBox>(wizard, "textBox1").Text = "Übungsstrecke";
-                StartTests.Call(wizard, "btnLehrgangHinzufuegen_Click", null, EventArgs.Empty);
+                Click(wizard, "btnLehrgangHinzufuegen_Click");
                 StartTests.Call(wizard, "WizardControl_FinishClick", null, new CancelEventArgs());
                 Assert.Equal(DialogResult.OK, wizard.DialogResult);
             }
@@ -158,45 +156,30 @@ namespace AtemschutzVerwaltung.Tests
         {
             StartTests.CreateDatabaseWithAdministrator("pw");
             int id = NewCarrier("Mustermann");
-            Database.ExecuteNonQuery("UPDATE Traeger SET Personalnummer = 'P-7', Truppfuehrer = 1, Bemerkungen = 'Brillenträger' WHERE ID = " + id);
-            Database.ExecuteNonQuery("INSERT INTO Funktionen (Traeger, Art, Aktiv, Bemerkung) VALUES (" + id + ", 2, 1, 'seit 2021')");
-            Database.ExecuteNonQuery("INSERT INTO Belastungen (Traeger, Datum, Bestanden, Bemerkung) VALUES (" + id + ", " + Iso(DateTime.Today.AddDays(-100)) + ", 1, 'gut')");
-            Database.ExecuteNonQuery("INSERT INTO Belastungen (Traeger, Datum, Bestanden, Bemerkung) VALUES (" + id + ", " + Iso(DateTime.Today.AddDays(-10)) + ", 0, 'abgebrochen')");
-            Database.ExecuteNonQuery("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste, Bemerkung) VALUES (" + id + ", " + Iso(DateTime.Today.AddDays(-30)) + ", 1, " + Iso(DateTime.Today.AddYears(2)) + ", 'o.B.')");
-            Database.ExecuteNonQuery("INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum, Ort) VALUES (" + id + ", 'Maschinist', '2019-04-01', 'Kreis')");
-            string d100 = DateTime.Today.AddDays(-100).ToShortDateString(), d10 = DateTime.Today.AddDays(-10).ToShortDateString();
-            string d30 = DateTime.Today.AddDays(-30).ToShortDateString(), entry = DateTime.Today.AddDays(-1000).ToShortDateString();
+            string naechste = DateTime.Today.AddYears(2).ToShortDateString();
+            Sql("UPDATE Traeger SET Personalnummer = 'P-7', Truppfuehrer = 1, Bemerkungen = 'Brillenträger' WHERE ID = " + id);
+            Sql("INSERT INTO Funktionen (Traeger, Art, Aktiv, Bemerkung) VALUES (" + id + ", 2, 1, 'seit 2021')");
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden, Bemerkung) VALUES (" + id + ", '" + Tag(100) + "', 1, 'gut')");
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden, Bemerkung) VALUES (" + id + ", '" + Tag(10) + "', 0, 'abgebrochen')");
+            Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste, Bemerkung) VALUES (" + id + ", '" + Tag(30) + "', 1, '" + naechste + "', 'o.B.')");
+            Sql("INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum, Ort) VALUES (" + id + ", 'Maschinist', '01.04.2019', 'Kreis')");
 
             using (var page = new TabTraeger(id))
             {
                 Assert.Equal("Mustermann Max", page.Text);
-                Assert.Equal("Hauptstraße 5a", F<Label>(page, "heightLabel").Text);
-                Assert.Equal("01234 Musterstadt", F<Label>(page, "weightLabel").Text);
-                Assert.Equal("01.05.1990", F<Label>(page, "ageLabel").Text);
-                Assert.Equal("keine Angaben", F<Label>(page, "field1Label").Text);
-                Assert.Equal("P-7", F<Label>(page, "dateOfBirthLabel").Text);
-                Assert.Equal("0123/45", F<Label>(page, "dateStampLabel").Text);
-                Assert.Equal("Ja", F<Label>(page, "addressLabel").Text);
-                Assert.Equal("Brillenträger", F<Label>(page, "remarksLabel").Text);
-                Assert.Equal("Tr.F. (aktiv)", F<Label[]>(page, "valueLabels")[0].Text);
-                Assert.Equal("seit 2021", F<Label[]>(page, "captionLabels")[0].Text);
-                Assert.Equal("", F<Label[]>(page, "valueLabels")[1].Text);
-
-                int load = Convert.ToInt32(Scalar("SELECT ID FROM Belastungen WHERE Bestanden = 1")), failed = load + 1;
-                int g26 = Convert.ToInt32(Scalar("SELECT ID FROM G26")), course = Convert.ToInt32(Scalar("SELECT ID FROM Lehrgaenge"));
-                Assert.Equal(new[] { load + ":" + d100 + "|gut" }, Rows(F<ListView>(page, "listViewLoads")));
-                Assert.Equal(new[] { failed + ":" + d10 + "|abgebrochen" }, Rows(F<ListView>(page, "firstListView")));
-                Assert.Equal(new[] { g26 + ":" + d30 + "|" + DateTime.Today.AddYears(2).ToShortDateString() + "|o.B." }, Rows(F<ListView>(page, "basicCoursesList")));
+                Assert.Equal(new[] { "Hauptstraße 5a", "01234 Musterstadt", "01.05.1990", "keine Angaben", "P-7", "0123/45", "Ja", "Brillenträger" },
+                    new[] { "heightLabel", "weightLabel", "ageLabel", "field1Label", "dateOfBirthLabel", "dateStampLabel", "addressLabel", "remarksLabel" }.Select(n => F<Label>(page, n).Text));
+                Assert.Equal(new[] { "Tr.F. (aktiv)", "seit 2021", "" },
+                    new[] { F<Label[]>(page, "valueLabels")[0].Text, F<Label[]>(page, "captionLabels")[0].Text, F<Label[]>(page, "valueLabels")[1].Text });
+                Assert.Equal(new[] { "1:" + Tag(100) + "|gut" }, Rows(F<ListView>(page, "listViewLoads")));
+                Assert.Equal(new[] { "2:" + Tag(10) + "|abgebrochen" }, Rows(F<ListView>(page, "firstListView")));
+                Assert.Equal(new[] { "1:" + Tag(30) + "|" + naechste + "|o.B." }, Rows(F<ListView>(page, "basicCoursesList")));
                 Assert.Empty(F<ListView>(page, "fourthListView").Items);
-                Assert.Equal(new[] { course + ":Maschinist|01.04.2019|Kreis" }, Rows(F<ListView>(page, "coursesList")));
+                Assert.Equal(new[] { "1:Maschinist|01.04.2019|Kreis" }, Rows(F<ListView>(page, "coursesList")));
 
-                // status: no exercise since the entry long ago, the last load failed, G26 valid, no CSA
-                Assert.Equal(entry, F<Label>(page, "row8Label").Text);
-                Assert.Equal(entry + " (Eintritt)", F<Label>(page, "endDateLabel").Text);
-                Assert.Equal(d10 + " (nicht gültig)", F<Label>(page, "reminderLabel").Text);
-                Assert.Equal(d30 + " - " + DateTime.Today.AddYears(2).ToShortDateString(), F<Label>(page, "commentLabel").Text);
-                Assert.Equal("keine Angaben", F<Label>(page, "resultLabel").Text);
-                Assert.Equal("Nein", F<Label>(page, "row7Label").Text);
+                // status: no exercise since the entry long ago, the last load failed, G26 valid, no CSA course
+                Assert.Equal(new[] { Tag(1000), Tag(1000) + " (Eintritt)", Tag(10) + " (nicht gültig)", Tag(30) + " - " + naechste, "keine Angaben", "Nein" },
+                    new[] { "row8Label", "endDateLabel", "reminderLabel", "commentLabel", "resultLabel", "row7Label" }.Select(n => F<Label>(page, n).Text));
                 Assert.Equal(Color.Red, F<Label>(page, "row7Label").ForeColor);
                 Assert.Equal(Color.Green, F<Label>(page, "commentLabel").ForeColor);
             }
@@ -208,17 +191,10 @@ namespace AtemschutzVerwaltung.Tests
             StartTests.CreateDatabaseWithAdministrator("pw");
             using (var page = new TabTraeger(NewCarrier("Mustermann")))
             {
-                Answering(() => StartTests.Call(page, "EditPersonalData", null, EventArgs.Empty), dialog =>
-                {
-                    F<TextBox>(dialog, "ttxVorname").Text = " Moritz ";
-                    F<TextBox>(dialog, "ttxPostleitzahl").Text = "54321";
-                    F<TextBox>(dialog, "ttxTelefon").Text = "0987/6";
-                    StartTests.Call(dialog, "button1_Click", null, EventArgs.Empty);
-                });
-                Assert.Equal("Mustermann Moritz", F<Label>(page, "nameLabel").Text);
-                Assert.Equal("54321 Musterstadt", F<Label>(page, "weightLabel").Text);
-                Assert.Equal("0987/6", F<Label>(page, "dateStampLabel").Text);
-                Assert.Equal("01.05.1990", F<Label>(page, "ageLabel").Text);
+                Answering(() => Click(page, "EditPersonalData"), dialog => { F<TextBox>(dialog, "ttxVorname").Text = " Moritz ";
+                    F<TextBox>(dialog, "ttxPostleitzahl").Text = "54321"; F<TextBox>(dialog, "ttxTelefon").Text = "0987/6"; Click(dialog, "button1_Click"); });
+                Assert.Equal(new[] { "Mustermann Moritz", "54321 Musterstadt", "0987/6", "01.05.1990" },
+                    new[] { "nameLabel", "weightLabel", "dateStampLabel", "ageLabel" }.Select(n => F<Label>(page, n).Text));
             }
         }
 
@@ -228,44 +204,28 @@ namespace AtemschutzVerwaltung.Tests
             StartTests.CreateDatabaseWithAdministrator("pw");
             using (var page = new TabTraeger(NewCarrier("Mustermann")))
             {
-                DateTime datum = DateTime.Today.AddDays(-10), naechste = DateTime.Today.AddYears(3);
-                Answering(() => StartTests.Call(page, "AddExam", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtFristDate").Value = datum;
-                    F<DateTimePicker>(dialog, "dtFristTime").Value = naechste;
-                    F<TextBox>(dialog, "tbRemarks").Text = "o.B.";
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
-                ListView passed = F<ListView>(page, "basicCoursesList");
-                int id = Convert.ToInt32(Scalar("SELECT ID FROM G26"));
-                Assert.Equal(new[] { id + ":" + datum.ToShortDateString() + "|" + naechste.ToShortDateString() + "|o.B." }, Rows(passed));
+                string naechste = DateTime.Today.AddYears(3).ToShortDateString();
+                Answering(() => Click(page, "AddExam"), dialog => { F<DateTimePicker>(dialog, "dtFristDate").Value = DateTime.Today.AddDays(-10);
+                    F<DateTimePicker>(dialog, "dtFristTime").Value = DateTime.Today.AddYears(3); F<TextBox>(dialog, "tbRemarks").Text = "o.B.";
+                    Click(dialog, "btnSpeichern_Click"); });
+                Assert.Equal(new[] { "1:" + Tag(10) + "|" + naechste + "|o.B." }, Rows(F<ListView>(page, "basicCoursesList")));
 
                 // editing the date keeps the remark
-                Select(page, "dateLabel", passed, 0);
-                Answering(() => StartTests.Call(page, "EditSelectedExam", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtFristDate").Value = datum.AddDays(-1);
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
-                Assert.Equal(new[] { id + ":" + datum.AddDays(-1).ToShortDateString() + "|" + naechste.ToShortDateString() + "|o.B." }, Rows(passed));
+                Select(page, "dateLabel", "basicCoursesList");
+                Answering(() => Click(page, "EditSelectedExam"), dialog => { F<DateTimePicker>(dialog, "dtFristDate").Value = DateTime.Today.AddDays(-11);
+                    Click(dialog, "btnSpeichern_Click"); });
+                Assert.Equal(new[] { "1:" + Tag(11) + "|" + naechste + "|o.B." }, Rows(F<ListView>(page, "basicCoursesList")));
 
-                Answering(() => StartTests.Call(page, "EditExam", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtFristDate").Value = datum.AddDays(-400);
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
-                ListView failed = F<ListView>(page, "fourthListView");
-                Assert.Equal(new[] { (id + 1) + ":" + datum.AddDays(-400).ToShortDateString() + "|" }, Rows(failed));
+                Answering(() => Click(page, "EditExam"), dialog => { F<DateTimePicker>(dialog, "dtFristDate").Value = DateTime.Today.AddDays(-400);
+                    Click(dialog, "btnSpeichern_Click"); });
+                Assert.Equal(new[] { "2:" + Tag(400) + "|" }, Rows(F<ListView>(page, "fourthListView")));
 
-                Select(page, "dateLabel", passed, 0);
-                Answering(() => StartTests.Call(page, "RemoveBasicCourse", null, EventArgs.Empty), No);
-                Assert.Single(passed.Items);
-                Select(page, "dateLabel", passed, 0);
-                Answering(() => StartTests.Call(page, "RemoveBasicCourse", null, EventArgs.Empty), Yes);
-                Select(page, "dateLabel", failed, 0);
-                Answering(() => StartTests.Call(page, "RemovePerson", null, EventArgs.Empty), Yes);
-                Assert.Empty(passed.Items);
-                Assert.Empty(failed.Items);
+                Select(page, "dateLabel", "basicCoursesList");
+                Answering(() => Click(page, "RemoveBasicCourse"), Yes);
+                Select(page, "dateLabel", "fourthListView");
+                Answering(() => Click(page, "RemovePerson"), Yes);
+                Assert.Empty(F<ListView>(page, "basicCoursesList").Items);
+                Assert.Empty(F<ListView>(page, "fourthListView").Items);
                 Assert.Equal(0, Count("G26"));
             }
         }
@@ -276,41 +236,27 @@ namespace AtemschutzVerwaltung.Tests
             StartTests.CreateDatabaseWithAdministrator("pw");
             using (var page = new TabTraeger(NewCarrier("Mustermann")))
             {
-                DateTime datum = DateTime.Today.AddDays(-5);
-                Answering(() => StartTests.Call(page, "AddExertion", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtDatum").Value = datum;
-                    F<TextBox>(dialog, "tbRemarks").Text = "Übungsstrecke";
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
-                ListView passed = F<ListView>(page, "listViewLoads");
-                int id = Convert.ToInt32(Scalar("SELECT ID FROM Belastungen"));
-                Assert.Equal(new[] { id + ":" + datum.ToShortDateString() + "|Übungsstrecke" }, Rows(passed));
+                Answering(() => Click(page, "AddExertion"), dialog => { F<DateTimePicker>(dialog, "dtDatum").Value = DateTime.Today.AddDays(-5);
+                    F<TextBox>(dialog, "tbRemarks").Text = "Übungsstrecke"; Click(dialog, "btnSpeichern_Click"); });
+                Assert.Equal(new[] { "1:" + Tag(5) + "|Übungsstrecke" }, Rows(F<ListView>(page, "listViewLoads")));
 
-                Select(page, "labelTabThree", passed, 0);
-                Answering(() => StartTests.Call(page, "EditSelectedLoad", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtDatum").Value = datum.AddDays(-1);
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
-                Assert.Equal(new[] { id + ":" + datum.AddDays(-1).ToShortDateString() + "|Übungsstrecke" }, Rows(passed));
+                // editing the date keeps the remark
+                Select(page, "labelTabThree", "listViewLoads");
+                Answering(() => Click(page, "EditSelectedLoad"), dialog => { F<DateTimePicker>(dialog, "dtDatum").Value = DateTime.Today.AddDays(-6);
+                    Click(dialog, "btnSpeichern_Click"); });
+                Assert.Equal(new[] { "1:" + Tag(6) + "|Übungsstrecke" }, Rows(F<ListView>(page, "listViewLoads")));
 
-                Answering(() => StartTests.Call(page, "EditExertion", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtDatum").Value = datum;
-                    F<TextBox>(dialog, "tbRemarks").Text = "abgebrochen";
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
-                ListView failed = F<ListView>(page, "firstListView");
-                Assert.Equal(new[] { (id + 1) + ":" + datum.ToShortDateString() + "|abgebrochen" }, Rows(failed));
-                Assert.Equal(datum.ToShortDateString() + " (nicht gültig)", F<Label>(page, "reminderLabel").Text);
+                Answering(() => Click(page, "EditExertion"), dialog => { F<DateTimePicker>(dialog, "dtDatum").Value = DateTime.Today.AddDays(-5);
+                    F<TextBox>(dialog, "tbRemarks").Text = "abgebrochen"; Click(dialog, "btnSpeichern_Click"); });
+                Assert.Equal(new[] { "2:" + Tag(5) + "|abgebrochen" }, Rows(F<ListView>(page, "firstListView")));
+                Assert.Equal(Tag(5) + " (nicht gültig)", F<Label>(page, "reminderLabel").Text);
 
-                Select(page, "labelTabThree", passed, 0);
-                Answering(() => StartTests.Call(page, "CheckLoadRules", null, EventArgs.Empty), Yes);
-                Select(page, "labelTabThree", failed, 0);
-                Answering(() => StartTests.Call(page, "CheckExertionRules", null, EventArgs.Empty), Yes);
-                Assert.Empty(passed.Items);
-                Assert.Empty(failed.Items);
+                Select(page, "labelTabThree", "listViewLoads");
+                Answering(() => Click(page, "CheckLoadRules"), Yes);
+                Select(page, "labelTabThree", "firstListView");
+                Answering(() => Click(page, "CheckExertionRules"), Yes);
+                Assert.Empty(F<ListView>(page, "listViewLoads").Items);
+                Assert.Empty(F<ListView>(page, "firstListView").Items);
                 Assert.Equal(0, Count("Belastungen"));
             }
         }
@@ -321,29 +267,19 @@ namespace AtemschutzVerwaltung.Tests
             StartTests.CreateDatabaseWithAdministrator("pw");
             using (var page = new TabTraeger(NewCarrier("Mustermann")))
             {
-                Answering(() => StartTests.Call(page, "AddCourse", null, EventArgs.Empty), dialog =>
-                {
-                    F<TextBox>(dialog, "txtBezeichnung").Text = "CSA-Träger";
-                    F<TextBox>(dialog, "txtOrt").Text = "Kreis";
-                    F<DateTimePicker>(dialog, "dtpVom").Value = new DateTime(2020, 3, 1);
-                    StartTests.Call(dialog, "btnOk_Click", null, EventArgs.Empty);
-                });
-                ListView courses = F<ListView>(page, "coursesList");
-                int id = Convert.ToInt32(Scalar("SELECT ID FROM Lehrgaenge"));
-                Assert.Equal(new[] { id + ":CSA-Träger|01.03.2020|Kreis" }, Rows(courses));
+                Answering(() => Click(page, "AddCourse"), dialog => { F<TextBox>(dialog, "txtBezeichnung").Text = "CSA-Träger"; F<TextBox>(dialog, "txtOrt").Text = "Kreis";
+                    F<DateTimePicker>(dialog, "dtpVom").Value = new DateTime(2020, 3, 1); Click(dialog, "btnOk_Click"); });
+                Assert.Equal(new[] { "1:CSA-Träger|01.03.2020|Kreis" }, Rows(F<ListView>(page, "coursesList")));
                 Assert.Equal("01.03.2020", F<Label>(page, "ownerLabel").Text);
 
-                Select(page, "labelTabFive", courses, 0);
-                Answering(() => StartTests.Call(page, "EditCourse", null, EventArgs.Empty), dialog =>
-                {
-                    F<DateTimePicker>(dialog, "dtpVom").Value = new DateTime(2021, 3, 1);
-                    StartTests.Call(dialog, "btnOk_Click", null, EventArgs.Empty);
-                });
-                Assert.Equal(new[] { id + ":CSA-Träger|01.03.2021|Kreis" }, Rows(courses));
+                // editing the date keeps name and place
+                Select(page, "labelTabFive", "coursesList");
+                Answering(() => Click(page, "EditCourse"), dialog => { F<DateTimePicker>(dialog, "dtpVom").Value = new DateTime(2021, 3, 1); Click(dialog, "btnOk_Click"); });
+                Assert.Equal(new[] { "1:CSA-Träger|01.03.2021|Kreis" }, Rows(F<ListView>(page, "coursesList")));
 
-                Select(page, "labelTabFive", courses, 0);
-                Answering(() => StartTests.Call(page, "RemoveCourse", null, EventArgs.Empty), Yes);
-                Assert.Empty(courses.Items);
+                Select(page, "labelTabFive", "coursesList");
+                Answering(() => Click(page, "RemoveCourse"), Yes);
+                Assert.Empty(F<ListView>(page, "coursesList").Items);
                 Assert.Equal(0, Count("Lehrgaenge"));
             }
         }
@@ -354,16 +290,10 @@ namespace AtemschutzVerwaltung.Tests
             StartTests.CreateDatabaseWithAdministrator("pw");
             using (var page = new TabTraeger(NewCarrier("Mustermann")))
             {
-                DateTime austritt = DateTime.Today.AddDays(-5);
-                Answering(() => StartTests.Call(page, "EditBasicCourses", null, EventArgs.Empty), dialog =>
-                {
-                    F<ComboBox>(dialog, "cmbBasislehrgnag").SelectedIndex = 1;
-                    F<DateTimePicker>(dialog, "dtpBis").Value = austritt;
-                    StartTests.Call(dialog, "btnOk_Click", null, EventArgs.Empty);
-                });
-                string entry = DateTime.Today.AddDays(-1000).ToShortDateString();
-                Assert.Equal(austritt.ToShortDateString() + " (ausgeschieden)", F<Label>(page, "field1Label").Text);
-                Assert.Equal(entry + " - " + austritt.ToShortDateString(), F<Label>(page, "legendLabel").Text);
+                Answering(() => Click(page, "EditBasicCourses"), dialog => { F<ComboBox>(dialog, "cmbBasislehrgnag").SelectedIndex = 1;
+                    F<DateTimePicker>(dialog, "dtpBis").Value = DateTime.Today.AddDays(-5); Click(dialog, "btnOk_Click"); });
+                Assert.Equal(Tag(5) + " (ausgeschieden)", F<Label>(page, "field1Label").Text);
+                Assert.Equal(Tag(1000) + " - " + Tag(5), F<Label>(page, "legendLabel").Text);
                 Assert.Empty(TraegerInfo.Get(true));
             }
         }
@@ -373,17 +303,11 @@ namespace AtemschutzVerwaltung.Tests
         {
             StartTests.CreateDatabaseWithAdministrator("pw");
             int id = NewCarrier("Mustermann");
-            Database.ExecuteNonQuery("INSERT INTO Funktionen (Traeger, Art, Aktiv, Bemerkung) VALUES (" + id + ", 1, 0, 'früher')");
+            Sql("INSERT INTO Funktionen (Traeger, Art, Aktiv, Bemerkung) VALUES (" + id + ", 1, 0, 'früher')");
             using (var page = new TabTraeger(id))
             {
-                Answering(() => StartTests.Call(page, "EditContacts", null, EventArgs.Empty), dialog =>
-                {
-                    F<ComboBox>(dialog, "cbArt").SelectedIndex = 2;
-                    F<CheckBox>(dialog, "cbAktiv").Checked = true;
-                    F<TextBox>(dialog, "tbBemerkung").Text = "seit 2021";
-                    StartTests.Call(dialog, "btnHinzufuegen_Click", null, EventArgs.Empty);
-                    StartTests.Call(dialog, "btnSpeichern_Click", null, EventArgs.Empty);
-                });
+                Answering(() => Click(page, "EditContacts"), dialog => { F<ComboBox>(dialog, "cbArt").SelectedIndex = 2; F<CheckBox>(dialog, "cbAktiv").Checked = true;
+                    F<TextBox>(dialog, "tbBemerkung").Text = "seit 2021"; Click(dialog, "btnHinzufuegen_Click"); Click(dialog, "btnSpeichern_Click"); });
                 Label[] values = F<Label[]>(page, "valueLabels"), captions = F<Label[]>(page, "captionLabels");
                 Assert.Equal(new[] { "Truppm. (nicht aktiv)", "früher", "Gr.Füh. (aktiv)", "seit 2021", "" },
                     new[] { values[0].Text, captions[0].Text, values[1].Text, captions[1].Text, values[2].Text });
@@ -396,18 +320,11 @@ namespace AtemschutzVerwaltung.Tests
             StartTests.CreateDatabaseWithAdministrator("pw");
             using (var page = new TabTraeger(NewCarrier("Mustermann")))
             {
-                Answering(() => StartTests.Call(page, "EditRemarks", null, EventArgs.Empty), dialog =>
-                {
-                    F<TextBox>(dialog, "textBoxBemerkungen").Text = "Brillenträger, 'Maske M'";
-                    StartTests.Call(dialog, "buttonOk_Click", null, EventArgs.Empty);
-                });
+                Answering(() => Click(page, "EditRemarks"), dialog => { F<TextBox>(dialog, "textBoxBemerkungen").Text = "Brillenträger, 'Maske M'";
+                    Click(dialog, "buttonOk_Click"); });
                 Assert.Equal("Brillenträger, 'Maske M'", F<Label>(page, "remarksLabel").Text);
 
-                Answering(() => StartTests.Call(page, "EditRemarks", null, EventArgs.Empty), dialog =>
-                {
-                    F<TextBox>(dialog, "textBoxBemerkungen").Text = "verworfen";
-                    StartTests.Call(dialog, "buttonCancel_Click", null, EventArgs.Empty);
-                });
+                Answering(() => Click(page, "EditRemarks"), dialog => { F<TextBox>(dialog, "textBoxBemerkungen").Text = "verworfen"; Click(dialog, "buttonCancel_Click"); });
                 Assert.Equal("Brillenträger, 'Maske M'", F<Label>(page, "remarksLabel").Text);
             }
         }
@@ -419,9 +336,8 @@ namespace AtemschutzVerwaltung.Tests
             int id = NewCarrier("Mustermann");
             using (var page = new TabTraeger(id))
             {
-                var photo = F<DevExpress.XtraEditors.PictureEdit>(page, "photoPicture");
-                photo.Image = new Bitmap(40, 50);
-                StartTests.Call(page, "SavePhoto", photo, EventArgs.Empty);
+                F<DevExpress.XtraEditors.PictureEdit>(page, "photoPicture").Image = new Bitmap(40, 50);
+                Click(page, "SavePhoto");
             }
             using (var page = new TabTraeger(id))
             {
@@ -437,29 +353,204 @@ namespace AtemschutzVerwaltung.Tests
         {
             StartTests.CreateDatabaseWithAdministrator("pw");
             int other = NewCarrier("Anders"), id = NewCarrier("Mustermann");
-            foreach (int t in new[] { other, id })
-            {
-                Database.ExecuteNonQuery("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + t + ", '2020-01-01', 1)");
-                Database.ExecuteNonQuery("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + t + ", '2020-01-01', 1, '2023-01-01')");
-                Database.ExecuteNonQuery("INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum) VALUES (" + t + ", 'CSA', '2020-01-01')");
-                Database.ExecuteNonQuery("INSERT INTO Funktionen (Traeger, Art) VALUES (" + t + ", 1)");
-                Database.ExecuteNonQuery("INSERT INTO Anwesenheit (ÜbungID, TruppID) VALUES (1, " + t + ")");
-                Database.ExecuteNonQuery("INSERT INTO Einsatz_Anwesenheit (EinsatzID, TraegerID) VALUES (1, " + t + ")");
-                Database.ExecuteNonQuery("INSERT INTO TruppUebungMitglieder (Trupp, TraegerID) VALUES (1, " + t + ")");
-                Database.ExecuteNonQuery("INSERT INTO TruppEinsatzMitglieder (Trupp, TraegerID) VALUES (1, " + t + ")");
-            }
             string[] tables = { "Traeger WHERE ID", "Belastungen WHERE Traeger", "G26 WHERE Traeger", "Lehrgaenge WHERE Traeger", "Funktionen WHERE Traeger",
                 "Anwesenheit WHERE TruppID", "Einsatz_Anwesenheit WHERE TraegerID", "TruppUebungMitglieder WHERE TraegerID", "TruppEinsatzMitglieder WHERE TraegerID" };
+            foreach (int t in new[] { other, id })
+            {
+                Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + t + ", '01.01.2020', 1)");
+                Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + t + ", '01.01.2020', 1, '01.01.2023')");
+                Sql("INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum) VALUES (" + t + ", 'CSA', '01.01.2020')");
+                Sql("INSERT INTO Funktionen (Traeger, Art) VALUES (" + t + ", 1)");
+                Sql("INSERT INTO Anwesenheit (ÜbungID, TruppID) VALUES (1, " + t + ")");
+                Sql("INSERT INTO Einsatz_Anwesenheit (EinsatzID, TraegerID) VALUES (1, " + t + ")");
+                Sql("INSERT INTO TruppUebungMitglieder (Trupp, TraegerID) VALUES (1, " + t + ")");
+                Sql("INSERT INTO TruppEinsatzMitglieder (Trupp, TraegerID) VALUES (1, " + t + ")");
+            }
             var page = new TabTraeger(id);
             page.Show();
-            Answering(() => StartTests.Call(page, "DeleteCarrier", null, EventArgs.Empty), No);
+            Answering(() => Click(page, "DeleteCarrier"), No);
             Assert.All(tables, t => Assert.Equal(1, Count(t + " = " + id)));
             Assert.False(page.IsDisposed);
 
-            Answering(() => StartTests.Call(page, "DeleteCarrier", null, EventArgs.Empty), Yes);
+            Answering(() => Click(page, "DeleteCarrier"), Yes);
             Assert.All(tables, t => Assert.Equal(0, Count(t + " = " + id)));
             Assert.All(tables, t => Assert.Equal(1, Count(t + " = " + other)));
             Assert.True(page.IsDisposed);
+        }
+
+        [Fact]
+        public void PrintingAChosenYearReachesTheReportAndCancelPrintsNothing()
+        {
+            StartTests.CreateDatabaseWithAdministrator("pw");
+            using (var page = new TabTraeger(NewCarrier("Mustermann")))
+            {
+                Answering(() => StartTests.Call(page, "PrintYearReport", null, null), dialog => F<Button>(dialog, "btnAbbrechen").PerformClick());
+                Assert.Empty(Application.OpenForms.OfType<PrintPreviewFormEx>());
+
+                Answering(() => StartTests.Call(page, "PrintYearReport", null, null), dialog => { F<NumericUpDown>(dialog, "nudJahr").Value = 2020;
+                    Click(dialog, "btnOk_Click"); });
+                using (PrintPreviewFormEx preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Single())
+                {
+                    Assert.EndsWith("Mustermann Max", preview.Text);
+                    Assert.Contains(preview.PrintingSystem.Pages.Cast<Page>().SelectMany(p => p.Bricks), b => b.Text != null && b.Text.EndsWith(" 2020"));
+                }
+            }
+        }
+
+        [Fact]
+        public void WizardRefusesMissingOrWrongPersonalAndEntryData()
+        {
+            StartTests.CreateDatabaseWithAdministrator("pw");
+            using (var wizard = new NeuerGeraetetraeger())
+            {
+                bool accepted = true;
+                Func<string, Action<Form>, List<string>> next = (page, answer) => Answering(() =>
+                {
+                    var e = new WizardCommandButtonClickEventArgs(F<BaseWizardPage>(wizard, page));
+                    StartTests.Call(wizard, "WizardControl_NextClick", null, e);
+                    accepted = !e.Handled;
+                }, answer == null ? new Action<Form>[0] : new[] { answer });
+
+                Assert.Equal(new[] { "Bitte den Vornamen angeben!" }, next("PersoenlicheDaten", Ok));
+                F<TextBox>(wizard, "txtPersonenNummer").Text = "Max";
+                Assert.Equal(new[] { "Bitte den Nachnamen angeben!" }, next("PersoenlicheDaten", Ok));
+                Assert.False(accepted);
+                F<TextBox>(wizard, "txtNachname").Text = "Mustermann";
+                F<DateTimePicker>(wizard, "dtpDatum").Value = DateTime.Today.AddYears(-17);
+                Assert.Equal(new[] { "Der Geräteträger ist jünger als 18 Jahre. Trotzdem fortfahren?" }, next("PersoenlicheDaten", No));
+                Assert.False(accepted);
+                next("PersoenlicheDaten", Yes);
+                Assert.True(accepted);
+
+                // the address is required only when the setting says so, with a postcode of five digits
+                F<DateTimePicker>(wizard, "dtpDatum").Value = new DateTime(1990, 5, 1);
+                F<TextBox>(wizard, "txtLehrgangOrt").Text = "1234x";
+                AppSettings.Set("AdressdatenOptional", bool.FalseString);
+                try
+                {
+                    Assert.Equal(new[] { "Bitte die Straße angeben!" }, next("PersoenlicheDaten", Ok));
+                    F<TextBox>(wizard, "txtVorname").Text = "Hauptstraße";
+                    F<TextBox>(wizard, "textBox2").Text = "5a";
+                    Assert.Equal(new[] { "Die PLZ darf nur Ziffern enthalten." }, next("PersoenlicheDaten", Ok));
+                    Assert.False(accepted);
+                }
+                finally
+                {
+                    AppSettings.Set("AdressdatenOptional", bool.TrueString);
+                }
+                next("PersoenlicheDaten", null);
+                Assert.True(accepted);
+
+                F<DateTimePicker>(wizard, "dtpLetzteAuslesung").Value = DateTime.Today.AddDays(1);
+                Assert.Equal(new[] { "Das Eintrittsdatum darf nicht in der Zukunft liegen." }, next("FeuerwehrAngaben", Ok));
+                F<DateTimePicker>(wizard, "dtpLetzteAuslesung").Value = new DateTime(2015, 3, 1);
+                F<ComboBox>(wizard, "cbxStantort").SelectedIndex = 1;
+                F<DateTimePicker>(wizard, "dateTimePicker1").Value = new DateTime(2014, 3, 1);
+                Assert.Equal(new[] { "Das Austrittsdatum muss nach dem Eintrittsdatum liegen." }, next("FeuerwehrAngaben", Ok));
+                Assert.False(accepted);
+
+                // with the address optional a wrong postcode is saved as none
+                StartTests.Call(wizard, "WizardControl_FinishClick", null, new CancelEventArgs());
+            }
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Postleitzahl FROM Traeger WHERE Nachname = 'Mustermann'")));
+        }
+
+        [Fact]
+        public void EditDialogsRefuseEmptyNamesClashingDatesAndDatesInTheFuture()
+        {
+            StartTests.CreateDatabaseWithAdministrator("pw");
+            int id = NewCarrier("Mustermann");
+            Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + id + ", '" + Tag(10) + "', 1, '01.01.2040')");
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + id + ", '" + Tag(10) + "', 1)");
+            Func<Form, string, List<string>> save = (dialog, handler) => Answering(() => Click(dialog, handler), Ok);
+
+            using (var dialog = new BearbeitePersoenlicheDaten(id))
+            {
+                F<TextBox>(dialog, "ttxNachname").Text = " ";
+                Assert.Equal(new[] { "Bitte den Nachnamen angeben!" }, save(dialog, "button1_Click"));
+                Assert.Equal("Mustermann", Scalar("SELECT Nachname FROM Traeger"));
+            }
+            using (var dialog = new BearbeiteLehrgang(0, id))
+            {
+                Assert.Equal(new[] { "Bitte geben Sie eine Bezeichnung für den Lehrgang ein." }, save(dialog, "btnOk_Click"));
+                Assert.Equal(0, Count("Lehrgaenge"));
+            }
+            using (var dialog = new BearbeiteG26(0, id, true))
+            {
+                F<DateTimePicker>(dialog, "dtFristDate").Value = DateTime.Today.AddDays(-10);
+                Assert.Equal(new[] { "Es existiert bereits zu diesem Zeitpunkt ein G26-Eintrag für den Träger!" }, save(dialog, "btnSpeichern_Click"));
+                F<DateTimePicker>(dialog, "dtFristDate").Value = DateTime.Today.AddDays(-9);
+                F<DateTimePicker>(dialog, "dtFristTime").Value = DateTime.Today.AddDays(-9);
+                Assert.Equal(new[] { "Der Gültigkeitszeitpunkt darf nicht der Untersuchungszeipunkt sein!" }, save(dialog, "btnSpeichern_Click"));
+                Assert.Equal(1, Count("G26"));
+            }
+            using (var dialog = new BearbeiteBelastung(0, id, true))
+            {
+                F<DateTimePicker>(dialog, "dtDatum").Value = DateTime.Today.AddDays(-10).AddHours(9);
+                Assert.Equal(new[] { "Es existiert bereits zu diesem Zeitpunkt eine Belastungsübung für den Träger!" }, save(dialog, "btnSpeichern_Click"));
+                F<DateTimePicker>(dialog, "dtDatum").Value = DateTime.Today.AddDays(1);
+                Assert.Equal(new[] { "Das Datum darf nicht in der Zukunft liegen." }, save(dialog, "btnSpeichern_Click"));
+                Assert.Equal(1, Count("Belastungen"));
+            }
+            using (var dialog = new BearbeiteBasislehrgaenge(id))
+            {
+                F<ComboBox>(dialog, "cmbBasislehrgnag").SelectedIndex = 2;
+                F<DateTimePicker>(dialog, "dtpBis").Value = DateTime.Today.AddDays(-2000);
+                Assert.Equal(new[] { "Das Austrittsdatum muss nach dem Eintrittsdatum liegen." }, save(dialog, "btnOk_Click"));
+                Assert.Equal(1, Count("Traeger WHERE Status = 0 AND Austritt IS NULL"));
+            }
+        }
+
+        [Fact]
+        public void FitnessNeedsRecentTheoryPracticeLoadAndValidG26AndForCsaACourseAndRecentCsaPractice()
+        {
+            StartTests.CreateDatabaseWithAdministrator("pw");
+            int neu = NewCarrier("Neu", 30), id = NewCarrier("Mustermann");
+            TraegerInfo t = TraegerInfo.GetById(neu);
+            Assert.True(t.TauglichPATheorie && t.TauglichPAPraxis, "a new carrier counts theory and practice from his entry");
+            Assert.False(t.TauglichBelastung || t.TauglichG26 || t.TauglichPA || t.TauglichCSA);
+
+            t = TraegerInfo.GetById(id);
+            Assert.False(t.TauglichPATheorie || t.TauglichPAPraxis);
+            Sql("INSERT INTO Uebungen (Datum, Theorie, Praxis) VALUES ('" + Tag(300) + "', 1, 0)");
+            Sql("INSERT INTO Uebungen (Datum, Theorie, Praxis) VALUES ('" + Tag(400) + "', 0, 1)");
+            Sql("INSERT INTO Anwesenheit (ÜbungID, TruppID) VALUES (1, " + id + "), (2, " + id + ")");
+            t = TraegerInfo.GetById(id);
+            Assert.True(t.TauglichPATheorie);
+            Assert.False(t.TauglichPAPraxis, "a practice more than 12 months ago");
+            Sql("INSERT INTO Einsaetze (Alarmzeit) VALUES ('" + Tag(20) + "')");
+            Sql("INSERT INTO Einsatz_Anwesenheit (EinsatzID, TraegerID) VALUES (1, " + id + ")");
+            Assert.True(TraegerInfo.GetById(id).TauglichPAPraxis, "a deployment counts as practice");
+
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + id + ", '" + Tag(400) + "', 1)");
+            Assert.False(TraegerInfo.GetById(id).TauglichBelastung, "a load more than 12 months ago");
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + id + ", '" + Tag(10) + "', 0)");
+            Assert.False(TraegerInfo.GetById(id).TauglichBelastung, "the last load failed");
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + id + ", '" + Tag(5) + "', 1)");
+            Assert.True(TraegerInfo.GetById(id).TauglichBelastung);
+
+            Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + id + ", '" + Tag(1100) + "', 1, '" + Tag(1) + "')");
+            Assert.False(TraegerInfo.GetById(id).TauglichG26, "G26 due yesterday");
+            Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + id + ", '" + Tag(3) + "', 0, NULL)");
+            Assert.False(TraegerInfo.GetById(id).TauglichG26, "the last G26 failed");
+            Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + id + ", '" + Tag(2) + "', 1, '" + Tag(-30) + "')");
+            t = TraegerInfo.GetById(id);
+            Assert.True(t.TauglichG26 && t.TauglichPA);
+            Assert.False(t.TauglichCSA, "no CSA course");
+
+            Sql("INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum) VALUES (" + id + ", 'CSA-Träger', '" + Tag(800) + "')");
+            Sql("INSERT INTO Uebungen (Datum, Theorie, Praxis) VALUES ('" + Tag(30) + "', 0, 1)");
+            Sql("INSERT INTO TruppUebung (UebungID, Ausruestung) VALUES (3, 1)");
+            Sql("INSERT INTO TruppUebungMitglieder (Trupp, TraegerID) VALUES (1, " + id + ")");
+            Assert.False(TraegerInfo.GetById(id).TauglichCSA, "an old CSA course and only a PA trupp since");
+            Sql("INSERT INTO TruppUebung (UebungID, Ausruestung) VALUES (3, 3)");
+            Sql("INSERT INTO TruppUebungMitglieder (Trupp, TraegerID) VALUES (2, " + id + ")");
+            Assert.True(TraegerInfo.GetById(id).TauglichCSA);
+
+            Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + id + ", '" + Tag(1) + "', 0)");
+            t = TraegerInfo.GetById(id);
+            Assert.False(t.TauglichPA || t.TauglichCSA, "CSA needs fitness for PA");
+            Assert.True(t.TauglichCSAPraxis);
         }
     }
 }

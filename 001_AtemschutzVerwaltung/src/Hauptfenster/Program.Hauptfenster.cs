@@ -9,10 +9,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1
     /// </summary>
     internal static partial class Program
     {
-        /// <summary>Whether the main window offers to send the system information (see <see cref="ProcessSettings"/>).</summary>
+        /// <summary>Whether the main window offers to send the system information (see <see cref="ProcessSettings"/>) and it
+        /// has not been sent yet (<see cref="Klassen.UpdateChecker.ShouldSendOperatingSytemInfo"/>).</summary>
         public static bool SystemInfoSenden
         {
-            get { return ProcessSettings.CloseWithoutSendingOperatingSystemInfo; }
+            get { return ProcessSettings.CloseWithoutSendingOperatingSystemInfo && Klassen.UpdateChecker.ShouldSendOperatingSytemInfo(); }
         }
 
         /// <summary>The program's version as the title bar shows it.</summary>

@@ -101,8 +101,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
                     t.Nachname = Text(reader, 1);
                     t.Vorname = Text(reader, 2);
                     t.Gruppe = Text(reader, 3);
-                    t.Geburtsdatum = reader.GetDateTime(4);
-                    t.LehrgangPA = reader.GetDateTime(5);
+                    t.Geburtsdatum = Date(reader, 4) ?? DateTime.MinValue;
+                    t.LehrgangPA = Date(reader, 5) ?? DateTime.MinValue;
                     t.Ort = Text(reader, 6);
                     t.Bemerkungen = Text(reader, 7);
                     t.Personalnummer = Text(reader, 8);

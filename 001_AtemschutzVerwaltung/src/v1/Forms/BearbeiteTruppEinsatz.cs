@@ -406,7 +406,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare {
         return;
       }
       if (this.chkManuellEinzeit.Checked) {
-        if (dtEinrueckZeit.Value == this.dbNow) {
+        if (dtEinrueckZeit.Value < this.dbNow) {
           MessageBox.Show(ResourceTextLookup.GetString(1088));
           dtEinrueckZeit.Focus();
           return;

@@ -183,6 +183,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
                 
                 return osVer.szCSDVersion;
             }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // GetVersionEx gibt es nur unter Windows: dort ohne Service Pack.
+                return "-";
+            }
             catch (Exception ex)
             {
                 ExceptionLogger.HandleException(ex, osVer);
