@@ -685,7 +685,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             kmd = null;
 
             // Objekt ändern
-            if (false)
+            if (string.Compare(WertVorname.Text, Startlogik.Kennung.b_Asterisk) == 0)
             {
                 // Objekt ändern
                 kmd = Startlogik.Globals.Datenzugriff.ErzeugeBefehl(

@@ -69,10 +69,11 @@ namespace AtemschutzVerwaltung.Tests
             return seen;
         }
 
-        private static void Enter(Form form, string box, string handler, string text)
+        /// <summary>Types into a search box and presses Enter; returns the message the search showed (null: none).</summary>
+        private static string Enter(Form form, string box, string handler, string text)
         {
             Field<TextBox>(form, box).Text = text;
-            Call(form, handler, null, new KeyEventArgs(Keys.Return));
+            return CloseDialogOf(() => Call(form, handler, null, new KeyEventArgs(Keys.Return)));
         }
 
         private static string[] Rows(ListView list, int column)
@@ -146,7 +147,7 @@ namespace AtemschutzVerwaltung.Tests
         }
 
         [Fact]
-        public void CarrierSearchHidesRetiredCarriersUnlessAskedAndReportsNoHitsAndBadDates()
+        public void CarrierSearchHidesRetiredUnlessAskedTakesQuotesAndUmlautsAndReportsNoHitsOrBadDates()
         {
             string name = CreateDatabaseWithAdministrator("pw");
             Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Geburtstag, Eintrittsdatum) VALUES ('Mustermann', 'Max', '01.02.1980', '01.01.2020')");
@@ -169,11 +170,10 @@ namespace AtemschutzVerwaltung.Tests
                 Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "öz");
                 Assert.Equal(new[] { "Öztürk, Ömer" }, Rows(list, 1));
 
-                string message = CloseDialogOf(() => Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "Niemand"));
-                Assert.Contains("keine Geräteträger gefunden", message);
-                Assert.Equal(new[] { "O'Brien, Olga" }, Rows(list, 1));
+                Assert.Contains("keine Geräteträger gefunden", Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "Niemand"));
+                Assert.Equal(new[] { "Öztürk, Ömer" }, Rows(list, 1));
 
-                Assert.NotNull(CloseDialogOf(() => Enter(form, "dateBox", "OnDateSearchKeyDown", "32.13.1980")));
+                Assert.NotNull(Enter(form, "dateBox", "OnDateSearchKeyDown", "32.13.1980"));
                 Assert.Equal("32.13.1980", Field<TextBox>(form, "dateBox").Text);
                 Assert.Equal(1, form.MdiChildren.Length);
             }
@@ -185,6 +185,7 @@ namespace AtemschutzVerwaltung.Tests
             string name = CreateDatabaseWithAdministrator("pw");
             Database.ExecuteNonQuery("INSERT INTO Gruppen (Bezeichnung, SortNr) VALUES ('Gruppe A', 1)");
             Database.ExecuteNonQuery("INSERT INTO Uebungen (Datum, Thema, Theorie, Praxis) VALUES ('05.06.2024', 'Funk', 1, 0)");
+            Database.ExecuteNonQuery("INSERT INTO Traeger (Nachname, Vorname, Geburtstag, Eintrittsdatum) VALUES ('Mustermann', 'Max', '01.02.1980', '01.01.2020')");
             using (Hauptformular form = OpenMainWindow(Login.Authenticate(name, "pw")))
             {
                 using (Answer(w =>
@@ -202,6 +203,7 @@ namespace AtemschutzVerwaltung.Tests
                 Assert.Equal(id, page.GetID());
 
                 ListView list = Field<ListView>(form, "equipmentListView");
+                Enter(form, "carrierNameBox", "OnCarrierNameKeyDown", "muster");
                 Enter(form, "deploymentFilterBox", "OnNameSearchKeyDown", "muster");
                 Assert.Equal(new[] { id.ToString(), "Musterübung", "07.06.2024", "Theorie und Praxis", "Gruppe A" },
                     list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
@@ -221,7 +223,7 @@ namespace AtemschutzVerwaltung.Tests
         }
 
         [Fact]
-        public void MissionFromItsWizardOpensAndIsFoundByTitleAndAlarmDay()
+        public void MissionFromItsWizardOpensAndIsFoundByTitleInAnyCaseAndByAlarmDay()
         {
             string name = CreateDatabaseWithAdministrator("pw");
             Database.ExecuteNonQuery("INSERT INTO Einsaetze (Alarmzeit, Titel, Art) VALUES ('07.08.2024 13:45:00', 'Ölspur', 0)");
@@ -245,9 +247,6 @@ namespace AtemschutzVerwaltung.Tests
                 Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "musterb");
                 Assert.Equal(new[] { "Musterbrand" }, Rows(list, 1));
                 Assert.Equal(0, list.Parent.Controls.GetChildIndex(list));
-                Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "türöffnung");
-                Assert.Equal(new[] { "Türöffnung" }, Rows(list, 1));
-                Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "musterb");
                 Call(form, "OnOverviewLinkClicked", null, null);
                 list.Items[0].Selected = true;
                 Assert.Same(page, form.ActiveMdiChild);
@@ -257,6 +256,9 @@ namespace AtemschutzVerwaltung.Tests
                 Assert.Equal("07.08.2024 13:45:00", list.Items[1].SubItems[2].Text);
                 list.Items[1].Selected = true;
                 Assert.Equal(3, form.MdiChildren.Length);
+
+                Assert.Null(Enter(form, "deploymentNameBox", "OnDeploymentNameKeyDown", "türöffnung"));
+                Assert.Equal(new[] { "Türöffnung" }, Rows(list, 1));
             }
         }
 

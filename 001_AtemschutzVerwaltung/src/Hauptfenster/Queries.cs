@@ -14,8 +14,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             public const string HoleGeraetetraegerDatenNachDatum1 = "date(Alarmzeit) = date('";
             public const string HoleGeraetetraegerDatenNachDatum2 = "')";
 
-            /// <summary>Deployments by title; the search text comes in upper case.</summary>
-            public const string HoleGeraetetraegerDatenNachTruppfuehrer1 = "UPPER(Titel) LIKE '%";
+            /// <summary>Deployments by title; the search text comes in upper case (SQLite's UPPER changes ASCII letters only).</summary>
+            public const string HoleGeraetetraegerDatenNachTruppfuehrer1 = "REPLACE(REPLACE(REPLACE(UPPER(Titel), 'ä', 'Ä'), 'ö', 'Ö'), 'ü', 'Ü') LIKE '%";
             public const string HoleGeraetetraegerDatenNachTruppfuehrer2 = "%'";
         }
     }

@@ -34,14 +34,32 @@ namespace DevExpress.XtraGrid
                 if (view != null && e.RowIndex >= 0)
                     view.RaiseDoubleClick();
             };
-            grid.DataBindingComplete += delegate { ApplyFilter(); };
             Controls.Add(grid);
         }
 
+        private object dataSource;
+
+        /// <summary>The rows; the grid shows those that pass the main view's ActiveFilterString.</summary>
         public object DataSource
         {
-            get { return grid.DataSource; }
-            set { grid.DataSource = value; }
+            get { return dataSource; }
+            set
+            {
+                IBindingList old = dataSource as IBindingList;
+                if (old != null)
+                    old.ListChanged -= OnListChanged;
+                dataSource = value;
+                IBindingList list = dataSource as IBindingList;
+                if (list != null)
+                    list.ListChanged += OnListChanged;
+                ApplyFilter();
+            }
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)
+                ApplyFilter();
         }
 
         public UserLookAndFeel LookAndFeel
@@ -90,25 +108,28 @@ namespace DevExpress.XtraGrid
             return index >= 0 && index < grid.Rows.Count ? grid.Rows[index].DataBoundItem : null;
         }
 
-        // Shows only the rows that pass the main view's ActiveFilterString ([Property] = value ...).
+        // Hands the grid the rows that pass the main view's ActiveFilterString ([Property] = value ...).
         internal void ApplyFilter()
         {
             GridView view = mainView as GridView;
-            if (view == null || grid.DataSource == null)
-                return;
-            var pass = DevExpress.Data.Filtering.Criteria.Parse(view.ActiveFilterString);
-            CurrencyManager manager = (CurrencyManager)BindingContext[grid.DataSource];
-            manager.SuspendBinding();
-            foreach (DataGridViewRow row in grid.Rows)
+            string filter = view == null ? null : view.ActiveFilterString;
+            if (string.IsNullOrWhiteSpace(filter) || dataSource == null)
             {
-                object item = row.DataBoundItem;
-                row.Visible = item == null || pass(field =>
+                grid.DataSource = dataSource;
+                return;
+            }
+            var pass = DevExpress.Data.Filtering.Criteria.Parse(filter);
+            List<object> rows = new List<object>();
+            foreach (object item in ListBindingHelper.GetList(dataSource) as System.Collections.IEnumerable)
+            {
+                if (pass(field =>
                 {
                     var property = item.GetType().GetProperty(field);
                     return property == null ? null : property.GetValue(item, null);
-                });
+                }))
+                    rows.Add(item);
             }
-            manager.ResumeBinding();
+            grid.DataSource = rows;
         }
 
         // Columns of the main view that are Visible, in VisibleIndex order; a cell shows the row's property FieldName.
@@ -139,9 +160,8 @@ namespace DevExpress.XtraGrid
             if (view.Appearance.Empty.Options.UseBackColor)
                 grid.BackgroundColor = view.Appearance.Empty.BackColor;
 
-            object source = grid.DataSource;
             grid.DataSource = null;
-            grid.DataSource = source;
+            ApplyFilter();
         }
     }
 
