@@ -92,15 +92,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
         }
 
-        /// <summary>Auf Aktualisierungen prüfen: the update service (a Windows setup of the maker) is not part of the program,
-        /// so the dialog shows the installed version and that no newer one is known.</summary>
+        /// <summary>Auf Aktualisierungen prüfen: the update check of the common part (it runs the maker's setup program).</summary>
         private void HandleHelpThreeClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            string version = new Startup.AppVersion(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version).ToString();
-            using (UpdateCheckerInfo lForm = new UpdateCheckerInfo())
-            {
-                lForm.Display(version, version, string.Empty, "Es ist keine neuere Version bekannt.");
-            }
+            Klassen.UpdateChecker.Check(false);
         }
 
         private void HandleHelpFourClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
