@@ -187,6 +187,12 @@ namespace DevExpress.XtraWizard
             LayoutWizard();
         }
 
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            LayoutWizard();
+        }
+
         /// <summary>Index of the first page from start on (step +1 or -1) whose Visible flag is set, or -1.</summary>
         private int FindPage(int start, int step)
         {
