@@ -8,7 +8,7 @@ export LANG=de_DE.UTF-8
 # the program keeps its data in the user's folder: the tests get a fresh one
 export HOME=$(mktemp -d)
 set +e
-xvfb-run -a mono "$runner" tests/AtemschutzVerwaltung.Tests/bin/Release/AtemschutzVerwaltung.Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
+timeout 1800 xvfb-run -a mono "$runner" tests/AtemschutzVerwaltung.Tests/bin/Release/AtemschutzVerwaltung.Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
 rc=${PIPESTATUS[0]}
 set -e
 total=$(grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/xunit.out | tail -1)
