@@ -12,10 +12,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
     {
         private static List<string> users;
 
-        /// <summary>Takes the database file from the settings.</summary>
+        /// <summary>Takes the database file from the settings: the database name, in the server's folder if one is set.</summary>
         public static void Initialize()
         {
-            Database.FileName = AppSettings.DatabaseName;
+            string name = AppSettings.DatabaseName;
+            Database.FileName = string.IsNullOrEmpty(name) ? name : Path.Combine(AppSettings.ServerName ?? string.Empty, name);
         }
 
         /// <summary>Reads the settings again and forgets what was read from the database.</summary>
