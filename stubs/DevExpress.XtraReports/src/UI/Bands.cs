@@ -1,7 +1,6 @@
 // Stand-in for DevExpress XtraReports (own code written from the callers).
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 
@@ -20,25 +19,11 @@ namespace DevExpress.XtraReports.UI
         public bool KeepTogether { get; set; }
     }
 
-    public class BandCollection : Collection<Band>
+    public class BandCollection : XRChildCollection<Band>
     {
-        readonly XtraReportBase owner;
-
         public BandCollection(XtraReportBase owner)
+            : base(owner)
         {
-            this.owner = owner;
-        }
-
-        public void AddRange(Band[] bands)
-        {
-            foreach (Band band in bands)
-                Add(band);
-        }
-
-        protected override void InsertItem(int index, Band item)
-        {
-            base.InsertItem(index, item);
-            item.Parent = owner;
         }
 
         public T Find<T>() where T : Band

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress XtraReports (own code written from the callers).
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -52,14 +51,8 @@ namespace DevExpress.XtraReports.UI
         public string FormatString { get; set; }
     }
 
-    public class XRBindingCollection : Collection<XRBinding>
+    public class XRBindingCollection : OwnedCollection<XRBinding>
     {
-        public void AddRange(XRBinding[] bindings)
-        {
-            foreach (XRBinding binding in bindings)
-                Add(binding);
-        }
-
         public XRBinding this[string propertyName]
         {
             get
@@ -72,25 +65,27 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRControlCollection : Collection<XRControl>
+    /// <summary>The children of a report control, a table, a row or a report: each takes the owner as its Parent.</summary>
+    public class XRChildCollection<T> : OwnedCollection<T> where T : XRControl
     {
         readonly XRControl owner;
 
-        public XRControlCollection(XRControl owner)
+        protected XRChildCollection(XRControl owner)
         {
             this.owner = owner;
         }
 
-        public void AddRange(XRControl[] controls)
+        protected override void Attach(T item)
         {
-            foreach (XRControl control in controls)
-                Add(control);
-        }
-
-        protected override void InsertItem(int index, XRControl item)
-        {
-            base.InsertItem(index, item);
             item.Parent = owner;
+        }
+    }
+
+    public class XRControlCollection : XRChildCollection<XRControl>
+    {
+        public XRControlCollection(XRControl owner)
+            : base(owner)
+        {
         }
     }
 
@@ -134,13 +129,8 @@ namespace DevExpress.XtraReports.UI
         public XRColumnSortOrder SortOrder { get; set; }
     }
 
-    public class GroupFieldCollection : Collection<GroupField>
+    public class GroupFieldCollection : OwnedCollection<GroupField>
     {
-        public void AddRange(GroupField[] fields)
-        {
-            foreach (GroupField field in fields)
-                Add(field);
-        }
     }
 
     /// <summary>Base of report controls and bands. Geometry is in report units (1 / Dpi inch).</summary>
@@ -407,25 +397,11 @@ namespace DevExpress.XtraReports.UI
         public double Weight { get; set; } = 1d;
     }
 
-    public class XRTableCellCollection : Collection<XRTableCell>
+    public class XRTableCellCollection : XRChildCollection<XRTableCell>
     {
-        readonly XRTableRow owner;
-
         public XRTableCellCollection(XRTableRow owner)
+            : base(owner)
         {
-            this.owner = owner;
-        }
-
-        public void AddRange(XRTableCell[] cells)
-        {
-            foreach (XRTableCell cell in cells)
-                Add(cell);
-        }
-
-        protected override void InsertItem(int index, XRTableCell item)
-        {
-            base.InsertItem(index, item);
-            item.Parent = owner;
         }
     }
 
@@ -446,25 +422,11 @@ namespace DevExpress.XtraReports.UI
         public double Weight { get; set; } = 1d;
     }
 
-    public class XRTableRowCollection : Collection<XRTableRow>
+    public class XRTableRowCollection : XRChildCollection<XRTableRow>
     {
-        readonly XRTable owner;
-
         public XRTableRowCollection(XRTable owner)
+            : base(owner)
         {
-            this.owner = owner;
-        }
-
-        public void AddRange(XRTableRow[] rows)
-        {
-            foreach (XRTableRow row in rows)
-                Add(row);
-        }
-
-        protected override void InsertItem(int index, XRTableRow item)
-        {
-            base.InsertItem(index, item);
-            item.Parent = owner;
         }
     }
 

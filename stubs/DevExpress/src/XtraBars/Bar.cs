@@ -1,8 +1,8 @@
 // Stand-in for DevExpress XtraBars (own code written from the callers).
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Drawing;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
@@ -144,7 +144,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The designer's list of links; each entry adds the matching link to the holder's ItemLinks.</summary>
-    public class LinksInfo : Collection<LinkPersistInfo>
+    public class LinksInfo : OwnedCollection<LinkPersistInfo>
     {
         private readonly BarItemLinkCollection itemLinks;
 
@@ -153,34 +153,14 @@ namespace DevExpress.XtraBars
             this.itemLinks = itemLinks;
         }
 
-        public void AddRange(LinkPersistInfo[] infos)
+        protected override void Attach(LinkPersistInfo item)
         {
-            foreach (LinkPersistInfo info in infos)
-                Add(info);
-        }
-
-        protected override void InsertItem(int index, LinkPersistInfo item)
-        {
-            base.InsertItem(index, item);
             BarItemLink link = new BarItemLink(item.Item);
             link.BeginGroup = item.BeginGroup;
             itemLinks.Add(link);
         }
 
-        protected override void RemoveItem(int index)
-        {
-            RemoveLinkOf(this[index]);
-            base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (LinkPersistInfo info in this)
-                RemoveLinkOf(info);
-            base.ClearItems();
-        }
-
-        private void RemoveLinkOf(LinkPersistInfo info)
+        protected override void Detach(LinkPersistInfo info)
         {
             foreach (BarItemLink link in itemLinks)
             {
@@ -213,7 +193,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The links of one holder; keeps each item's Links in step.</summary>
-    public class BarItemLinkCollection : Collection<BarItemLink>
+    public class BarItemLinkCollection : OwnedCollection<BarItemLink>
     {
         internal BarItemLinkCollection(ILinksOwner owner)
         {
@@ -229,42 +209,29 @@ namespace DevExpress.XtraBars
             return link;
         }
 
-        protected override void InsertItem(int index, BarItemLink item)
+        protected override void Attach(BarItemLink item)
         {
             item.Collection = this;
             item.Item.Links.Register(item);
-            base.InsertItem(index, item);
+        }
+
+        protected override void Detach(BarItemLink link)
+        {
+            link.Item.Links.Unregister(link);
+            link.Collection = null;
+        }
+
+        protected override void Changed()
+        {
             Owner.LinksChanged();
         }
 
         protected override void SetItem(int index, BarItemLink item)
         {
-            Unregister(this[index]);
-            item.Collection = this;
-            item.Item.Links.Register(item);
+            Detach(this[index]);
             base.SetItem(index, item);
-            Owner.LinksChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            Unregister(this[index]);
-            base.RemoveItem(index);
-            Owner.LinksChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (BarItemLink link in this)
-                Unregister(link);
-            base.ClearItems();
-            Owner.LinksChanged();
-        }
-
-        private static void Unregister(BarItemLink link)
-        {
-            link.Item.Links.Unregister(link);
-            link.Collection = null;
+            Attach(item);
+            Changed();
         }
     }
 

@@ -183,6 +183,17 @@ namespace DevExpress.XtraBars
                     ui.DisplayStyle = PaintStyle == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
             }
         }
+
+        /// <summary>Shows a checked state on a menu entry or a toolbar button.</summary>
+        internal static void ShowChecked(ToolStripItem ui, bool value)
+        {
+            ToolStripMenuItem menuItem = ui as ToolStripMenuItem;
+            if (menuItem != null)
+                menuItem.Checked = value;
+            ToolStripButton button = ui as ToolStripButton;
+            if (button != null)
+                button.Checked = value;
+        }
     }
 
     public partial class BarButtonItem : BarItem
@@ -225,12 +236,7 @@ namespace DevExpress.XtraBars
         internal override void ApplyTo(ToolStripItem ui)
         {
             base.ApplyTo(ui);
-            ToolStripMenuItem menuItem = ui as ToolStripMenuItem;
-            if (menuItem != null)
-                menuItem.Checked = down;
-            ToolStripButton button = ui as ToolStripButton;
-            if (button != null)
-                button.Checked = down;
+            ShowChecked(ui, down);
         }
     }
 
@@ -272,12 +278,7 @@ namespace DevExpress.XtraBars
         internal override void ApplyTo(ToolStripItem ui)
         {
             base.ApplyTo(ui);
-            ToolStripMenuItem menuItem = ui as ToolStripMenuItem;
-            if (menuItem != null)
-                menuItem.Checked = isChecked;
-            ToolStripButton button = ui as ToolStripButton;
-            if (button != null)
-                button.Checked = isChecked;
+            ShowChecked(ui, isChecked);
         }
     }
 

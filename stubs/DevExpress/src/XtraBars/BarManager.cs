@@ -447,7 +447,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class Bars : Collection<Bar>
+    public class Bars : OwnedCollection<Bar>
     {
         private readonly BarManager manager;
 
@@ -456,36 +456,23 @@ namespace DevExpress.XtraBars
             this.manager = manager;
         }
 
-        public void AddRange(Bar[] bars)
-        {
-            foreach (Bar bar in bars)
-                Add(bar);
-        }
-
-        protected override void InsertItem(int index, Bar item)
+        protected override void Attach(Bar item)
         {
             item.Manager = manager;
-            base.InsertItem(index, item);
-            manager.StructureChanged();
         }
 
-        protected override void RemoveItem(int index)
+        protected override void Detach(Bar item)
         {
-            this[index].Manager = null;
-            base.RemoveItem(index);
-            manager.StructureChanged();
+            item.Manager = null;
         }
 
-        protected override void ClearItems()
+        protected override void Changed()
         {
-            foreach (Bar bar in this)
-                bar.Manager = null;
-            base.ClearItems();
             manager.StructureChanged();
         }
     }
 
-    public class BarItems : Collection<BarItem>
+    public class BarItems : OwnedCollection<BarItem>
     {
         private readonly BarManager manager;
 
@@ -494,29 +481,14 @@ namespace DevExpress.XtraBars
             this.manager = manager;
         }
 
-        public void AddRange(BarItem[] items)
-        {
-            foreach (BarItem item in items)
-                Add(item);
-        }
-
-        protected override void InsertItem(int index, BarItem item)
+        protected override void Attach(BarItem item)
         {
             item.Manager = manager;
-            base.InsertItem(index, item);
         }
 
-        protected override void RemoveItem(int index)
+        protected override void Detach(BarItem item)
         {
-            this[index].Manager = null;
-            base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (BarItem item in this)
-                item.Manager = null;
-            base.ClearItems();
+            item.Manager = null;
         }
     }
 
@@ -525,12 +497,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Editors' repository items of the manager (kept, not used by the bars).</summary>
-    public class RepositoryItemCollection : Collection<object>
+    public class RepositoryItemCollection : OwnedCollection<object>
     {
-        public void AddRange(object[] items)
-        {
-            foreach (object item in items)
-                Add(item);
-        }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress XtraBars Docking (own code written from the callers).
 using System;
-using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
@@ -79,22 +78,12 @@ namespace DevExpress.XtraBars.Docking
         }
     }
 
-    public class AutoHideContainerCollection : Collection<AutoHideContainer>
+    public class AutoHideContainerCollection : OwnedCollection<AutoHideContainer>
     {
-        public void AddRange(AutoHideContainer[] containers)
-        {
-            foreach (AutoHideContainer container in containers)
-                Add(container);
-        }
     }
 
-    public class DockPanelCollection : Collection<DockPanel>
+    public class DockPanelCollection : OwnedCollection<DockPanel>
     {
-        public void AddRange(DockPanel[] panels)
-        {
-            foreach (DockPanel panel in panels)
-                Add(panel);
-        }
     }
 
     public class DockPanelOptions

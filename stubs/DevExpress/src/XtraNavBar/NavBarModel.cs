@@ -1,6 +1,5 @@
 // Stand-in for DevExpress XtraNavBar (own code written from the callers).
 using System;
-using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -156,7 +155,7 @@ namespace DevExpress.XtraNavBar
     {
     }
 
-    public class NavGroupCollection : Collection<NavBarGroup>
+    public class NavGroupCollection : OwnedCollection<NavBarGroup>
     {
         private readonly NavBarControl navBar;
 
@@ -165,36 +164,23 @@ namespace DevExpress.XtraNavBar
             this.navBar = navBar;
         }
 
-        public void AddRange(NavBarGroup[] groups)
-        {
-            foreach (NavBarGroup group in groups)
-                Add(group);
-        }
-
-        protected override void InsertItem(int index, NavBarGroup item)
+        protected override void Attach(NavBarGroup item)
         {
             item.NavBar = navBar;
-            base.InsertItem(index, item);
-            navBar.LayoutChanged();
         }
 
-        protected override void RemoveItem(int index)
+        protected override void Detach(NavBarGroup item)
         {
-            this[index].NavBar = null;
-            base.RemoveItem(index);
-            navBar.LayoutChanged();
+            item.NavBar = null;
         }
 
-        protected override void ClearItems()
+        protected override void Changed()
         {
-            foreach (NavBarGroup group in this)
-                group.NavBar = null;
-            base.ClearItems();
             navBar.LayoutChanged();
         }
     }
 
-    public class NavItemCollection : Collection<NavBarItem>
+    public class NavItemCollection : OwnedCollection<NavBarItem>
     {
         private readonly NavBarControl navBar;
 
@@ -203,20 +189,13 @@ namespace DevExpress.XtraNavBar
             this.navBar = navBar;
         }
 
-        public void AddRange(NavBarItem[] items)
-        {
-            foreach (NavBarItem item in items)
-                Add(item);
-        }
-
-        protected override void InsertItem(int index, NavBarItem item)
+        protected override void Attach(NavBarItem item)
         {
             item.NavBar = navBar;
-            base.InsertItem(index, item);
         }
     }
 
-    public class NavLinkCollection : Collection<NavBarItemLink>
+    public class NavLinkCollection : OwnedCollection<NavBarItemLink>
     {
         private readonly NavBarGroup group;
 
@@ -225,21 +204,8 @@ namespace DevExpress.XtraNavBar
             this.group = group;
         }
 
-        public void AddRange(NavBarItemLink[] links)
+        protected override void Changed()
         {
-            foreach (NavBarItemLink link in links)
-                Add(link);
-        }
-
-        protected override void InsertItem(int index, NavBarItemLink item)
-        {
-            base.InsertItem(index, item);
-            group.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
             group.Changed();
         }
     }

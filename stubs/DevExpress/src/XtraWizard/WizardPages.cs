@@ -1,8 +1,8 @@
 // Stand-in for DevExpress XtraWizard (own code written from the callers).
 using System;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraWizard
 {
@@ -44,20 +44,6 @@ namespace DevExpress.XtraWizard
         {
             base.Visible = shown;
         }
-
-        /// <summary>Draws a page text at the top and one at the bottom of an exterior page.</summary>
-        internal void DrawTexts(Graphics graphics, string topText, string bottomText)
-        {
-            Rectangle area = ClientRectangle;
-            if (!string.IsNullOrEmpty(topText))
-            {
-                TextRenderer.DrawText(graphics, topText, Font, area, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Top | TextFormatFlags.Left);
-            }
-            if (!string.IsNullOrEmpty(bottomText))
-            {
-                TextRenderer.DrawText(graphics, bottomText, Font, area, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Bottom | TextFormatFlags.Left);
-            }
-        }
     }
 
     public class WizardPage : BaseWizardPage
@@ -76,91 +62,76 @@ namespace DevExpress.XtraWizard
         }
     }
 
-    public class WelcomeWizardPage : BaseWizardPage
+    /// <summary>The welcome or completion page: white, with a page text at the top and the proceed text at the bottom.</summary>
+    public abstract class ExteriorWizardPage : BaseWizardPage
     {
-        private string introductionText;
+        private string topText;
         private string proceedText;
 
-        public WelcomeWizardPage()
+        protected ExteriorWizardPage()
         {
             BackColor = Color.White;
         }
 
+        public string ProceedText
+        {
+            get { return proceedText; }
+            set
+            {
+                proceedText = value;
+                Invalidate();
+            }
+        }
+
+        internal string TopText
+        {
+            get { return topText; }
+            set
+            {
+                topText = value;
+                Invalidate();
+            }
+        }
+
+        internal override bool IsExterior
+        {
+            get { return true; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle area = ClientRectangle;
+            if (!string.IsNullOrEmpty(topText))
+            {
+                TextRenderer.DrawText(e.Graphics, topText, Font, area, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Top | TextFormatFlags.Left);
+            }
+            if (!string.IsNullOrEmpty(proceedText))
+            {
+                TextRenderer.DrawText(e.Graphics, proceedText, Font, area, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Bottom | TextFormatFlags.Left);
+            }
+        }
+    }
+
+    public class WelcomeWizardPage : ExteriorWizardPage
+    {
         public string IntroductionText
         {
-            get { return introductionText; }
-            set
-            {
-                introductionText = value;
-                Invalidate();
-            }
-        }
-
-        public string ProceedText
-        {
-            get { return proceedText; }
-            set
-            {
-                proceedText = value;
-                Invalidate();
-            }
-        }
-
-        internal override bool IsExterior
-        {
-            get { return true; }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            DrawTexts(e.Graphics, introductionText, proceedText);
+            get { return TopText; }
+            set { TopText = value; }
         }
     }
 
-    public class CompletionWizardPage : BaseWizardPage
+    public class CompletionWizardPage : ExteriorWizardPage
     {
-        private string finishText;
-        private string proceedText;
-
-        public CompletionWizardPage()
-        {
-            BackColor = Color.White;
-        }
-
         public string FinishText
         {
-            get { return finishText; }
-            set
-            {
-                finishText = value;
-                Invalidate();
-            }
-        }
-
-        public string ProceedText
-        {
-            get { return proceedText; }
-            set
-            {
-                proceedText = value;
-                Invalidate();
-            }
-        }
-
-        internal override bool IsExterior
-        {
-            get { return true; }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            DrawTexts(e.Graphics, finishText, proceedText);
+            get { return TopText; }
+            set { TopText = value; }
         }
     }
 
-    public class WizardPageCollection : Collection<BaseWizardPage>
+    public class WizardPageCollection : OwnedCollection<BaseWizardPage>
     {
         private readonly WizardControl wizard;
 
@@ -169,15 +140,8 @@ namespace DevExpress.XtraWizard
             this.wizard = wizard;
         }
 
-        public void AddRange(BaseWizardPage[] pages)
+        protected override void Attach(BaseWizardPage item)
         {
-            foreach (BaseWizardPage page in pages)
-                Add(page);
-        }
-
-        protected override void InsertItem(int index, BaseWizardPage item)
-        {
-            base.InsertItem(index, item);
             wizard.PagesChanged(item);
         }
     }
