@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml;
+using FenlaLia.AtemschutzVerwaltung.v1.Infrastructure;
 using FenlaLia.AtemschutzVerwaltung.v1.Startup;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
@@ -58,37 +58,14 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
         /// <summary>Reads the settings file again.</summary>
         public static void Load()
         {
-            values = new Dictionary<string, string>();
-            if (!File.Exists(FileName))
-            {
-                return;
-            }
-            XmlDocument document = new XmlDocument();
-            document.Load(FileName);
-            foreach (XmlElement element in document.DocumentElement.ChildNodes)
-            {
-                values[element.GetAttribute("name")] = element.GetAttribute("value");
-            }
+            values = SettingsFile.Load(FileName);
         }
 
         public static bool Save(ErrorDisplayMode mode)
         {
             try
             {
-                XmlDocument document = new XmlDocument();
-                XmlElement root = document.CreateElement("Einstellungen");
-                document.AppendChild(root);
-                foreach (KeyValuePair<string, string> pair in Values)
-                {
-                    if (pair.Value != null)
-                    {
-                        XmlElement element = document.CreateElement("Einstellung");
-                        element.SetAttribute("name", pair.Key);
-                        element.SetAttribute("value", pair.Value);
-                        root.AppendChild(element);
-                    }
-                }
-                document.Save(FileName);
+                SettingsFile.Save(FileName, Values);
                 return true;
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Xml;
 using FenlaLia.AtemschutzVerwaltung.v1.Infrastructure;
 
 namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
@@ -11,24 +10,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
     /// </summary>
     internal class InternetSettings
     {
-        private readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        private readonly Dictionary<string, string> values = SettingsFile.Load(FileName);
 
         private static string FileName
         {
             get { return Path.Combine(SystemEx.GetDataDirectory(), "Internet.xml"); }
-        }
-
-        public InternetSettings()
-        {
-            if (File.Exists(FileName))
-            {
-                XmlDocument document = new XmlDocument();
-                document.Load(FileName);
-                foreach (XmlElement element in document.DocumentElement.ChildNodes)
-                {
-                    values[element.GetAttribute("name")] = element.GetAttribute("value");
-                }
-            }
         }
 
         /// <summary>Whether the program may use the internet (on unless set to False).</summary>
@@ -58,17 +44,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
 
         public void Save()
         {
-            XmlDocument document = new XmlDocument();
-            XmlElement root = document.CreateElement("Einstellungen");
-            document.AppendChild(root);
-            foreach (KeyValuePair<string, string> pair in values)
-            {
-                XmlElement element = document.CreateElement("Einstellung");
-                element.SetAttribute("name", pair.Key);
-                element.SetAttribute("value", pair.Value);
-                root.AppendChild(element);
-            }
-            document.Save(FileName);
+            SettingsFile.Save(FileName, values);
         }
     }
 }

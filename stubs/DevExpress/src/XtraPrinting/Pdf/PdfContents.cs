@@ -77,6 +77,7 @@ namespace DevExpress.XtraPrinting.Export.Pdf
             Op(N(x) + " " + N(y) + " " + N(width) + " " + N(height) + " re");
         }
 
+        // Called after the path is painted: a PDF path ends with its painting operator, so nothing is left to write.
         public void ClosePath() { }
 
         public void Stroke() { Op("S"); }
