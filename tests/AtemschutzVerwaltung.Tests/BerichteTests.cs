@@ -282,7 +282,7 @@ namespace AtemschutzVerwaltung.Tests
         {
             Daten();
             string seite = Seite(new TabUebung((int)uebung), "PrintExerciseReport", EventArgs.Empty).Single();
-            Assert.Matches("Übungsbericht.*Brandhaus.*Übungsplatz.*Kurt Lehrer.*Zug 'Nord'.*Anwesende.*Fit, Fiona.*Trupps.*Fit, Fiona.*Angriffstrupp.*300 bar.*10:00.*11:00", seite);
+            Assert.Matches("Übungsbericht.*Brandhaus.*Übungsplatz.*Kurt Lehrer.*Zug 'Nord'.*Anwesende.*Fit, Fiona.*Trupps.*Fit, Fiona.*Angriffstrupp \\| Chemieschutz \\| 300 bar.*10:00.*11:00", seite);
         }
 
         [Fact]

@@ -33,7 +33,9 @@ namespace AtemschutzVerwaltung.Tests
             }
 
             Assert.StartsWith("/OperatingSystemLog.asmx/AddOperatingSystemLogRow?", posted);
-            Assert.Equal("de-DE", HttpUtility.ParseQueryString(posted.Substring(posted.IndexOf('?') + 1))["culture"]);
+            var row = HttpUtility.ParseQueryString(posted.Substring(posted.IndexOf('?') + 1));
+            Assert.Equal("de-DE", row["culture"]);
+            Assert.Equal(typeof(FenlaLia.AtemschutzVerwaltung.v1.Init).Assembly.GetName().Version.ToString(3), row["appVersion"]);
             Assert.False(UpdateChecker.ShouldSendOperatingSytemInfo());
 
             Assert.False(UpdateChecker.SendOperatingSystemInfo());

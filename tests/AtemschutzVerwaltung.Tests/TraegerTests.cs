@@ -349,36 +349,6 @@ namespace AtemschutzVerwaltung.Tests
         }
 
         [Fact]
-        public void DeletingACarrierRemovesHimWithAllHisDataAndClosesThePage()
-        {
-            StartTests.CreateDatabaseWithAdministrator("pw");
-            int other = NewCarrier("Anders"), id = NewCarrier("Mustermann");
-            string[] tables = { "Traeger WHERE ID", "Belastungen WHERE Traeger", "G26 WHERE Traeger", "Lehrgaenge WHERE Traeger", "Funktionen WHERE Traeger",
-                "Anwesenheit WHERE TruppID", "Einsatz_Anwesenheit WHERE TraegerID", "TruppUebungMitglieder WHERE TraegerID", "TruppEinsatzMitglieder WHERE TraegerID" };
-            foreach (int t in new[] { other, id })
-            {
-                Sql("INSERT INTO Belastungen (Traeger, Datum, Bestanden) VALUES (" + t + ", '01.01.2020', 1)");
-                Sql("INSERT INTO G26 (Traeger, Datum, Bestanden, Naechste) VALUES (" + t + ", '01.01.2020', 1, '01.01.2023')");
-                Sql("INSERT INTO Lehrgaenge (Traeger, Bezeichnung, Datum) VALUES (" + t + ", 'CSA', '01.01.2020')");
-                Sql("INSERT INTO Funktionen (Traeger, Art) VALUES (" + t + ", 1)");
-                Sql("INSERT INTO Anwesenheit (ÜbungID, TruppID) VALUES (1, " + t + ")");
-                Sql("INSERT INTO Einsatz_Anwesenheit (EinsatzID, TraegerID) VALUES (1, " + t + ")");
-                Sql("INSERT INTO TruppUebungMitglieder (Trupp, TraegerID) VALUES (1, " + t + ")");
-                Sql("INSERT INTO TruppEinsatzMitglieder (Trupp, TraegerID) VALUES (1, " + t + ")");
-            }
-            var page = new TabTraeger(id);
-            page.Show();
-            Answering(() => Click(page, "DeleteCarrier"), No);
-            Assert.All(tables, t => Assert.Equal(1, Count(t + " = " + id)));
-            Assert.False(page.IsDisposed);
-
-            Answering(() => Click(page, "DeleteCarrier"), Yes);
-            Assert.All(tables, t => Assert.Equal(0, Count(t + " = " + id)));
-            Assert.All(tables, t => Assert.Equal(1, Count(t + " = " + other)));
-            Assert.True(page.IsDisposed);
-        }
-
-        [Fact]
         public void PrintingAChosenYearReachesTheReportAndCancelPrintsNothing()
         {
             StartTests.CreateDatabaseWithAdministrator("pw");

@@ -3,5 +3,4 @@ using System.Runtime.CompilerServices;
 
 [assembly: AssemblyTitle("Atemschutzverwaltung")]
 [assembly: AssemblyProduct("Atemschutzverwaltung")]
-[assembly: AssemblyVersion("4.0.*")]
 [assembly: InternalsVisibleTo("AtemschutzVerwaltung.Tests, PublicKey=002400000480000094000000060200000024000052534131000400000100010001b2ad6a735449a5aa87268c94734e3abd1f89df095a0b001ac263b41bdee0c5d7ecedcb928a6cce9071cef041d3401f502ba10a9f10949ef9faaa7555c1b5cb3190ce708726969e495224dbe8b47c88d8021a3a2c432fce0ca922bfcf454f11b68e7281abdbc52cadbe8f72f37ffb060f52e3bfc0793f9c4c66e51fb00e2083")]

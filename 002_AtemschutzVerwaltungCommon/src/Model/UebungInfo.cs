@@ -104,19 +104,19 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
                         switch (aus)
                         {
                             case 1:
-                                thm.Ausruestung = "Hitzeschutzanzug";
+                                thm.Ausruestung = "Pressluftatmer";
                                 break;
                             case 2:
-                                thm.Ausruestung = "Chemikalienschutzanzug Typ 3";
+                                thm.Ausruestung = "Filtergerät";
                                 break;
                             case 3:
-                                thm.Ausruestung = "Chemikalienschutzanzug Typ 1A";
+                                thm.Ausruestung = "Chemieschutz";
                                 break;
                             case 4:
-                                thm.Ausruestung = "Chemikalienschutzanzug eigener Standard";
+                                thm.Ausruestung = "Kreislaufgerät";
                                 break;
                             default:
-                                thm.Ausruestung = "Zivilkleidung";
+                                thm.Ausruestung = "Keines";
                                 break;
                         }
 
@@ -138,7 +138,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
                                 break;
                         }
 
-                        thm.Ausruestung = string.Format("{0}, {1}", thm.Ausruestung, maskenText);
+                        if (maskenText != string.Empty) thm.Ausruestung = string.Format("{0}, {1}", thm.Ausruestung, maskenText);
                         thm.ZeitEin = reader.IsDBNull(4) ? null : (DateTime?)reader.GetDateTime(4);
                         thm.ZeitAus = reader.IsDBNull(5) ? null : (DateTime?)reader.GetDateTime(5);
                         thm.Vorname = reader.GetString(6);

@@ -185,27 +185,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             }
         }
 
-        private void DeleteCarrier(object sender, EventArgs e)
-        {
-            try
-            {
-                if (!Globals.Frage(string.Concat("Soll der Geräteträger ", this.Text, " mit allen seinen Daten gelöscht werden?"))) return;
-
-                foreach (string table in new[] { "Belastungen WHERE Traeger", "G26 WHERE Traeger", "Lehrgaenge WHERE Traeger", "Funktionen WHERE Traeger",
-                    "Anwesenheit WHERE TruppID", "Einsatz_Anwesenheit WHERE TraegerID", "TruppUebungMitglieder WHERE TraegerID", "TruppEinsatzMitglieder WHERE TraegerID", "Traeger WHERE ID" })
-                {
-                    Globals.WHO.ExecuteNonQuery(string.Concat("DELETE FROM ", table, "=", traegerId.ToString(), ";"));
-                }
-                SaveChangesRunner.Run();
-                Close();
-            }
-            catch (Exception ex)
-            {
-                ErrorManager.LastError(ex, this, sender, e);
-                throw;
-            }
-        }
-
         private void HandleEmptyAction(object sender, EventArgs e)
         {
             try

@@ -162,7 +162,11 @@ namespace DevExpress.XtraBars.Docking
             set
             {
                 visibility = value;
-                ApplyState();
+                AutoHideContainer container = Parent as AutoHideContainer;
+                if (value == DockVisibility.AutoHide && container != null && slidOut)
+                    container.Collapse();
+                else
+                    ApplyState();
             }
         }
 

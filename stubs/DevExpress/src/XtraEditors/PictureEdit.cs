@@ -40,10 +40,18 @@ namespace DevExpress.XtraEditors
                 dialog.Filter = "Bilder|*.bmp;*.gif;*.jpg;*.jpeg;*.png|Alle Dateien|*.*";
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
-                using (Stream stream = File.OpenRead(dialog.FileName))
-                using (Image image = Image.FromStream(stream))
+                try
                 {
-                    Image = new Bitmap(image);
+                    using (Stream stream = File.OpenRead(dialog.FileName))
+                    using (Image image = Image.FromStream(stream))
+                    {
+                        Image = new Bitmap(image);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show("Das Bild konnte nicht geladen werden: " + ex.Message);
+                    return;
                 }
             }
             OnEditValueChanged();

@@ -43,7 +43,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             this.photoLabel = new System.Windows.Forms.Label();
             this.mainButton = new System.Windows.Forms.Button();
             this.historyButton = new System.Windows.Forms.Button();
-            this.deleteButton = new System.Windows.Forms.Button();
             this.leftPanel = new System.Windows.Forms.Panel();
             this.submitButton = new System.Windows.Forms.Button();
             this.containerPanel = new System.Windows.Forms.Panel();
@@ -480,16 +479,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             this.historyButton.Text = "Mitgliedschaft bearbeiten";
             this.historyButton.Click += new System.EventHandler(this.EditBasicCourses);
             // 
-            // deleteButton
-            // 
-            this.deleteButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.deleteButton.Location = new System.Drawing.Point(224, 392);
-            this.deleteButton.Name = "deleteButton";
-            this.deleteButton.Size = new System.Drawing.Size(208, 23);
-            this.deleteButton.TabIndex = 33;
-            this.deleteButton.Text = "Träger löschen";
-            this.deleteButton.Click += new System.EventHandler(this.DeleteCarrier);
-            // 
             // leftPanel
             // 
             this.leftPanel.BackColor = System.Drawing.Color.FromArgb(200, 230, 230, 250);
@@ -519,7 +508,6 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             this.leftPanel.Controls.Add(this.photoLabel);
             this.leftPanel.Controls.Add(this.mainButton);
             this.leftPanel.Controls.Add(this.historyButton);
-            this.leftPanel.Controls.Add(this.deleteButton);
             this.leftPanel.Location = new System.Drawing.Point(184, 56);
             this.leftPanel.Name = "leftPanel";
             this.leftPanel.Size = new System.Drawing.Size(440, 424);
@@ -1366,6 +1354,5 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 
         #endregion
 
-        private System.Windows.Forms.Button deleteButton;
     }
 }

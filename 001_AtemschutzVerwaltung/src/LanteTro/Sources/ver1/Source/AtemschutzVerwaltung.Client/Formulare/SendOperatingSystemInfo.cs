@@ -39,7 +39,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 {
                     DialogResult result = MessageBox.Show( Singletons.ResourceTextLookup.GetString( 29971 ) );
                 }
-                this.Dispose();
+                this.Close();
 			}
 			catch (Exception ex)
 			{
