@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FenlaLia.AtemschutzVerwaltung.v1.Assistenten;
@@ -46,6 +47,23 @@ namespace AtemschutzVerwaltung.Tests
             return name;
         }
 
+        /// <summary>Runs the action as on a fresh install: in a data folder with no settings and no database.</summary>
+        internal static void FreshInstall(Action action)
+        {
+            string saved = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
+            DataBase.Refresh();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", saved);
+                DataBase.Refresh();
+            }
+        }
+
         [Fact]
         public void FirstRunCreatesTheDatabaseAndAnAdministratorWhoLogsInWithHisPasswordOnly()
         {
@@ -61,56 +79,94 @@ namespace AtemschutzVerwaltung.Tests
         [Fact]
         public void EvaluationCountsItsDaysFromTheFirstStartAndExpires()
         {
-            string slot = Guid.NewGuid().ToString("N");
-            AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
-            record.Check();
-            Assert.Equal(LicenseStatus.Valid, record.LicenseState);
-            Assert.True(record.IsEvaluation);
-            Assert.Equal(record.EvaluationDays, record.DaysLeft);
+            FreshInstall(() =>
+            {
+                string slot = Guid.NewGuid().ToString("N");
+                AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                record.Check();
+                Assert.Equal(LicenseStatus.Valid, record.LicenseState);
+                Assert.True(record.IsEvaluation);
+                Assert.Equal(record.EvaluationDays, record.DaysLeft);
 
-            record.CreatedOn = record.CreatedOn.AddDays(-10);
-            record.Save(record.EvaluationFile);
-            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
-            record.Check();
-            Assert.Equal(LicenseStatus.Valid, record.LicenseState);
-            Assert.Equal(record.EvaluationDays - 10, record.DaysLeft);
+                record.CreatedOn = record.CreatedOn.AddDays(-10);
+                record.Save(record.EvaluationFile);
+                record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                record.Check();
+                Assert.Equal(LicenseStatus.Valid, record.LicenseState);
+                Assert.Equal(record.EvaluationDays - 10, record.DaysLeft);
 
-            record.CreatedOn = record.CreatedOn.AddDays(-record.EvaluationDays);
-            record.Save(record.EvaluationFile);
-            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
-            record.Check();
-            Assert.Equal(LicenseStatus.EvaluationExpired, record.LicenseState);
-            Assert.Equal(0, record.DaysLeft);
+                record.CreatedOn = record.CreatedOn.AddDays(-record.EvaluationDays);
+                record.Save(record.EvaluationFile);
+                record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                record.Check();
+                Assert.Equal(LicenseStatus.EvaluationExpired, record.LicenseState);
+                Assert.Equal(0, record.DaysLeft);
+            });
         }
 
         [Fact]
         public void ChangedEvaluationRecordsTurnedBackClocksAndLicenceFilesAreRefused()
         {
-            string slot = Guid.NewGuid().ToString("N");
-            AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
-            record.Check();
-            byte[] data = File.ReadAllBytes(record.EvaluationFile);
-            data[data.Length / 2] ^= 0x40;
-            File.WriteAllBytes(record.EvaluationFile, data);
-            AssemblyRecord changed = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
-            changed.Check();
-            Assert.Equal(LicenseStatus.Invalid, changed.LicenseState);
+            FreshInstall(() =>
+            {
+                string slot = Guid.NewGuid().ToString("N");
+                AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                record.Check();
+                byte[] data = File.ReadAllBytes(record.EvaluationFile);
+                data[data.Length / 2] ^= 0x40;
+                File.WriteAllBytes(record.EvaluationFile, data);
+                AssemblyRecord changed = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                changed.Check();
+                Assert.Equal(LicenseStatus.Invalid, changed.LicenseState);
 
-            slot = Guid.NewGuid().ToString("N");
-            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
-            record.Check();
-            record.lastWriteTime = DateTime.UtcNow.AddDays(5);
-            record.Save(record.EvaluationFile);
-            record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                slot = Guid.NewGuid().ToString("N");
+                record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                record.Check();
+                record.lastWriteTime = DateTime.UtcNow.AddDays(5);
+                record.Save(record.EvaluationFile);
+                record = new AssemblyRecord(OptionSet002.Fourth, slot, "Atemschutzverwaltung");
+                record.Check();
+                Assert.Equal(LicenseStatus.EvaluationExpired, record.LicenseState);
+
+                string licence = Path.GetTempFileName();
+                record.Kind = Mode.Full;
+                record.Save(licence);
+                AssemblyRecord full = new AssemblyRecord(OptionSet002.Second, licence, "Atemschutzverwaltung");
+                full.Check();
+                Assert.Equal(LicenseStatus.Invalid, full.LicenseState);
+            });
+        }
+
+        [Fact]
+        public void RemovedEvaluationRecordOfAnInstallWithDataCountsAsExpired()
+        {
+            CreateDatabaseWithAdministrator("pw");
+            AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, Guid.NewGuid().ToString("N"), "Atemschutzverwaltung");
             record.Check();
             Assert.Equal(LicenseStatus.EvaluationExpired, record.LicenseState);
+            Assert.False(File.Exists(record.EvaluationFile));
+            Assert.Equal("Die Testversion ist abgelaufen.", record.GetException(record.LicenseState).Message);
+        }
 
-            string licence = Path.GetTempFileName();
-            record.Kind = Mode.Full;
-            record.Save(licence);
-            AssemblyRecord full = new AssemblyRecord(OptionSet002.Second, licence, "Atemschutzverwaltung");
-            full.Check();
-            Assert.Equal(LicenseStatus.Invalid, full.LicenseState);
+        [Fact]
+        public void LicenceImportRefusesAFileThatDoesNotCheckAndTheEvaluationGoesOn()
+        {
+            FreshInstall(() =>
+            {
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, "keine Lizenz");
+                using (LizenzImport import = new LizenzImport())
+                {
+                    Field<TextBox>(import, "txtDatei").Text = file;
+                    string message = VerwaltungTests.Answering(() => Call(import, "btnOk_Click", null, EventArgs.Empty), VerwaltungTests.Ok).Single();
+                    Assert.Equal("Die Lizenzdatei wurde nicht übernommen: Die Lizenzdatei ist ungültig oder beschädigt.", message);
+                    Assert.NotEqual(DialogResult.OK, import.DialogResult);
+                }
+                Assert.False(File.Exists(FenlaLia.AtemschutzVerwaltung.v1.Startup.PathManager.PfadFullLicense));
+                AssemblyRecord evaluation = new AssemblyRecord(OptionSet002.Fourth, "1", "Atemschutzverwaltung");
+                evaluation.Check();
+                Assert.Equal(LicenseStatus.Valid, evaluation.LicenseState);
+            });
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace AtemschutzVerwaltung.Tests
         /// Runs the action while a timer answers the modal windows it opens, in order, as the user would;
         /// returns the texts of the windows (message boxes: their message). Fails if a window was left unanswered.
         /// </summary>
-        static List<string> Answering(Action action, params Action<Form>[] answers)
+        internal static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var pending = new Queue<Action<Form>>(answers);
             var seen = new HashSet<Form>();
@@ -66,7 +66,7 @@ namespace AtemschutzVerwaltung.Tests
             return texts;
         }
 
-        static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK, Yes = f => f.DialogResult = DialogResult.Yes;
+        internal static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK, Yes = f => f.DialogResult = DialogResult.Yes;
 
         /// <summary>Types a file name into Mono's open-file dialog and presses its open button.</summary>
         static Action<Form> Choose(string file)
@@ -296,24 +296,27 @@ namespace AtemschutzVerwaltung.Tests
         [Fact]
         public void AboutBoxShowsVersionAndTheEvaluationDaysLeft()
         {
-            AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, "1", "AtemschutzVerwaltung");
-            record.Check();
-            int tage = record.DaysLeft;
-            record.CreatedOn = record.CreatedOn.AddDays(-3);
-            record.Save(record.EvaluationFile);
-            try
+            StartTests.FreshInstall(() =>
             {
-                using (var form = new Info())
-                {
-                    Assert.Equal(" Testversion\r\nnoch " + (tage - 3) + " von " + record.EvaluationDays + " Tagen", F<Label>(form, "lblInfoKunde").Text);
-                    Assert.Equal(new FenlaLia.AtemschutzVerwaltung.v1.Startup.AppVersion(typeof(Info).Assembly.GetName().Version).ToString(), F<Label>(form, "lblInfoVers").Text);
-                }
-            }
-            finally
-            {
-                record.CreatedOn = record.CreatedOn.AddDays(3);
+                AssemblyRecord record = new AssemblyRecord(OptionSet002.Fourth, "1", "AtemschutzVerwaltung");
+                record.Check();
+                int tage = record.DaysLeft;
+                record.CreatedOn = record.CreatedOn.AddDays(-3);
                 record.Save(record.EvaluationFile);
-            }
+                try
+                {
+                    using (var form = new Info())
+                    {
+                        Assert.Equal(" Testversion\r\nnoch " + (tage - 3) + " von " + record.EvaluationDays + " Tagen", F<Label>(form, "lblInfoKunde").Text);
+                        Assert.Equal(new FenlaLia.AtemschutzVerwaltung.v1.Startup.AppVersion(typeof(Info).Assembly.GetName().Version).ToString(), F<Label>(form, "lblInfoVers").Text);
+                    }
+                }
+                finally
+                {
+                    record.CreatedOn = record.CreatedOn.AddDays(3);
+                    record.Save(record.EvaluationFile);
+                }
+            });
         }
     }
 }

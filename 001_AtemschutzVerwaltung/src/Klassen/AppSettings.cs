@@ -14,7 +14,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
     {
         private static Dictionary<string, string> values;
 
-        private static string FileName
+        internal static string FileName
         {
             get { return Path.Combine(PathManager.DataPath, "Einstellungen.xml"); }
         }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
+using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
 using FenlaLia.AtemschutzVerwaltung.v1.Startup;
 
 namespace Singletons
@@ -178,6 +179,11 @@ namespace Singletons
                     return LicenseStatus.Invalid;
                 }
             }
+            else if (File.Exists(AppSettings.FileName) || DataBase.Exists())
+            {
+                // the program has data, so this is no fresh install: the record was removed
+                return LicenseStatus.EvaluationExpired;
+            }
             else
             {
                 Flags = FieldFlags.HasEncodedText | FieldFlags.HasCreatedOn | FieldFlags.HasAssemblyIdentity | FieldFlags.HasInt64Tail | FieldFlags.HasChecksum;
@@ -263,9 +269,15 @@ namespace Singletons
             }
         }
 
+        /// <summary>The reason of a licence state other than Valid, in the user's words; the check's own error is its inner exception.</summary>
         public Exception GetException(LicenseStatus status)
         {
-            return status == LicenseState ? failure : null;
+            if (status != LicenseState || status == LicenseStatus.Valid)
+            {
+                return null;
+            }
+            return new Exception(status == LicenseStatus.EvaluationExpired ? "Die Testversion ist abgelaufen."
+                : status == LicenseStatus.Expired ? "Die Lizenz ist abgelaufen." : "Die Lizenzdatei ist ungültig oder beschädigt.", failure);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Singletons
     /// <summary>
     /// The program's error reporting. Every method's catch block hands its exception and local values here and
     /// rethrows; the values go with the exception. An exception that nobody catches is written to the error log
-    /// and announced once through <see cref="LogWritten"/> (Init shows the crash dialog).
+    /// and announced once through <see cref="LogWritten"/> (Init shows the crash dialog); then the program ends.
     /// </summary>
     internal static class ExceptionReporter
     {
@@ -62,6 +62,8 @@ namespace Singletons
             catch
             {
             }
+            // the crash dialog says that the program ends
+            Environment.Exit(1);
         }
 
         /// <summary>Attaches the local values of the failing method to the exception (the innermost frame's). Never throws.</summary>
