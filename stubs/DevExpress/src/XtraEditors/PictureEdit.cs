@@ -48,9 +48,9 @@ namespace DevExpress.XtraEditors
                         Image = new Bitmap(image);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    XtraMessageBox.Show("Das Bild konnte nicht geladen werden: " + ex.Message);
+                    XtraMessageBox.Show("Die Datei konnte nicht als Bild geladen werden.");
                     return;
                 }
             }
