@@ -293,12 +293,16 @@ namespace AtemschutzVerwaltung.Tests
             Assert.Matches("Einsatzort: Hauptstraße 1.*Einsatzbericht.*Zimmerbrand.*Wehrführer.*Feuer gelöscht.*Anwesende Einsatzkräfte.*Otto Ohne.*Wassertrupp.*280 bar.*Fiona Fit", seite);
         }
 
+        /// <summary>The toolbar and menu entries that show a bar item.</summary>
+        static IEnumerable<ToolStripItem> Ui(DevExpress.XtraBars.BarItem item)
+        {
+            return (IEnumerable<ToolStripItem>)typeof(DevExpress.XtraBars.BarItem).GetField("uiItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+        }
+
         /// <summary>Clicks the preview toolbar's button of a command, as the user does.</summary>
         static void Klick(PrintPreviewFormEx form, PrintingSystemCommand command)
         {
-            var item = form.PrintBarManager.GetBarItemByCommand(command);
-            var ui = (IEnumerable<ToolStripItem>)typeof(DevExpress.XtraBars.BarItem).GetField("uiItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
-            ui.OfType<ToolStripButton>().First().PerformClick();
+            Ui(form.PrintBarManager.GetBarItemByCommand(command)).OfType<ToolStripButton>().First().PerformClick();
         }
 
         [Fact]
@@ -325,6 +329,40 @@ namespace AtemschutzVerwaltung.Tests
                 Assert.True(control.Zoom > zoom);
                 Klick(form, PrintingSystemCommand.ZoomOut);
                 Assert.Equal(zoom, control.Zoom);
+            });
+        }
+
+        [Fact]
+        public void StrukturDerVorschauSchaltetDieDokumentstrukturEinUndAus()
+        {
+            Daten();
+            Hauptfenster("PrintUnfitReports", form =>
+            {
+                var struktur = (DevExpress.XtraBars.BarButtonItem)form.PrintBarManager.GetBarItemByCommand(PrintingSystemCommand.DocumentMap);
+                Klick(form, PrintingSystemCommand.DocumentMap);
+                Assert.True(form.PrintControl.DocumentMapVisible);
+                Assert.True(struktur.Down);
+                Klick(form, PrintingSystemCommand.DocumentMap);
+                Assert.False(form.PrintControl.DocumentMapVisible);
+                Assert.False(struktur.Down);
+            });
+        }
+
+        [Fact]
+        public void InDieZoomboxGetippterZoomGiltMitReturnUndAnderesLaesstIhn()
+        {
+            Daten();
+            Hauptfenster("PrintUnfitReports", form =>
+            {
+                var box = Ui(form.PrintBarManager.ZoomItem).OfType<ToolStripTextBox>().Single();
+                var taste = typeof(ToolStripControlHost).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                box.Text = "50";
+                taste.Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Equal(0.5f, form.PrintControl.Zoom);
+                box.Text = "fünfzig";
+                taste.Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Equal(0.5f, form.PrintControl.Zoom);
+                Assert.Equal("50%", box.Text);
             });
         }
 

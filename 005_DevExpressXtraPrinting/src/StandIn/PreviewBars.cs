@@ -12,6 +12,11 @@ namespace DevExpress.XtraPrinting.Preview
     {
         PrintControl printControl;
 
+        public ZoomBarEditItem()
+        {
+            HiddenEditor += delegate { ApplyText(); };
+        }
+
         public PrintControl PrintControl
         {
             get { return printControl; }
@@ -43,8 +48,7 @@ namespace DevExpress.XtraPrinting.Preview
             string text = Convert.ToString(EditValue, CultureInfo.CurrentCulture).Replace("%", "").Trim();
             if (printControl != null && float.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out percent) && percent > 0)
                 printControl.ExecCommand(PrintingSystemCommand.Zoom, new object[] { percent / 100f });
-            else
-                Init();
+            Init();
         }
     }
 }
@@ -78,6 +82,7 @@ namespace DevExpress.XtraPrinting.Preview.Native
             PrintPreviewBarItem headerFooter = Button(PrintingSystemCommand.EditPageHF, "Kopf-/Fußzeile", PreviewStringId.TB_TTip_EditPageHF);
             PrintPreviewBarItem handTool = Button(PrintingSystemCommand.HandTool, "Hand", PreviewStringId.TB_TTip_HandTool);
             PrintPreviewBarItem magnifier = Button(PrintingSystemCommand.PageMagnifier, "Lupe", PreviewStringId.TB_TTip_Magnifier);
+            documentMap.ButtonStyle = handTool.ButtonStyle = magnifier.ButtonStyle = BarButtonStyle.Check;
             PrintPreviewBarItem zoomOut = Button(PrintingSystemCommand.ZoomOut, "−", PreviewStringId.TB_TTip_ZoomOut);
             PrintPreviewBarItem zoomIn = Button(PrintingSystemCommand.ZoomIn, "+", PreviewStringId.TB_TTip_ZoomIn);
             PrintPreviewBarItem first = Button(PrintingSystemCommand.ShowFirstPage, "|◄", PreviewStringId.TB_TTip_FirstPage);

@@ -221,6 +221,9 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>Check: a click switches Down before the click is raised.</summary>
+        public BarButtonStyle ButtonStyle { get; set; }
+
         /// <summary>The popup shown by the drop-down arrow of the item's toolbar button.</summary>
         public PopupControl DropDownControl
         {
@@ -231,6 +234,13 @@ namespace DevExpress.XtraBars
                 if (Manager != null)
                     Manager.StructureChanged();
             }
+        }
+
+        protected override void OnClick(BarItemLink link)
+        {
+            if (ButtonStyle == BarButtonStyle.Check)
+                Down = !Down;
+            base.OnClick(link);
         }
 
         internal override void ApplyTo(ToolStripItem ui)
@@ -291,6 +301,9 @@ namespace DevExpress.XtraBars
         private object editValue;
         private int width = 100;
 
+        /// <summary>Raised when the user leaves the item's box or confirms it with Return.</summary>
+        public event ItemClickEventHandler HiddenEditor;
+
         /// <summary>The editor's repository item (kept; the stand-in shows a text box).</summary>
         public object Edit { get; set; }
 
@@ -335,6 +348,12 @@ namespace DevExpress.XtraBars
         {
             if (!Equals(editValue != null ? editValue.ToString() : string.Empty, text))
                 EditValue = text;
+        }
+
+        internal void HideEditor(BarItemLink link)
+        {
+            if (HiddenEditor != null)
+                HiddenEditor(this, new ItemClickEventArgs(this, link));
         }
     }
 

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress XtraBars (own code written from the callers).
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -74,6 +73,8 @@ namespace DevExpress.XtraBars
             {
                 ToolStripTextBox box = new ToolStripTextBox();
                 box.TextChanged += delegate { editItem.TextEdited(box.Text); };
+                box.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Return) editItem.HideEditor(link); };
+                box.Leave += delegate { editItem.HideEditor(link); };
                 return box;
             }
 
@@ -107,16 +108,16 @@ namespace DevExpress.XtraBars
                 Fill(split.DropDownItems, popupMenu.ItemLinks, manager, true);
                 split.DropDownOpening += delegate { Fill(split.DropDownItems, popupMenu.ItemLinks, manager, true); };
                 split.DropDownClosed += delegate { popupMenu.RaiseCloseUp(); };
+                // in the overflow menu the arrow raises neither DropDownOpening nor MouseDown
+                split.MouseUp += delegate(object sender, MouseEventArgs e) { if (split.IsOnOverflow && e.X >= split.ButtonBounds.Width) split.ShowDropDown(); };
             }
             else
             {
-                split.MouseDown += delegate(object sender, MouseEventArgs e)
+                // the arrow clicks the item as the main part does: its command shows the popup and takes the choice
+                split.MouseUp += delegate(object sender, MouseEventArgs e)
                 {
-                    PopupControl popup = button.DropDownControl;
-                    if (popup == null || split.Owner == null || e.X < split.ButtonBounds.Width)
-                        return;
-                    Rectangle bounds = split.Bounds;
-                    popup.ShowPopup(split.Owner.PointToScreen(new Point(bounds.Left, bounds.Bottom)));
+                    if (button.DropDownControl != null && e.X >= split.ButtonBounds.Width)
+                        button.PerformClick(link);
                 };
             }
             return split;

@@ -37,6 +37,12 @@ namespace DevExpress.XtraBars
         CaptionGlyph
     }
 
+    public enum BarButtonStyle
+    {
+        Default,
+        Check
+    }
+
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
