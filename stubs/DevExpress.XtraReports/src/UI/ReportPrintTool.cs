@@ -105,6 +105,8 @@ namespace DevExpress.XtraReports.UI
             printBarManager.Form = this;
             printBarManager.Initialize(printControl);
             printBarManager.EndInit();
+            // the export button's main part writes PDF, the only export format here
+            ((PrintPreviewBarCheckItem)printBarManager.GetBarItemByCommand(PrintingSystemCommand.ExportFilePdf)).Checked = true;
             printControl.BringToFront();
         }
 

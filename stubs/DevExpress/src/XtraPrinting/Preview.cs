@@ -68,7 +68,9 @@ namespace DevExpress.XtraPrinting.Preview
             if (dropDown == null)
             {
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
-                ToolStripControlHost host = new ToolStripControlHost(CreateContent()) { Margin = Padding.Empty, Padding = Padding.Empty };
+                Control content = CreateContent();
+                // the host keeps the content's size: Mono would size it to the content's preferred size, next to nothing for a panel
+                ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
                 dropDown.Items.Add(host);
                 dropDown.Closed += delegate { OnCloseUp(EventArgs.Empty); };
             }
