@@ -180,10 +180,19 @@ namespace DevExpress.XtraPrinting
             switch (command)
             {
                 case PrintingSystemCommand.Print:
-                    PrintDlg(owner);
-                    return true;
                 case PrintingSystemCommand.PrintDirect:
-                    Print();
+                    try
+                    {
+                        if (command == PrintingSystemCommand.Print)
+                            PrintDlg(owner);
+                        else
+                            Print();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(owner, string.Format(PreviewLocalizer.GetString(PreviewStringId.Msg_PrintError), ex.Message), document.Name,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     return true;
                 case PrintingSystemCommand.PageSetup:
                     PageSetup(owner);
@@ -284,9 +293,10 @@ namespace DevExpress.XtraPrinting
                     e.HasMorePages = false;
                     return;
                 }
-                e.Graphics.PageUnit = GraphicsUnit.Pixel;
-                e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX * e.Graphics.DpiX / 100f, -e.PageSettings.HardMarginY * e.Graphics.DpiY / 100f);
-                e.Graphics.ScaleTransform(e.Graphics.DpiX / GraphicsDpi.Document, e.Graphics.DpiY / GraphicsDpi.Document);
+                // in points: on a printer Mono draws text as if the page unit were points
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX * GraphicsDpi.Point / 100f, -e.PageSettings.HardMarginY * GraphicsDpi.Point / 100f);
+                e.Graphics.ScaleTransform(GraphicsDpi.Point / GraphicsDpi.Document, GraphicsDpi.Point / GraphicsDpi.Document);
                 document.Pages[index].Draw(new GdiGraphics(e.Graphics));
                 index++;
                 e.HasMorePages = index <= last;
