@@ -158,7 +158,7 @@ namespace AtemschutzVerwaltung.Tests
                 using (LizenzImport import = new LizenzImport())
                 {
                     Field<TextBox>(import, "txtDatei").Text = file;
-                    string message = VerwaltungTests.Answering(() => Call(import, "btnOk_Click", null, EventArgs.Empty), VerwaltungTests.Ok).Single();
+                    string message = TraegerTests.Answering(() => Call(import, "btnOk_Click", null, EventArgs.Empty), TraegerTests.Ok).Single();
                     Assert.Equal("Die Lizenzdatei wurde nicht übernommen: Die Lizenzdatei ist ungültig oder beschädigt.", message);
                     Assert.NotEqual(DialogResult.OK, import.DialogResult);
                 }

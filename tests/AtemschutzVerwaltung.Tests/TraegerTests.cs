@@ -67,7 +67,7 @@ namespace AtemschutzVerwaltung.Tests
         /// Runs the action while a timer answers the modal windows that it opens, in order, with the given answers
         /// (as the user would). Returns the texts of the message boxes shown; fails if a window was left unanswered.
         /// </summary>
-        static List<string> Answering(Action action, params Action<Form>[] answers)
+        internal static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var pending = new Queue<Action<Form>>(answers);
             var started = new HashSet<Form>();
@@ -112,7 +112,7 @@ namespace AtemschutzVerwaltung.Tests
             return field != null ? (string)field.GetValue(form) : form.Text;
         }
 
-        static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes, No = f => f.DialogResult = DialogResult.No, Ok = f => f.DialogResult = DialogResult.OK;
+        internal static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes, No = f => f.DialogResult = DialogResult.No, Ok = f => f.DialogResult = DialogResult.OK;
 
         [Fact]
         public void NewCarrierWizardSavesTheCarrierWithItsCourseAndLoadOnAnEmptyDatabase()

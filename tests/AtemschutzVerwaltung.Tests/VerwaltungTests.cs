@@ -12,6 +12,7 @@ using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
 using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
 using Singletons;
 using Xunit;
+using static AtemschutzVerwaltung.Tests.TraegerTests;
 
 namespace AtemschutzVerwaltung.Tests
 {
@@ -36,37 +37,7 @@ namespace AtemschutzVerwaltung.Tests
             return dir;
         }
 
-        /// <summary>
-        /// Runs the action while a timer answers the modal windows it opens, in order, as the user would;
-        /// returns the texts of the windows (message boxes: their message). Fails if a window was left unanswered.
-        /// </summary>
-        internal static List<string> Answering(Action action, params Action<Form>[] answers)
-        {
-            var pending = new Queue<Action<Form>>(answers);
-            var seen = new HashSet<Form>();
-            var texts = new List<string>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                    if (modal == null)
-                        return;
-                    seen.Add(modal);
-                    FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    texts.Add(message != null ? (string)message.GetValue(modal) : modal.Text);
-                    Action<Form> answer = pending.Count > 0 ? pending.Dequeue() : f => { texts.Add("unanswered"); f.Close(); };
-                    modal.BeginInvoke(new Action(() => answer(modal)));
-                };
-                timer.Start();
-                action();
-            }
-            Assert.Empty(pending);
-            Assert.DoesNotContain("unanswered", texts);
-            return texts;
-        }
-
-        internal static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK, Yes = f => f.DialogResult = DialogResult.Yes;
+        static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK, Yes = f => f.DialogResult = DialogResult.Yes;
 
         /// <summary>Types a file name into Mono's open-file dialog and presses its open button.</summary>
         static Action<Form> Choose(string file)
