@@ -188,23 +188,39 @@ namespace DevExpress.XtraReports.UI
             PageSettings.Margins = new Margins((int)Math.Round(m.Left * k), (int)Math.Round(m.Right * k), (int)Math.Round(m.Top * k), (int)Math.Round(m.Bottom * k));
         }
 
+        /// <summary>Each report whose pages the document shows is laid out anew with the new settings, in the same order.</summary>
         protected override void OnPageSettingsChanged()
         {
             base.OnPageSettingsChanged();
+            List<XtraReport> reports = new List<XtraReport>();
             foreach (Page page in Pages)
             {
-                if (!ReferenceEquals(page.NumberingGroup, report))
-                    return;
+                XtraReport source = page.NumberingGroup as XtraReport;
+                if (source != null && !reports.Contains(source))
+                    reports.Add(source);
             }
-            float k = report.Dpi / 100f;
+            List<Page> pages = new List<Page>();
+            foreach (XtraReport source in reports)
+            {
+                GivePageSettings(source);
+                source.CreateDocument();
+                pages.AddRange(source.Pages);
+            }
+            ClearContent();
+            Pages.AddRange(pages);
+        }
+
+        /// <summary>Sets paper, orientation and margins of the report (report units) from the page settings.</summary>
+        void GivePageSettings(XtraReport target)
+        {
+            float k = target.Dpi / 100f;
             Size paper = PageSettings.PaperSize;
-            report.Landscape = PageSettings.Landscape;
-            report.PaperKind = PageSettings.PaperKind;
-            report.PageWidth = (int)Math.Round((PageSettings.Landscape ? paper.Height : paper.Width) * k);
-            report.PageHeight = (int)Math.Round((PageSettings.Landscape ? paper.Width : paper.Height) * k);
+            target.Landscape = PageSettings.Landscape;
+            target.PaperKind = PageSettings.PaperKind;
+            target.PageWidth = (int)Math.Round((PageSettings.Landscape ? paper.Height : paper.Width) * k);
+            target.PageHeight = (int)Math.Round((PageSettings.Landscape ? paper.Width : paper.Height) * k);
             Margins m = PageSettings.Margins;
-            report.Margins = new Margins((int)Math.Round(m.Left * k), (int)Math.Round(m.Right * k), (int)Math.Round(m.Top * k), (int)Math.Round(m.Bottom * k));
-            report.CreateDocument();
+            target.Margins = new Margins((int)Math.Round(m.Left * k), (int)Math.Round(m.Right * k), (int)Math.Round(m.Top * k), (int)Math.Round(m.Bottom * k));
         }
 
         public override void ExportToPdf(Stream stream)

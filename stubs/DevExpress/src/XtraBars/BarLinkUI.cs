@@ -73,7 +73,7 @@ namespace DevExpress.XtraBars
             {
                 ToolStripTextBox box = new ToolStripTextBox();
                 box.TextChanged += delegate { editItem.TextEdited(box.Text); };
-                box.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Return) editItem.HideEditor(link); };
+                box.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab) editItem.HideEditor(link); };
                 box.Leave += delegate { editItem.HideEditor(link); };
                 return box;
             }

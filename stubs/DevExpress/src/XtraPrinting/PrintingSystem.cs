@@ -266,6 +266,13 @@ namespace DevExpress.XtraPrinting
             try
             {
                 pageSettings.CopyTo(printDocument.DefaultPageSettings);
+                // Mono hands CUPS the option landscape, whose filter turns every page after the first: send landscape as paper of that shape
+                PageSettings settings = printDocument.DefaultPageSettings;
+                if (settings.Landscape && Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    settings.PaperSize = new PaperSize(settings.PaperSize.PaperName, settings.PaperSize.Height, settings.PaperSize.Width);
+                    settings.Landscape = false;
+                }
             }
             catch (InvalidPrinterException)
             {
@@ -293,6 +300,8 @@ namespace DevExpress.XtraPrinting
                     e.HasMorePages = false;
                     return;
                 }
+                // Mono hands each page the same Graphics: start from no transform, not from the page before
+                e.Graphics.ResetTransform();
                 // in points: on a printer Mono draws text as if the page unit were points
                 e.Graphics.PageUnit = GraphicsUnit.Point;
                 e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX * GraphicsDpi.Point / 100f, -e.PageSettings.HardMarginY * GraphicsDpi.Point / 100f);
