@@ -229,6 +229,9 @@ namespace AtemschutzVerwaltung.Tests
                     Assert.Equal(new[] { "Anna Albers", "Bernd Becker", "Carl Claasen" }, Column(carriers, 2));
                     Tick(carriers, "Anna Albers");
                     Tick(carriers, "Bernd Becker");
+                    // listing all carriers keeps the choice made so far
+                    F<Button>(selection, "cmdSelectAll").PerformClick();
+                    Assert.Equal(new[] { "Anna Albers", "Bernd Becker" }, carriers.CheckedItems.Cast<ListViewItem>().Select(item => item.SubItems[2].Text));
                     F<Button>(selection, "cmdOK").PerformClick();
                 });
                 Assert.Equal(new[] { "Albers Anna", "Becker Bernd", "Claasen Carl" }, Column(participants, 1));

@@ -243,7 +243,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         private void cmdSelectAll_Click(object sender, System.EventArgs e)
         {
             System.Collections.Specialized.ListDictionary objLists = new System.Collections.Specialized.ListDictionary();
-            foreach (ListViewItem objItem in this.lvwAtemschutzTraeger.Items)
+            foreach (ListViewItem objItem in this.lvwAtemschutzTraeger.CheckedItems)
             {
                 objLists.Add(objItem.SubItems[1].Text, true);
             }
