@@ -29,19 +29,19 @@ namespace AtemschutzVerwaltung.Tests
         }
 
         /// <summary>Runs the first-run wizard's finish as the user fills it in; returns the new user's name.</summary>
-        internal static string CreateDatabaseWithAdministrator(string passwort)
+        internal static string CreateDatabaseWithAdministrator(string passwort, string feuerwehr = null, CancelEventArgs finish = null)
         {
             string name = "admin" + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (Ersteinrichtung wizard = new Ersteinrichtung())
             {
                 Field<RadioButton>(wizard, "radioButton1").Checked = true;
                 Field<DevExpress.XtraWizard.WizardPage>(wizard, "wpOptionen").Visible = true;
-                Field<TextBox>(wizard, "txt_adresse").Text = "Feuerwehr " + name;
+                Field<TextBox>(wizard, "txt_adresse").Text = feuerwehr ?? "Feuerwehr " + name;
                 Field<TextBox>(wizard, "txt_ort").Text = "Musterstadt";
                 Field<TextBox>(wizard, "txt_plz").Text = name;
                 Field<TextBox>(wizard, "txt_mail").Text = passwort;
                 Field<TextBox>(wizard, "txt_baujahr").Text = passwort;
-                Call(wizard, "btn_finish_Click", wizard, new CancelEventArgs());
+                Call(wizard, "btn_finish_Click", wizard, finish ?? new CancelEventArgs());
             }
             DataBase.Refresh();
             return name;
@@ -74,6 +74,12 @@ namespace AtemschutzVerwaltung.Tests
             Assert.True(Login.Authenticate(name, "Geheim1") > 0);
             Assert.Equal(0, Login.Authenticate(name, "geheim1"));
             Assert.Equal(0, Login.Authenticate("niemand", "Geheim1"));
+
+            // a database of that name exists already: the wizard stops at the error and adds no user to it
+            CancelEventArgs finish = new CancelEventArgs();
+            Assert.Single(UebungTests.Answering(() => CreateDatabaseWithAdministrator("Geheim2", "Feuerwehr " + name, finish)));
+            Assert.True(finish.Cancel);
+            Assert.Equal(new[] { name }, DataBase.Users.ToArray());
         }
 
         [Fact]

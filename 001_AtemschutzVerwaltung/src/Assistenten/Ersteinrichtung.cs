@@ -227,7 +227,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 string pfad = Path.Combine(env.AnwendungsPfad, dateiname);
 
                 if (!env.ErstelleDatenbank(pfad, ErrorDisplayMode.MessageBox))
+                {
                     e.Cancel = true;
+                    return;
+                }
 
                 env.DatenbankVerbinden();
                 env.SetzeStammdatenName(this.txt_adresse.Text);
@@ -258,7 +261,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 }
 
                 if (!env.DatenbankSpeichern(ErrorDisplayMode.MessageBox))
+                {
                     e.Cancel = true;
+                    return;
+                }
             }
 
             #endregion
