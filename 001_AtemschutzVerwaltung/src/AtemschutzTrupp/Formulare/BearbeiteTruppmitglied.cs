@@ -245,7 +245,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         private void Button_OK_Click(object sender, EventArgs e)
         {
             // Druck prüfen
-            if ((int)this.NumericUpDown_Druck.Value < 1)
+            if (this.NumericUpDown_Druck.Enabled && (int)this.NumericUpDown_Druck.Value < 1)
             {
                 MessageBox.Show(Singletons.ResourceTextLookup.GetString(20902));
                 this.NumericUpDown_Druck.Focus();
