@@ -87,7 +87,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 // current_version
                 // 
                 this.current_version.AutoSize = true;
-                this.current_version.Location = new System.Drawing.Point(104, 32);
+                this.current_version.Location = new System.Drawing.Point(104, 8);
                 this.current_version.Name = "current_version";
                 this.current_version.Size = new System.Drawing.Size(29, 16);
                 this.current_version.TabIndex = 3;
@@ -96,7 +96,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 // new_version
                 // 
                 this.new_version.AutoSize = true;
-                this.new_version.Location = new System.Drawing.Point(104, 48);
+                this.new_version.Location = new System.Drawing.Point(104, 32);
                 this.new_version.Name = "new_version";
                 this.new_version.Size = new System.Drawing.Size(29, 16);
                 this.new_version.TabIndex = 4;
@@ -191,6 +191,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 current_version.Text = currentVersion;
                 new_version.Text = newVersion;
                 _infoUrl = infoUrl;
+                version_url.Text = infoUrl;
                 info_text.Text = infoText;
 
                 System.Windows.Forms.DialogResult result = this.ShowDialog();
