@@ -101,8 +101,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                 if (!reader.IsDBNull(4))
                 {
                     datum = reader.GetDateTime(4).ToShortDateString() + ResourceTextLookup.GetString(1385) + reader.GetDateTime(4).ToShortTimeString();
-                    TimeSpan _dauer = reader.GetDateTime(5).Subtract(reader.GetDateTime(4));
-                    dauer = String.Format(ResourceTextLookup.GetString(48020), _dauer.TotalHours);
+                    if (!reader.IsDBNull(5))
+                    {
+                        TimeSpan _dauer = reader.GetDateTime(5).Subtract(reader.GetDateTime(4));
+                        dauer = String.Format(ResourceTextLookup.GetString(48020), _dauer.TotalHours);
+                    }
                 }
 
                 listViewTroops.Items.Add(new ListViewItem(new string[] {

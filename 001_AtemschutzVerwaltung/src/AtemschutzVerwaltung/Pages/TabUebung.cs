@@ -122,10 +122,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                 if (!reader.IsDBNull(4))
                 {
                     s3 = System.String.Concat(reader.GetDateTime(4).ToShortDateString(), ResourceTextLookup.GetString(1385), reader.GetDateTime(4).ToShortTimeString());
-                    DateTime t3 = reader.GetDateTime(5);
-                    TimeSpan t4 = t3.Subtract(reader.GetDateTime(4));
-                    double t5 = t4.TotalMinutes;
-                    s4 = System.String.Concat(t5.ToString(), ResourceTextLookup.GetString(36763));
+                    if (!reader.IsDBNull(5))
+                    {
+                        DateTime t3 = reader.GetDateTime(5);
+                        TimeSpan t4 = t3.Subtract(reader.GetDateTime(4));
+                        double t5 = t4.TotalMinutes;
+                        s4 = System.String.Concat(t5.ToString(), ResourceTextLookup.GetString(36763));
+                    }
                 }
                 System.Windows.Forms.ListView.ListViewItemCollection s6 = troopListView.Items;
                 string[] plistSubItems1 = new string[6];
