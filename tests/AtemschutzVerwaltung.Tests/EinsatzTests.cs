@@ -208,6 +208,9 @@ namespace AtemschutzVerwaltung.Tests
                 Assert.Equal("Bitte einen gültigen Beginn eingeben.", next("wpGrunddaten"));
                 begin.Value = end.Value.AddMinutes(1);
                 Assert.Equal("Der Beginn darf nicht nach dem Ende liegen.", next("wpGrunddaten"));
+                // over midnight: the end on the next day, at an earlier time of day
+                F<DateTimePicker>(wizard, "dtpEmpf").Value = end.Value.AddDays(1);
+                Assert.Null(next("wpGrunddaten"));
                 begin.Value = Alarm;
                 Assert.Null(next("wpGrunddaten"));
                 Assert.Equal("Bitte mindestens ein Mitglied auswählen.", next("wpFeststellung"));

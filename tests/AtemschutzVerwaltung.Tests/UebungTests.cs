@@ -309,10 +309,15 @@ namespace AtemschutzVerwaltung.Tests
                 Assert.Equal("Bitte die Aufgabe angeben!", next("wzpgBeschreibung"));
                 F<TextBox>(wizard, "tbBeschreibung").Text = "Aufgabe";
                 DateTimePicker begin = F<DateTimePicker>(wizard, "dtpUebung"), end = F<DateTimePicker>(wizard, "dtpeeinsatz");
-                begin.Value = DateTime.Today.AddDays(-4);
+                DateTimePicker beginDate = F<DateTimePicker>(wizard, "dtpuebungoo"), endDate = F<DateTimePicker>(wizard, "dtpeeinsatzoo");
+                beginDate.Value = DateTime.Today.AddDays(-4);
                 Assert.Equal("Bitte einen gültigen Beginn eingeben.", next("wzpgBeschreibung"));
+                beginDate.Value = endDate.Value;
                 begin.Value = end.Value.AddMinutes(1);
                 Assert.Equal("Der Beginn darf nicht nach dem Ende liegen.", next("wzpgBeschreibung"));
+                // over midnight: the end on the next day, at an earlier time of day
+                endDate.Value = endDate.Value.AddDays(1);
+                Assert.Null(next("wzpgBeschreibung"));
                 F<CheckBox>(wizard, "cbzeit").Checked = false;
                 Assert.Null(next("wzpgBeschreibung"));
                 Assert.Equal("Bitte mindestens ein Mitglied auswählen.", next("wzpgTruppmitglieder"));

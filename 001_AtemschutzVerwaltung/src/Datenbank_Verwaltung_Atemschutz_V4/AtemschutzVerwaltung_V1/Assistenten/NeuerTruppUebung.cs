@@ -550,14 +550,16 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                 }
                 if (cbzeit.Checked)
                 {
-                    if (dtpUebung.Value < ausgewaehlteUebung)
+                    DateTime beginnZeitpunkt = dtpuebungoo.Value.Date + dtpUebung.Value.TimeOfDay;
+                    DateTime endeZeitpunkt = dtpeeinsatzoo.Value.Date + dtpeeinsatz.Value.TimeOfDay;
+                    if (beginnZeitpunkt < ausgewaehlteUebung)
                     {
                         MessageBox.Show(ResourceTextLookup.GetString(1088));
                         dtpUebung.Focus();
                         e.Handled = true;
                         return;
                     }
-                    if (dtpUebung.Value > dtpeeinsatz.Value)
+                    if (beginnZeitpunkt > endeZeitpunkt)
                     {
                         MessageBox.Show(ResourceTextLookup.GetString(1189));
                         dtpeeinsatz.Focus();

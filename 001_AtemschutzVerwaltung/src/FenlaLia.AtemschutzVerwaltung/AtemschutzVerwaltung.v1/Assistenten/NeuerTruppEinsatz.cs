@@ -193,7 +193,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 
                 if (this.chkTempAuswahl.Checked)
                 {
-                    if (DateTime.Compare(this.dtpNeuesDatum.Value, this.dtpHeute) < 0)
+                    DateTime beginnZeitpunkt = this.dtpTemp.Value.Date + this.dtpNeuesDatum.Value.TimeOfDay;
+                    DateTime endeZeitpunkt = this.dtpEmpf.Value.Date + this.dtpControl.Value.TimeOfDay;
+                    if (DateTime.Compare(beginnZeitpunkt, this.dtpHeute) < 0)
                     {
                         DialogResult meldung = MessageBox.Show(ResourceTextLookup.GetString(1088));
 
@@ -203,7 +205,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
                         return;
                     }
 
-                    if (DateTime.Compare(this.dtpNeuesDatum.Value, this.dtpControl.Value) > 0)
+                    if (DateTime.Compare(beginnZeitpunkt, endeZeitpunkt) > 0)
                     {
                         DialogResult meldung = MessageBox.Show(ResourceTextLookup.GetString(1189));
 
