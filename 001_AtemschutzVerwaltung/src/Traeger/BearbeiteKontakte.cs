@@ -67,18 +67,35 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 
 		private void btnSpeichern_Click(object sender, EventArgs e)
 		{
-			Database.ExecuteNonQuery(@"DELETE FROM Funktionen WHERE Traeger = "+this.traegerId.ToString()+@";");
+			VistaDBTransaction transaction = null;
+			try
+			{
+			using( VistaDBCommand command = Database.GetCommand(@"DELETE FROM Funktionen WHERE Traeger = "+this.traegerId.ToString()+@";") )
+			{
+				transaction = command.Connection.BeginTransaction();
+				command.Transaction = transaction;
+				command.ExecuteNonQuery();
+			}
 			foreach( ListViewItem item in this.lvFunktionen.Items )
 			{
 				object[] werte = (object[])item.Tag;
 				using( VistaDBCommand command = Database.GetCommand(@"INSERT INTO Funktionen ( Traeger, Art, Aktiv, Bemerkung ) VALUES ( @traeger, @art, @aktiv, @bemerkung )") )
 				{
+					command.Transaction = transaction;
 					command.Parameters.Add(Database.CreateParameter(@"@traeger", this.traegerId));
 					command.Parameters.Add(Database.CreateParameter(@"@art", werte[0]));
 					command.Parameters.Add(Database.CreateParameter(@"@aktiv", werte[1]));
 					command.Parameters.Add(Database.CreateParameter(@"@bemerkung", item.SubItems[2].Text));
 					command.ExecuteNonQuery();
 				}
+			}
+			transaction.Commit();
+			}
+			catch
+			{
+				if( transaction != null )
+					transaction.Rollback();
+				throw;
 			}
 			this.DialogResult = DialogResult.OK;
 			this.Close();

@@ -28,6 +28,8 @@ namespace VistaDB.Provider
 
         public VistaDBConnection Connection { get; set; }
 
+        public VistaDBTransaction Transaction { get; set; }
+
         public VistaDBParameterCollection Parameters
         {
             get { return parameters; }
@@ -71,6 +73,8 @@ namespace VistaDB.Provider
         {
             SqliteCommand command = Connection.Inner.CreateCommand();
             command.CommandText = Translate(CommandText);
+            if (Transaction != null)
+                command.Transaction = Transaction.Inner;
             foreach (VistaDBParameter p in parameters.Items)
                 command.Parameters.Add(p.ToSqlite());
             return command;

@@ -36,6 +36,11 @@ namespace VistaDB.Provider
             Inner.Open();
         }
 
+        public VistaDBTransaction BeginTransaction()
+        {
+            return new VistaDBTransaction(Inner.BeginTransaction());
+        }
+
         public void Close()
         {
             Inner.Close();
