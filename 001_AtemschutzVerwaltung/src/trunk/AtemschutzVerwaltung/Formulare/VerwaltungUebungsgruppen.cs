@@ -537,8 +537,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                     uebungsgruppe,
                     ResourceTextLookup.GetString(10043)));
                 DB.Read();
+                Int32 anzahl = DB.GetInt32(0);
+                DB.Close();
 
-                if (DB.GetInt32(0) > 0)
+                if (anzahl > 0)
                 {
                     MessageBox.Show(ResourceTextLookup.GetString(58872));
                     this.AktualisiereListe();
@@ -591,6 +593,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 this.EingabeNameBearbeiten.Text = DB.GetString(0);
                 SortNr = DB.GetInt32(1);
                 this.EingabeSortNrBearbeiten.Text = SortNr.ToString();
+
+                // Datenbankobjekt schliessen ..
+                DB.Close();
 
                 this.Liste.Enabled = false;
                 this.Bearbeiten.Enabled = false;
