@@ -127,7 +127,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Database
                     reader = new VistaDBCommand("SELECT MAX(Id) FROM " + x).ExecuteReader();
                     reader.Read();
 
-                    new VistaDBCommand(string.Format("ALTER TABLE [{0}] ALTER COLUMN [Id] IDENTITY({1}, 1)", x, reader.GetInt32(0) + 1)).ExecuteNonQuery();
+                    new VistaDBCommand(string.Format("ALTER TABLE [{0}] ALTER COLUMN [Id] IDENTITY({1}, 1)", x, reader.IsDBNull(0) ? 1 : reader.GetInt32(0) + 1)).ExecuteNonQuery();
 
                     reader.Close();
                 }
