@@ -388,6 +388,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
 				result.Mitglieder.Add(mitglied);
 			}
 
+			reader.Close();
+
 			return result;
 		}
 	}
