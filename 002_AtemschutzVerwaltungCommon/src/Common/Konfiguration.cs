@@ -198,6 +198,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
 
             // Vermeide Rekursion
             speichernLock = true;
+            try
+            {
             XmlTextWriter writer = new XmlTextWriter(Application.CommonAppDataPath + "\\" + CommandLineArgs.ConfigFileName + ".tmp", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             writer.WriteStartDocument(true);
@@ -237,8 +239,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
             File.Move(Application.CommonAppDataPath + "\\" + CommandLineArgs.ConfigFileName + ".tmp", Application.CommonAppDataPath + "\\" + CommandLineArgs.ConfigFileName);
 
             isEmpty = false;
-
+            }
+            finally
+            {
             speichernLock = false;
+            }
         }
     }
 }
