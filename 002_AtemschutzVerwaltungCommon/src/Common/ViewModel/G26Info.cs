@@ -158,6 +158,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
                 ex.AddInfo("test", test);
                 throw;
             }
+            finally
+            {
+                if (dr != null) dr.Dispose();
+                if (cmd != null) cmd.Dispose();
+            }
         }
 
     }
