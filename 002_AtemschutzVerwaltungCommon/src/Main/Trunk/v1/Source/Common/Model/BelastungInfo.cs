@@ -208,6 +208,11 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Model
         DBUtil.LogException(ex, jahr, result, cmd, rdr, belastung, datum, bestanden);
         throw;
       }
+      finally
+      {
+        if (rdr != null) rdr.Dispose();
+        if (cmd != null) cmd.Dispose();
+      }
     }
   }
 }
