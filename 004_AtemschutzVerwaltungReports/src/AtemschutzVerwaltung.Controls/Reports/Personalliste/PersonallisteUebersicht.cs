@@ -577,7 +577,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste
             this.countLabel.SizeF = new System.Drawing.SizeF(1693F, 63F);
             xrSummary1.FormatString = "Gesamt: {0}";
             xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.Count;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.countLabel.Summary = xrSummary1;
             this.countLabel.Text = "countLabel";
             this.countLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
