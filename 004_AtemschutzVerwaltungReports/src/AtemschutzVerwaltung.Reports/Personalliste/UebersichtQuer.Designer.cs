@@ -589,7 +589,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Personalliste {
             this.gesamtZahl.SizeF = new System.Drawing.SizeF(2567F, 63F);
             xrSummary1.FormatString = "Zahl: {0}";
             xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.Count;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.gesamtZahl.Summary = xrSummary1;
             this.gesamtZahl.Text = "gesamtZahl";
             this.gesamtZahl.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
