@@ -15,10 +15,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             Image img = ReportLogo.Image;
             if (img != null)
             {
-                if ((float)img.Height / img.Width > 0.75f)
+                if ((float)img.Height / img.Width > 127f / 397f)
                 {
-                    logo.Height = (int)(300);
-                    logo.Width = (int)(300 * img.Width / img.Height);
+                    logo.Height = (int)(127);
+                    logo.Width = (int)(127 * img.Width / img.Height);
                     logo.Left = 397 - logo.Width;
                 }
                 else

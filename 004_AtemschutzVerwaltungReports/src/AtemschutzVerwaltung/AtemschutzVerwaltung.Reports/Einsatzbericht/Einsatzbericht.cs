@@ -14,10 +14,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Einsatzbericht
             Image image = ReportLogo.Image;
             if (image != null)
             {
-                if (((double)image.Height / image.Width) > 0.75)
+                if (((double)image.Height / image.Width) > 127.0 / 397.0)
                 {
-                    photoBox.HeightF = 300f;
-                    photoBox.WidthF = 300 * image.Width / image.Height;
+                    photoBox.HeightF = 127f;
+                    photoBox.WidthF = 127 * image.Width / image.Height;
                     photoBox.LeftF = 397f - photoBox.WidthF;
                 }
                 else

@@ -36,10 +36,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Belastungen
             var logo = ReportLogo.Image;
             if (logo != null)
             {
-                if (logo.Height / (float)logo.Width > 0.75)
+                if (logo.Height / (float)logo.Width > 127f / 397f)
                 {
-                    logoPic.HeightF = 300;
-                    logoPic.WidthF = 300 * logo.Width / logo.Height;
+                    logoPic.HeightF = 127;
+                    logoPic.WidthF = 127 * logo.Width / logo.Height;
                     logoPic.LeftF = 397 - logoPic.WidthF;
                 }
                 else
