@@ -300,7 +300,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.Untauglich
 				this.totalCountLabel.SizeF = new System.Drawing.SizeF( 1693F, 63F );
 				xrSummary1.FormatString = StringLookup.Get( 1419 );
 				xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.Count;
-				xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+				xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 				this.totalCountLabel.Summary = xrSummary1;
 				this.totalCountLabel.Text = StringLookup.Get( 1400 );
 				this.totalCountLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
