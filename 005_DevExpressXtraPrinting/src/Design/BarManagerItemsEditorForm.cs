@@ -85,6 +85,10 @@ namespace DevExpress.XtraPrinting.Design {
 				if(components != null) {
 					components.Dispose();
 				}
+				if(designerHost != null) {
+					designerHost.TransactionClosed -= new DesignerTransactionCloseEventHandler(OnTransactionClosed);
+					designerHost = null;
+				}
 				if (barManager != null) {
 					barManager.ItemClick -= new ItemClickEventHandler(barManager_ItemClick);
 					barManager.Dispose();
@@ -278,8 +282,10 @@ namespace DevExpress.XtraPrinting.Design {
 		}
 		void FillCustomButtonsList() {
 			ilManagerImages.Images.Clear();
-			foreach(System.Drawing.Image img in (manager.Images as ImageCollection).Images)
-				ilManagerImages.Images.Add(img);
+			ImageCollection managerImages = manager.Images as ImageCollection;
+			if(managerImages != null)
+				foreach(System.Drawing.Image img in managerImages.Images)
+					ilManagerImages.Images.Add(img);
 			foreach(BarItem item in manager.Items)
 				if (!(item is BarLinksHolder))
 					customButtonsList.Items.Add(new ImageListBoxItemBarItem(item));
