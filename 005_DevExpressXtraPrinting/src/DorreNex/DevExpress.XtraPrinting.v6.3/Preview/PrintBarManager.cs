@@ -83,9 +83,9 @@ namespace DevExpress.XtraPrinting.Preview {
 				return false;
 			}
 			public virtual void HandleCommand(PrintingSystemCommand command, object[] args, PrintControl printControl, ref bool handled) {
-				item = args[0] as PrintPreviewBarItem;
+				item = args.Length == 1 ? args[0] as PrintPreviewBarItem : null;
 				this.printControl = printControl;
-				if(args.Length != 1 || item == null) {
+				if(item == null) {
 					handled = false;
 					return;
 				}
