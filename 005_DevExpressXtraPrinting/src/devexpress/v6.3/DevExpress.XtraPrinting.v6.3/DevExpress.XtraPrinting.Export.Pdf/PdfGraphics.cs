@@ -335,7 +335,7 @@ namespace DevExpress.XtraPrinting.Export.Pdf {
 
 			for(int index = 0; index < path.PathData.Points.Length; index++) {
 				p = CorrectPoint(path.PathData.Points[index]);
-				switch(path.PathData.Types[index]) {
+				switch(path.PathData.Types[index] & (byte)PathPointType.PathTypeMask) {
 					case 0:
 						contents.MoveTo(p.X, p.Y);
 						break;
@@ -348,6 +348,8 @@ namespace DevExpress.XtraPrinting.Export.Pdf {
 						contents.CurveTo(p.X, p.Y, p1.X, p1.Y, p2.X, p2.Y);
 						break;
 				}
+				if((path.PathData.Types[index] & (byte)PathPointType.CloseSubpath) != 0)
+					contents.ClosePath();
 			}
 		}
 		public void DrawRectangle(Pen pen, float x, float y, float width, float height) {
