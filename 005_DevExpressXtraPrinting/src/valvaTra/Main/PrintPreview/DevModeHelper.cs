@@ -136,7 +136,7 @@ namespace DevExpress.XtraPrinting.Native {
                 if (extrainfoField == null) break;
                 byte[] extrainfo = extrainfoField.GetValue(printerSettings) as byte[];
                 if (extrainfo == null) break;
-                Marshal.Copy(extrainfo, 0, extraPtr, extrainfo.Length);
+                Marshal.Copy(extrainfo, 0, extraPtr, Math.Min(extrainfo.Length, (int)devMode.dmDriverExtra));
 
             } while(false);
 
@@ -354,13 +354,13 @@ namespace DevExpress.XtraPrinting.Native {
                                 printerResolution = resolution;
                                 break;
                             }
-                            if ((devMode.dmFields & DM_PRINTQUALITY) == DM_PRINTQUALITY) {
-                                foreach (PrinterResolution resolution2 in resolutions) {
-                                    if ((int)resolution2.Kind == devMode.dmPrintQuality) {
-                                        printerResolution = resolution2;
-                                        break;
-                                    }
-                                }
+                        }
+                    }
+                    else if ((devMode.dmFields & DM_PRINTQUALITY) == DM_PRINTQUALITY) {
+                        foreach (PrinterResolution resolution2 in resolutions) {
+                            if ((int)resolution2.Kind == devMode.dmPrintQuality) {
+                                printerResolution = resolution2;
+                                break;
                             }
                         }
                     }
