@@ -164,7 +164,7 @@ namespace DevExpress.XtraPrinting.Native {
             PRINTDLG hackerDialog;
 
             try {
-                if(OSVersionHelper.Is64BitOS()) {
+                if(IntPtr.Size == 8) {
                     PRINTDLG64 dialog64 = new PRINTDLG64(dialog);
                     if (!PrintDlg64(dialog64))
                         return false;
