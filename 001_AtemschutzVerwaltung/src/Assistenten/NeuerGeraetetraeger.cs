@@ -125,7 +125,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 		{
 			InitializeComponent();
 			cbxStantort.SelectedIndex = 0;
-			VistaDBDataReader vistaDBDataReader = SingletonHolder136.ExecuteReader(ResourceTextLookup.GetString(21121));
+			VistaDBDataReader vistaDBDataReader = Database.GetDataReader(ResourceTextLookup.GetString(21121));
 			while (vistaDBDataReader.Read())
 			{
 				cbxTruppfuehrer.Items.Add(vistaDBDataReader.GetValue(0));
@@ -492,9 +492,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 			NeuerGeraetetraegerWizardControl.Controls.Add(Zusammenfassung);
 			NeuerGeraetetraegerWizardControl.Dock = DockStyle.Fill;
 			NeuerGeraetetraegerWizardControl.FinishText = ResourceTextLookup.GetString(3996);
-			NeuerGeraetetraegerWizardControl.HeaderImage = SingletonHolder02.GetImage();
+			NeuerGeraetetraegerWizardControl.HeaderImage = Properties.Resources.Wizard_Header;
 			NeuerGeraetetraegerWizardControl.HelpText = ResourceTextLookup.GetString(4025);
-			NeuerGeraetetraegerWizardControl.Image = ImageProvider.GetImage();
+			NeuerGeraetetraegerWizardControl.Image = Properties.Resources.Wizard_Image;
 			NeuerGeraetetraegerWizardControl.ImageWidth = 164;
 			NeuerGeraetetraegerWizardControl.Location = new Point(0, 0);
 			NeuerGeraetetraegerWizardControl.LookAndFeel.UseDefaultLookAndFeel = false;
@@ -682,7 +682,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 					e.Handled = true;
 					return;
 				}
-				if (!SingletonHolder0884.IsEnabled())
+				if (!Klassen.AppSettings.AdressdatenOptional)
 				{
 					if (txtVorname.Text == string.Empty)
 					{
@@ -725,7 +725,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 					}
 				}
 				DateTime value = dtpDatum.Value;
-				if (value.AddYears(18) > DateTime.Now && !SingletonHolder0242.Ask(ResourceTextLookup.GetString(9421)))
+				if (value.AddYears(18) > DateTime.Now && !Klassen.Functions.ShowQuestion(ResourceTextLookup.GetString(9421)))
 				{
 					dtpDatum.Focus();
 					e.Handled = true;
@@ -741,7 +741,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 					return;
 				}
 				DateTime value2 = dtpDatum.Value;
-				if (value2.AddYears(18) > dtpLetzteAuslesung.Value && !SingletonHolder0242.Ask(ResourceTextLookup.GetString(32111)))
+				if (value2.AddYears(18) > dtpLetzteAuslesung.Value && !Klassen.Functions.ShowQuestion(ResourceTextLookup.GetString(32111)))
 				{
 					dtpLetzteAuslesung.Focus();
 					e.Handled = true;
@@ -776,16 +776,16 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 			{
 				txtLehrgangOrt.Text = ResourceTextLookup.GetString(9418);
 			}
-			VistaDBDataReader reader = SingletonHolder136.ExecuteReader(string.Concat(ResourceTextLookup.GetString(9583), PersonNameFormatter.Format(cbxTruppfuehrer.Text), ResourceTextLookup.GetString(9682)));
+			VistaDBDataReader reader = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(9583), Database.Escape(cbxTruppfuehrer.Text), ResourceTextLookup.GetString(9682)));
 			bool hatGruppe = reader.Read();
 			int truppfuehrerId = hatGruppe ? reader.GetInt32(0) : 0;
 			reader.Close();
-			string personenNummer = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(txtPersonenNummer.Text), ResourceTextLookup.GetString(1373));
-			string nachname = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(txtNachname.Text), ResourceTextLookup.GetString(1373));
-			string vorname = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(txtVorname.Text), ResourceTextLookup.GetString(1373));
-			string nummer = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(textBox2.Text), ResourceTextLookup.GetString(1373));
+			string personenNummer = string.Concat(ResourceTextLookup.GetString(1373), Database.Escape(txtPersonenNummer.Text), ResourceTextLookup.GetString(1373));
+			string nachname = string.Concat(ResourceTextLookup.GetString(1373), Database.Escape(txtNachname.Text), ResourceTextLookup.GetString(1373));
+			string vorname = string.Concat(ResourceTextLookup.GetString(1373), Database.Escape(txtVorname.Text), ResourceTextLookup.GetString(1373));
+			string nummer = string.Concat(ResourceTextLookup.GetString(1373), Database.Escape(textBox2.Text), ResourceTextLookup.GetString(1373));
 			string lehrgangOrt = txtLehrgangOrt.Text;
-			string steckenNummer = string.Concat(ResourceTextLookup.GetString(1373), PersonNameFormatter.Format(txtSteckenNummer.Text), ResourceTextLookup.GetString(1373));
+			string steckenNummer = string.Concat(ResourceTextLookup.GetString(1373), Database.Escape(txtSteckenNummer.Text), ResourceTextLookup.GetString(1373));
 			DateTime datumValue = dtpDatum.Value;
 			string datum = string.Concat(ResourceTextLookup.GetString(1373), datumValue.ToShortDateString(), ResourceTextLookup.GetString(1373));
 			DateTime auslesungValue = dtpLetzteAuslesung.Value;
@@ -829,8 +829,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 				truppfuehrer,
 				ResourceTextLookup.GetString(5266)
 			};
-			ErrorMessageAppender.Execute(string.Concat(insert));
-			reader = SingletonHolder136.ExecuteReader(string.Concat(ResourceTextLookup.GetString(44151), nachname, ResourceTextLookup.GetString(5364)));
+			Database.ExecuteNonQuery(string.Concat(insert));
+			reader = Database.GetDataReader(string.Concat(ResourceTextLookup.GetString(44151), nachname, ResourceTextLookup.GetString(5364)));
 			reader.Read();
 			int geraetetraegerId = reader.GetInt32(0);
 			reader.Close();
@@ -856,7 +856,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 					bezeichnung,
 					ResourceTextLookup.GetString(5266)
 				};
-				ErrorMessageAppender.Execute(string.Concat(lehrgangInsert));
+				Database.ExecuteNonQuery(string.Concat(lehrgangInsert));
 			}
 			for (int j = 0; j < lvwFunktionen.Items.Count; j++)
 			{
@@ -877,9 +877,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Assistenten
 					text,
 					ResourceTextLookup.GetString(5266)
 				};
-				ErrorMessageAppender.Execute(string.Concat(funktionInsert));
+				Database.ExecuteNonQuery(string.Concat(funktionInsert));
 			}
-			SaveChangesRunner.Run();
+			EventBroker.PublishStartpageRefresh();
 			DialogResult = DialogResult.OK;
 			Close();
 		}

@@ -12,7 +12,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
             InitializeComponent();
             bemerkungen = text;
-            Singletons.SingletonHolder0713.Apply(textBoxBemerkungen, text);
+            textBoxBemerkungen.Text = text;
         }
 
         public static BearbeiteBemerkungen Instance(string text)
@@ -54,9 +54,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
                 if (disposing)
                 {
                     if (components != null)
-                        Singletons.ContainerDisposer.Apply(components);
+                        components.Dispose();
                 }
-                Singletons.SingletonHolder1305.Invoke(this, disposing);
+                base.Dispose(disposing);
             }
             catch (System.Exception ex)
             {
@@ -69,54 +69,54 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
             try
             {
-                buttonOk = Singletons.SingletonHolder0924.Invoke();
-                buttonCancel = Singletons.SingletonHolder0924.Invoke();
-                textBoxBemerkungen = Singletons.SingletonHolder0733.Invoke();
+                buttonOk = new System.Windows.Forms.Button();
+                buttonCancel = new System.Windows.Forms.Button();
+                textBoxBemerkungen = new System.Windows.Forms.TextBox();
 
-                Singletons.Lectern.Invoke(this);
+                this.SuspendLayout();
 
-                Singletons.Fathom.Apply(buttonOk, System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
-                Singletons.FlatStyleSetter.Apply(buttonOk, System.Windows.Forms.FlatStyle.System);
-                Singletons.SingletonHolder132.Apply(buttonOk, new System.Drawing.Point(160, 248));
-                Singletons.Dinghy.Apply(buttonOk, Singletons.ResourceTextLookup.GetString(256));
-                Singletons.SingletonHolder0013.Apply(buttonOk, new System.Drawing.Size(88, 23));
-                Singletons.SingletonHolder0874.Apply(buttonOk, 21);
-                Singletons.SingletonHolder0713.Apply(buttonOk, Singletons.ResourceTextLookup.GetString(275));
-                Singletons.SharedHolder135.Apply(buttonOk, new System.EventHandler(buttonOk_Click));
+                buttonOk.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+                buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.System;
+                buttonOk.Location = new System.Drawing.Point(160, 248);
+                buttonOk.Name = Singletons.ResourceTextLookup.GetString(256);
+                buttonOk.Size = new System.Drawing.Size(88, 23);
+                buttonOk.TabIndex = 21;
+                buttonOk.Text = Singletons.ResourceTextLookup.GetString(275);
+                buttonOk.Click += new System.EventHandler(buttonOk_Click);
 
-                Singletons.Fathom.Apply(buttonCancel, System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
-                Singletons.DialogResultSetter.Apply(buttonCancel, System.Windows.Forms.DialogResult.Cancel);
-                Singletons.FlatStyleSetter.Apply(buttonCancel, System.Windows.Forms.FlatStyle.System);
-                Singletons.SingletonHolder132.Apply(buttonCancel, new System.Drawing.Point(256, 248));
-                Singletons.Dinghy.Apply(buttonCancel, Singletons.ResourceTextLookup.GetString(294));
-                Singletons.SingletonHolder0013.Apply(buttonCancel, new System.Drawing.Size(88, 23));
-                Singletons.SingletonHolder0874.Apply(buttonCancel, 22);
-                Singletons.SingletonHolder0713.Apply(buttonCancel, Singletons.ResourceTextLookup.GetString(313));
-                Singletons.SharedHolder135.Apply(buttonCancel, new System.EventHandler(buttonCancel_Click));
+                buttonCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+                buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.System;
+                buttonCancel.Location = new System.Drawing.Point(256, 248);
+                buttonCancel.Name = Singletons.ResourceTextLookup.GetString(294);
+                buttonCancel.Size = new System.Drawing.Size(88, 23);
+                buttonCancel.TabIndex = 22;
+                buttonCancel.Text = Singletons.ResourceTextLookup.GetString(313);
+                buttonCancel.Click += new System.EventHandler(buttonCancel_Click);
 
-                Singletons.SingletonHolder0384.Apply(textBoxBemerkungen, true);
-                Singletons.HideSelectionSetter.Apply(textBoxBemerkungen, true);
-                Singletons.Fathom.Apply(textBoxBemerkungen, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-                Singletons.SingletonHolder132.Apply(textBoxBemerkungen, new System.Drawing.Point(8, 8));
-                Singletons.ControlReadOnly.Apply(textBoxBemerkungen, true);
-                Singletons.Dinghy.Apply(textBoxBemerkungen, Singletons.ResourceTextLookup.GetString(71969));
-                Singletons.SingletonHolder0013.Apply(textBoxBemerkungen, new System.Drawing.Size(336, 232));
-                Singletons.SingletonHolder0874.Apply(textBoxBemerkungen, 23);
-                Singletons.SingletonHolder0713.Apply(textBoxBemerkungen, string.Empty);
+                textBoxBemerkungen.AcceptsReturn = true;
+                textBoxBemerkungen.AcceptsTab = true;
+                textBoxBemerkungen.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+                textBoxBemerkungen.Location = new System.Drawing.Point(8, 8);
+                textBoxBemerkungen.Multiline = true;
+                textBoxBemerkungen.Name = Singletons.ResourceTextLookup.GetString(71969);
+                textBoxBemerkungen.Size = new System.Drawing.Size(336, 232);
+                textBoxBemerkungen.TabIndex = 23;
+                textBoxBemerkungen.Text = string.Empty;
 
-                Singletons.ControlAdder.Invoke(this, buttonOk);
-                Singletons.SingletonHolder1274.Apply(this, new System.Drawing.Size(5, 13));
-                Singletons.CancelButtonSetter.Invoke(this, buttonCancel);
-                Singletons.ClientSizeSetter.Invoke(this, new System.Drawing.Size(354, 280));
-                Singletons.SingletonHolder1122.Apply(Singletons.SingletonHolder1443.Invoke(this), textBoxBemerkungen);
-                Singletons.SingletonHolder1122.Apply(Singletons.SingletonHolder1443.Invoke(this), buttonCancel);
-                Singletons.SingletonHolder1122.Apply(Singletons.SingletonHolder1443.Invoke(this), buttonOk);
-                Singletons.SingletonHolder0654.Invoke(this, System.Windows.Forms.FormBorderStyle.FixedDialog);
-                Singletons.Dinghy.Invoke(this, Singletons.ResourceTextLookup.GetString(72002));
-                Singletons.SingletonHolder1402.Invoke(this, false);
-                Singletons.InstanceHolder038.Invoke(this, System.Windows.Forms.FormStartPosition.CenterParent);
-                Singletons.SingletonHolder0713.Apply(this, Singletons.ResourceTextLookup.GetString(25988));
-                Singletons.AutoScrollSetter.Invoke(this, false);
+                this.AcceptButton = buttonOk;
+                this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+                this.CancelButton = buttonCancel;
+                this.ClientSize = new System.Drawing.Size(354, 280);
+                this.Controls.Add(textBoxBemerkungen);
+                this.Controls.Add(buttonCancel);
+                this.Controls.Add(buttonOk);
+                this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+                this.Name = Singletons.ResourceTextLookup.GetString(72002);
+                this.ShowInTaskbar = false;
+                this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                this.Text = Singletons.ResourceTextLookup.GetString(25988);
+                this.ResumeLayout(false);
             }
             catch (System.Exception ex)
             {
@@ -129,7 +129,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
             try
             {
-                Singletons.SingletonHolder1095.Invoke(this);
+                this.Close();
             }
             catch (System.Exception ex)
             {
@@ -142,8 +142,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
         {
             try
             {
-                bemerkungen = Singletons.SingletonHolder1215.Apply(textBoxBemerkungen);
-                Singletons.SingletonHolder1095.Invoke(this);
+                bemerkungen = textBoxBemerkungen.Text;
+                this.Close();
             }
             catch (System.Exception ex)
             {

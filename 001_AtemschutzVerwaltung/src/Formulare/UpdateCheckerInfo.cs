@@ -211,7 +211,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
             {
                 if (auto_check.Checked)
                 {
-                    bool result = Singletons.SingletonHolder114.Invoke();
+                    Klassen.AppSettings.Set("AutomatischAktualisieren", bool.TrueString);
+                    bool result = ProcessSettings.Save();
                 }
 
                 this.Close();

@@ -101,9 +101,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             if (listViewLoads.SelectedItems.Count != 1)
                 return;
 
-            if (SingletonHolder0242.Invoke(ResourceTextLookup.GetString(26664) + listViewLoads.SelectedItems[0].SubItems[1].Text + ResourceTextLookup.GetString(26723)))
+            if (Klassen.Functions.ShowQuestion(ResourceTextLookup.GetString(26664) + listViewLoads.SelectedItems[0].SubItems[1].Text + ResourceTextLookup.GetString(26723)))
             {
-                ErrorMessageAppender.Invoke(ResourceTextLookup.GetString(26758) + listViewLoads.SelectedItems[0].Text + ResourceTextLookup.GetString(10043));
+                Database.ExecuteNonQuery(ResourceTextLookup.GetString(26758) + listViewLoads.SelectedItems[0].Text + ResourceTextLookup.GetString(10043));
             }
             this.LoadRecordDetails();
         }
@@ -113,9 +113,9 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             if (firstListView.SelectedItems.Count != 1)
                 return;
 
-            if (SingletonHolder0242.Invoke(ResourceTextLookup.GetString(26664) + firstListView.SelectedItems[0].SubItems[1].Text + ResourceTextLookup.GetString(26723)))
+            if (Klassen.Functions.ShowQuestion(ResourceTextLookup.GetString(26664) + firstListView.SelectedItems[0].SubItems[1].Text + ResourceTextLookup.GetString(26723)))
             {
-                ErrorMessageAppender.Invoke(ResourceTextLookup.GetString(26758) + firstListView.SelectedItems[0].Text + ResourceTextLookup.GetString(10043));
+                Database.ExecuteNonQuery(ResourceTextLookup.GetString(26758) + firstListView.SelectedItems[0].Text + ResourceTextLookup.GetString(10043));
             }
             this.LoadRecordDetails();
         }

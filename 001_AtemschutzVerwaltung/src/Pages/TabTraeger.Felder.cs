@@ -16,15 +16,15 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 		/// </summary>
 		private void FillPageFields()
 		{
-			TraegerInfo record = InstanceHolder096.Call(traegerId);
+			TraegerInfo record = TraegerInfo.GetById(traegerId);
 
-			Color warnColor = Vase.Call();
-			Color normalColor = SingletonHolder1212.Call();
+			Color warnColor = Color.Green;
+			Color normalColor = Color.Red;
 
-			DateTime baseDate = DateReader.Invoke(record);
+			DateTime baseDate = record.LehrgangPA;
 			row8Label.Text = baseDate.ToShortDateString();
 
-			DateTime? endDate = SingletonHolder0082.Invoke(record);
+			DateTime? endDate = record.UebungTheorie;
 			if (endDate.HasValue)
 			{
 				endDateLabel.Text = endDate.Value.ToShortDateString();
@@ -34,8 +34,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 				endDateLabel.Text = baseDate.ToShortDateString() + ResourceTextLookup.GetString(22785);
 			}
 
-			DateTime? firstDate = SingletonHolder0074.Invoke(record);
-			DateTime? secondDate = SecondDateReader.Invoke(record);
+			DateTime? firstDate = record.UebungPA;
+			DateTime? secondDate = record.EinsatzPA;
 			if (!firstDate.HasValue && !secondDate.HasValue)
 			{
 				noDateLabel.Text = baseDate.ToShortDateString() + ResourceTextLookup.GetString(22785);
@@ -50,7 +50,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 			}
 			else
 			{
-				if (DateComparer.Call(firstDate.Value, secondDate.Value))
+				if (firstDate.Value > secondDate.Value)
 				{
 					noDateLabel.Text = firstDate.Value.ToShortDateString();
 				}
@@ -60,7 +60,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 				}
 			}
 
-			DateTime? reminderDate = SharedHolder090.Invoke(record);
+			DateTime? reminderDate = record.BelastungDatum;
 			if (!reminderDate.HasValue)
 			{
 				reminderLabel.Text = baseDate.ToShortDateString() + ResourceTextLookup.GetString(22785);
@@ -68,13 +68,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 			else
 			{
 				reminderLabel.Text = reminderDate.Value.ToShortDateString();
-				if (!Cleat.Invoke(record))
+				if (!record.BelastungBestanden)
 				{
 					reminderLabel.Text = reminderLabel.Text + ResourceTextLookup.GetString(22808);
 				}
 			}
 
-			DateTime? noteDate = NoteDateReader.Invoke(record);
+			DateTime? noteDate = record.G26Datum;
 			if (!noteDate.HasValue)
 			{
 				commentLabel.Text = ResourceTextLookup.GetString(22839);
@@ -83,18 +83,18 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 			{
 				commentLabel.Text = noteDate.Value.ToShortDateString();
 				string suffix;
-				if (!FlagChecker.Invoke(record))
+				if (!record.G26Bestanden)
 				{
 					suffix = ResourceTextLookup.GetString(22808);
 				}
 				else
 				{
-					suffix = ResourceTextLookup.GetString(21971) + ExtraDateReader.Invoke(record).Value.ToShortDateString();
+					suffix = ResourceTextLookup.GetString(21971) + record.G26Naechste.Value.ToShortDateString();
 				}
 				commentLabel.Text = commentLabel.Text + suffix;
 			}
 
-			DateTime? carrierDate = CarrierDateGetter.Invoke(record);
+			DateTime? carrierDate = record.LehrgangCSA;
 			if (!carrierDate.HasValue)
 			{
 				resultLabel.Text = ResourceTextLookup.GetString(21871);
@@ -107,8 +107,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 			{
 				ownerLabel.Text = carrierDate.Value.ToShortDateString();
 
-				DateTime? contactDate = ContactDateReader.Invoke(record);
-				DateTime? otherContactDate = SingletonHolder0894.Invoke(record);
+				DateTime? contactDate = record.UebungCSA;
+				DateTime? otherContactDate = record.EinsatzCSA;
 				if (!contactDate.HasValue && !otherContactDate.HasValue)
 				{
 					contactLabel.Text = carrierDate.Value.ToShortDateString() + ResourceTextLookup.GetString(22785);
@@ -123,7 +123,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 				}
 				else
 				{
-					if (DateComparer.Call(contactDate.Value, otherContactDate.Value))
+					if (contactDate.Value > otherContactDate.Value)
 					{
 						contactLabel.Text = contactDate.Value.ToShortDateString();
 					}
@@ -133,10 +133,10 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 					}
 				}
 
-				resultLabel.Text = SingletonHolder66.Invoke(record)
+				resultLabel.Text = record.TauglichCSA
 					? ResourceTextLookup.GetString(21966)
 					: ResourceTextLookup.GetString(21957);
-				if (!SingletonHolder1222.Invoke(record))
+				if (!record.TauglichPAPraxis)
 				{
 					resultLabel.Text = ResourceTextLookup.GetString(22850);
 				}
@@ -144,22 +144,22 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 				editableToggle.Visible = true;
 			}
 
-			row7Label.Text = SharedHolder091.Invoke(record)
+			row7Label.Text = record.TauglichPA
 				? ResourceTextLookup.GetString(21966)
 				: ResourceTextLookup.GetString(21957);
-			row7Label.ForeColor = SharedHolder091.Invoke(record) ? warnColor : normalColor;
-			endDateLabel.ForeColor = Lug.Invoke(record) ? warnColor : normalColor;
-			noDateLabel.ForeColor = SingletonHolder1222.Invoke(record) ? warnColor : normalColor;
-			reminderLabel.ForeColor = SharedHolder035.Invoke(record) ? warnColor : normalColor;
-			commentLabel.ForeColor = SingletonHolder1334.Invoke(record) ? warnColor : normalColor;
+			row7Label.ForeColor = record.TauglichPA ? warnColor : normalColor;
+			endDateLabel.ForeColor = record.TauglichPATheorie ? warnColor : normalColor;
+			noDateLabel.ForeColor = record.TauglichPAPraxis ? warnColor : normalColor;
+			reminderLabel.ForeColor = record.TauglichBelastung ? warnColor : normalColor;
+			commentLabel.ForeColor = record.TauglichG26 ? warnColor : normalColor;
 
-			resultLabel.ForeColor = CarrierDateGetter.Invoke(record).HasValue && !SingletonHolder66.Invoke(record)
+			resultLabel.ForeColor = record.LehrgangCSA.HasValue && !record.TauglichCSA
 				? normalColor
 				: warnColor;
-			contactLabel.ForeColor = CarrierLeaderCheck.Invoke(record) ? warnColor : normalColor;
+			contactLabel.ForeColor = record.TauglichCSAPraxis ? warnColor : normalColor;
 
-			contentPanel.BackColor = SharedHolder091.Invoke(record)
-				&& (!CarrierDateGetter.Invoke(record).HasValue || SingletonHolder66.Invoke(record))
+			contentPanel.BackColor = record.TauglichPA
+				&& (!record.LehrgangCSA.HasValue || record.TauglichCSA)
 				? alertColor
 				: defaultColor;
 		}

@@ -106,8 +106,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 
             try
             {
-                if (ValidityChecker.Invoke(SingletonHolder0124.Invoke(ResourceTextLookup.GetString(76676), AppPathProvider.Invoke(), (object)userId)))
-                    SingletonHolder1192.Run(recordsGridView, SingletonHolder0124.Invoke(ResourceTextLookup.GetString(76676), AppPathProvider.Invoke(), (object)userId));
+                if (System.IO.File.Exists(string.Format(ResourceTextLookup.GetString(76676), Application.StartupPath, userId)))
+                    recordsGridView.RestoreLayoutFromXml(string.Format(ResourceTextLookup.GetString(76676), Application.StartupPath, userId));
             }
             catch
             {
@@ -116,8 +116,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             SetPanelSelectAction("", detailLabel);
             LoadOverview();
             refreshHandler = RefreshKomplett;
-            SingletonHolder1404.Invoke(refreshHandler);
-            SingletonHolder0234.Run(refreshTimer, true);
+            EventBroker.RegisterStartpageRefresh(refreshHandler);
+            refreshTimer.Enabled = true;
         }
     }
 }

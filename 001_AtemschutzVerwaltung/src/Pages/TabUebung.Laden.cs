@@ -9,7 +9,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
     {
         private void LoadTabContent()
         {
-            VistaDBDataReader reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(35448), exerciseId.ToString()));
+            VistaDBDataReader reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(35448), exerciseId.ToString()));
             reader.Read();
             selectedDate = reader.GetDateTime(0);
             this.Text = reader.GetString(1);
@@ -46,7 +46,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             reader.Close();
             locationsLabel.Text = string.Empty;
 
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(35754), exerciseId.ToString(), ResourceTextLookup.GetString(35912)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(35754), exerciseId.ToString(), ResourceTextLookup.GetString(35912)));
             while (reader.Read())
             {
                 if (locationsLabel.Text != string.Empty) locationsLabel.Text = locationsLabel.Text + ResourceTextLookup.GetString(35991);
@@ -54,7 +54,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             }
             reader.Close();
             exerciseListView.Items.Clear();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(35998), exerciseId.ToString(), ResourceTextLookup.GetString(36276)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(35998), exerciseId.ToString(), ResourceTextLookup.GetString(36276)));
             while (reader.Read())
             {
                 string[] exerciseSubItems = new string[4];
@@ -66,7 +66,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             }
             reader.Close();
             troopListView.Items.Clear();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(36408), exerciseId.ToString(), ResourceTextLookup.GetString(36580)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(36408), exerciseId.ToString(), ResourceTextLookup.GetString(36580)));
             while (reader.Read())
             {
                 string s1 = "";
@@ -149,7 +149,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
                     ListViewItem s7 = (ListViewItem)t8.Current;
                     string s8 = string.Empty;
 
-                    reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(36772), s7.SubItems[0].Text, ResourceTextLookup.GetString(37002)));
+                    reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(36772), s7.SubItems[0].Text, ResourceTextLookup.GetString(37002)));
                     while (reader.Read())
                     {
                         if (s8 != string.Empty)
@@ -195,37 +195,37 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
             queryParts[4] = ResourceTextLookup.GetString(37375);
             queryParts[5] = selectedDate.ToShortDateString();
             queryParts[6] = ResourceTextLookup.GetString(37488);
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(queryParts));
+            reader = Database.GetDataReader(System.String.Concat(queryParts));
             reader.Read();
             assignmentCountLabel.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37493), exerciseId.ToString()));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37493), exerciseId.ToString()));
             reader.Read();
             reportCountLabel.Text = reader.GetInt32(0).ToString();
             reader.Close();
 
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37635), exerciseId.ToString(), ResourceTextLookup.GetString(37851)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37635), exerciseId.ToString(), ResourceTextLookup.GetString(37851)));
             reader.Read();
             totalCountLabel.Text = reader.GetInt32(0).ToString();
             reader.Close();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38114)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38114)));
             reader.Read();
             categoryCountLabel1.Text = reader.GetInt32(0).ToString();
             reader.Close();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38151)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38151)));
             reader.Read();
             categoryCountLabel2.Text = reader.GetInt32(0).ToString();
             reader.Close();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38188)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38188)));
             reader.Read();
             categoryCountLabel3.Text = reader.GetInt32(0).ToString();
             reader.Close();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38225)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38225)));
             reader.Read();
             categoryCountLabel4.Text = reader.GetInt32(0).ToString();
             reader.Close();
-            reader = SingletonHolder136.ExecuteReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38262)));
+            reader = Database.GetDataReader(System.String.Concat(ResourceTextLookup.GetString(37993), exerciseId.ToString(), ResourceTextLookup.GetString(38262)));
             reader.Read();
             categoryCountLabel5.Text = reader.GetInt32(0).ToString();
             reader.Close();

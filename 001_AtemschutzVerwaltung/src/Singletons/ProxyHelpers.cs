@@ -1,15 +1,8 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Grid;
-using FenlaLia.AtemschutzVerwaltung.v1.Model;
-using VistaDB.Provider;
 
 namespace Singletons
 {
@@ -24,7 +17,6 @@ namespace Singletons
     internal static class ExceptionFactory { public static Exception Invoke(string message) => new Exception(message); }
     internal static class SingletonHolder0442 { public static Exception c4269778abc128da99a3b0d4dffc81d94(string message) => new InvalidOperationException(message); }
     internal static class StringFormatter { public static string Invoke(string format, object a, object b, object c) => string.Format(format, a, b, c); }
-    internal static class SingletonHolder0124 { public static string Invoke(string format, object a, object b) => string.Format(format, a, b); }
     internal static class TextFormatter { public static string Invoke(string a, string b, string c) => string.Concat(a, b, c); }
     internal static class SingletonHolder0603 { public static string Invoke(string a, string b) => string.Concat(a, b); }
     internal static class Purlin { public static string Call(Exception ex) => ex.Message; }
@@ -102,97 +94,4 @@ namespace Singletons
     internal static class SingletonHolder0332 { public static void Invoke(BinaryWriter writer, int value) => writer.Write(value); }
     internal static class BytesWriter { public static void Invoke(BinaryWriter writer, byte[] value) => writer.Write(value); }
     internal static class WriterCloser { public static void Invoke(BinaryWriter writer) => writer.Close(); }
-
-    // Designer calls (BearbeiteBemerkungen); the property order is the designer's alphabetical one
-    internal static class SingletonHolder0924 { public static Button Invoke() => new Button(); }
-    internal static class SingletonHolder0733 { public static TextBox Invoke() => new TextBox(); }
-    internal static class Lectern { public static void Invoke(Control control) => control.SuspendLayout(); }
-    internal static class AutoScrollSetter { public static void Invoke(Control control, bool performLayout) => control.ResumeLayout(performLayout); }
-    internal static class SingletonHolder0713 { public static void Apply(Control control, string text) => control.Text = text; }
-    internal static class SingletonHolder1215 { public static string Apply(Control control) => control.Text; }
-    internal static class Dinghy { public static void Apply(Control control, string name) => control.Name = name; public static void Invoke(Control control, string name) => control.Name = name; }
-    internal static class Fathom { public static void Apply(Control control, AnchorStyles anchor) => control.Anchor = anchor; }
-    internal static class SingletonHolder132 { public static void Apply(Control control, Point location) => control.Location = location; }
-    internal static class SingletonHolder0013 { public static void Apply(Control control, Size size) => control.Size = size; }
-    internal static class SingletonHolder0874 { public static void Apply(Control control, int tabIndex) => control.TabIndex = tabIndex; }
-    internal static class SharedHolder135 { public static void Apply(Control control, EventHandler handler) => control.Click += handler; }
-    internal static class FlatStyleSetter { public static void Apply(ButtonBase button, FlatStyle style) => button.FlatStyle = style; }
-    internal static class DialogResultSetter { public static void Apply(Button button, DialogResult result) => button.DialogResult = result; }
-    internal static class SingletonHolder0384 { public static void Apply(TextBox textBox, bool value) => textBox.AcceptsReturn = value; }
-    internal static class HideSelectionSetter { public static void Apply(TextBoxBase textBox, bool value) => textBox.AcceptsTab = value; }
-    internal static class ControlReadOnly { public static void Apply(TextBoxBase textBox, bool value) => textBox.Multiline = value; }
-    internal static class SingletonHolder1443 { public static Control.ControlCollection Invoke(Control control) => control.Controls; }
-    internal static class SingletonHolder1122 { public static void Apply(Control.ControlCollection controls, Control control) => controls.Add(control); }
-    internal static class ControlAdder { public static void Invoke(Form form, IButtonControl button) => form.AcceptButton = button; }
-    internal static class CancelButtonSetter { public static void Invoke(Form form, IButtonControl button) => form.CancelButton = button; }
-    internal static class SingletonHolder1274 { public static void Apply(Form form, Size size) => form.AutoScaleBaseSize = size; }
-    internal static class ClientSizeSetter { public static void Invoke(Form form, Size size) => form.ClientSize = size; }
-    internal static class SingletonHolder0654 { public static void Invoke(Form form, FormBorderStyle style) => form.FormBorderStyle = style; }
-    internal static class SingletonHolder1402 { public static void Invoke(Form form, bool value) => form.ShowInTaskbar = value; }
-    internal static class InstanceHolder038 { public static void Invoke(Form form, FormStartPosition position) => form.StartPosition = position; }
-    internal static class SingletonHolder1095 { public static void Invoke(Form form) => form.Close(); }
-    internal static class ContainerDisposer { public static void Apply(IContainer container) => container.Dispose(); }
-    // base.Dispose(disposing) of the calling form: Form.Dispose(bool) called non-virtually, as a base call does
-    internal static class SingletonHolder1305
-    {
-        private static readonly Action<Form, bool> baseDispose = CreateBaseDispose();
-        public static void Invoke(Form form, bool disposing) => baseDispose(form, disposing);
-        private static Action<Form, bool> CreateBaseDispose()
-        {
-            DynamicMethod method = new DynamicMethod("FormDispose", null, new[] { typeof(Form), typeof(bool) }, typeof(Form), true);
-            ILGenerator il = method.GetILGenerator();
-            il.Emit(OpCodes.Ldarg_0);
-            il.Emit(OpCodes.Ldarg_1);
-            il.Emit(OpCodes.Call, typeof(Form).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null));
-            il.Emit(OpCodes.Ret);
-            return (Action<Form, bool>)method.CreateDelegate(typeof(Action<Form, bool>));
-        }
-    }
-
-    // Carrier page (TabTraeger): the carrier and its status values, colours for good (green) and bad (red)
-    internal static class InstanceHolder096 { public static TraegerInfo Call(int traegerId) => TraegerInfo.GetById(traegerId); }
-    internal static class Vase { public static Color Call() => Color.Green; }
-    internal static class SingletonHolder0014 { public static Color Invoke() => Color.Green; }
-    internal static class SingletonHolder1212 { public static Color Call() => Color.Red; public static Color Invoke() => Color.Red; }
-    internal static class DateComparer { public static bool Call(DateTime a, DateTime b) => a > b; }
-    internal static class DateReader { public static DateTime Invoke(TraegerInfo t) => t.LehrgangPA; }
-    internal static class SingletonHolder0082 { public static DateTime? Invoke(TraegerInfo t) => t.UebungTheorie; }
-    internal static class SingletonHolder0074 { public static DateTime? Invoke(TraegerInfo t) => t.UebungPA; }
-    internal static class SecondDateReader { public static DateTime? Invoke(TraegerInfo t) => t.EinsatzPA; }
-    internal static class SharedHolder090 { public static DateTime? Invoke(TraegerInfo t) => t.BelastungDatum; }
-    internal static class NoteDateReader { public static DateTime? Invoke(TraegerInfo t) => t.G26Datum; }
-    internal static class ExtraDateReader { public static DateTime? Invoke(TraegerInfo t) => t.G26Naechste; }
-    internal static class CarrierDateGetter { public static DateTime? Invoke(TraegerInfo t) => t.LehrgangCSA; }
-    internal static class ContactDateReader { public static DateTime? Invoke(TraegerInfo t) => t.UebungCSA; }
-    internal static class SingletonHolder0894 { public static DateTime? Invoke(TraegerInfo t) => t.EinsatzCSA; }
-    internal static class Cleat { public static bool Invoke(TraegerInfo t) => t.BelastungBestanden; }
-    internal static class FlagChecker { public static bool Invoke(TraegerInfo t) => t.G26Bestanden; }
-    internal static class SharedHolder091 { public static bool Invoke(TraegerInfo t) => t.TauglichPA; }
-    internal static class Lug { public static bool Invoke(TraegerInfo t) => t.TauglichPATheorie; }
-    internal static class SingletonHolder1222 { public static bool Invoke(TraegerInfo t) => t.TauglichPAPraxis; }
-    internal static class SharedHolder035 { public static bool Invoke(TraegerInfo t) => t.TauglichBelastung; }
-    internal static class SingletonHolder1334 { public static bool Invoke(TraegerInfo t) => t.TauglichG26; }
-    internal static class SingletonHolder66 { public static bool Invoke(TraegerInfo t) => t.TauglichCSA; }
-    internal static class CarrierLeaderCheck { public static bool Invoke(TraegerInfo t) => t.TauglichCSAPraxis; }
-
-    // Database, questions, settings, images, events (wizards and pages)
-    internal static class SingletonHolder136 { public static VistaDBDataReader ExecuteReader(string sql) => FenlaLia.AtemschutzVerwaltung.v1.Database.GetDataReader(sql); }
-    internal static class ErrorMessageAppender { public static int Execute(string sql) => FenlaLia.AtemschutzVerwaltung.v1.Database.ExecuteNonQuery(sql); public static int Invoke(string sql) => Execute(sql); }
-    internal static class PersonNameFormatter { public static string Format(string text) => text.Replace("'", "''"); }
-    internal static class SingletonHolder0242 { public static bool Ask(string question) => FenlaLia.AtemschutzVerwaltung.v1.Klassen.Functions.ShowQuestion(question); public static bool Invoke(string question) => Ask(question); }
-    internal static class SingletonHolder0884 { public static bool IsEnabled() => FenlaLia.AtemschutzVerwaltung.v1.Klassen.AppSettings.AdressdatenOptional; }
-    internal static class SingletonHolder02 { public static Image GetImage() => FenlaLia.AtemschutzVerwaltung.v1.Properties.Resources.Wizard_Header; }
-    internal static class ImageProvider { public static Image GetImage() => FenlaLia.AtemschutzVerwaltung.v1.Properties.Resources.Wizard_Image; }
-    internal static class SaveChangesRunner { public static void Run() => FenlaLia.AtemschutzVerwaltung.v1.EventBroker.PublishStartpageRefresh(); }
-    internal static class SingletonHolder1404 { public static void Invoke(Action refresh) => FenlaLia.AtemschutzVerwaltung.v1.EventBroker.RegisterStartpageRefresh(refresh); }
-    internal static class AppPathProvider { public static string Invoke() => Application.StartupPath; }
-    internal static class ValidityChecker { public static bool Invoke(string path) => File.Exists(path); }
-    internal static class SingletonHolder1192 { public static void Run(GridView view, string path) => view.RestoreLayoutFromXml(path); }
-    internal static class SingletonHolder0234 { public static void Run(Timer timer, bool enabled) => timer.Enabled = enabled; }
-}
-
-namespace Singletons
-{
-    // Update dialog: "automatically check for updates" is kept as a setting.
-    internal static class SingletonHolder114 { public static bool Invoke() { FenlaLia.AtemschutzVerwaltung.v1.Klassen.AppSettings.Set("AutomatischAktualisieren", bool.TrueString); return FenlaLia.AtemschutzVerwaltung.v1.Formulare.ProcessSettings.Save(); } }
 }
