@@ -18,8 +18,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 		{
 			TraegerInfo record = TraegerInfo.GetById(traegerId);
 
-			Color warnColor = Color.Green;
-			Color normalColor = Color.Red;
+			Color fitColor = Color.Green;
+			Color unfitColor = Color.Red;
 
 			DateTime baseDate = record.LehrgangPA;
 			row8Label.Text = baseDate.ToShortDateString();
@@ -147,21 +147,21 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
 			row7Label.Text = record.TauglichPA
 				? ResourceTextLookup.GetString(21966)
 				: ResourceTextLookup.GetString(21957);
-			row7Label.ForeColor = record.TauglichPA ? warnColor : normalColor;
-			endDateLabel.ForeColor = record.TauglichPATheorie ? warnColor : normalColor;
-			noDateLabel.ForeColor = record.TauglichPAPraxis ? warnColor : normalColor;
-			reminderLabel.ForeColor = record.TauglichBelastung ? warnColor : normalColor;
-			commentLabel.ForeColor = record.TauglichG26 ? warnColor : normalColor;
+			row7Label.ForeColor = record.TauglichPA ? fitColor : unfitColor;
+			endDateLabel.ForeColor = record.TauglichPATheorie ? fitColor : unfitColor;
+			noDateLabel.ForeColor = record.TauglichPAPraxis ? fitColor : unfitColor;
+			reminderLabel.ForeColor = record.TauglichBelastung ? fitColor : unfitColor;
+			commentLabel.ForeColor = record.TauglichG26 ? fitColor : unfitColor;
 
 			resultLabel.ForeColor = record.LehrgangCSA.HasValue && !record.TauglichCSA
-				? normalColor
-				: warnColor;
-			contactLabel.ForeColor = record.TauglichCSAPraxis ? warnColor : normalColor;
+				? unfitColor
+				: fitColor;
+			contactLabel.ForeColor = record.TauglichCSAPraxis ? fitColor : unfitColor;
 
 			contentPanel.BackColor = record.TauglichPA
 				&& (!record.LehrgangCSA.HasValue || record.TauglichCSA)
-				? alertColor
-				: defaultColor;
+				? fitBackColor
+				: unfitBackColor;
 		}
 
 		protected override void Dispose(bool disposing)

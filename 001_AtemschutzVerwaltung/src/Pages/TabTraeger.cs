@@ -137,8 +137,8 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Pages
         private BarButtonItem thirdBarItem;
         private Color colorActiveTab = Color.FromArgb(200, 230, 230, 250);
         private Color colorInactiveTab = Color.FromArgb(35, 211, 211, 211);
-        private Color alertColor = Color.FromArgb(120, Color.Green);
-        private Color defaultColor = Color.FromArgb(60, Color.Red);
+        private Color fitBackColor = Color.FromArgb(120, Color.Green);
+        private Color unfitBackColor = Color.FromArgb(60, Color.Red);
 
         /// <summary>
         /// Initialisiert eine neue Instanz der TabTraeger-Klasse.
