@@ -55,7 +55,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 		{
 			try
 			{
-                ProcessSettings.CloseWithoutSendingOperatingSystemInfo = false;
+                ProcessSettings.OfferOperatingSystemInfo = false;
                 bool result = ProcessSettings.Save();
                 this.Dispose();
 			}

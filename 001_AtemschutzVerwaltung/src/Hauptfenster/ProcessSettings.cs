@@ -9,7 +9,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
     {
         /// <summary>Whether the start offers to send the system information (setting "BetriebssysteminfoAnbieten", off unless set);
         /// "Abbrechen" in the dialog turns the offer off.</summary>
-        public static bool CloseWithoutSendingOperatingSystemInfo
+        public static bool OfferOperatingSystemInfo
         {
             get { return AppSettings.Get("BetriebssysteminfoAnbieten") == bool.TrueString; }
             set { AppSettings.Set("BetriebssysteminfoAnbieten", value.ToString()); }

@@ -13,7 +13,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1
         /// has not been sent yet (<see cref="Klassen.UpdateChecker.ShouldSendOperatingSytemInfo"/>).</summary>
         public static bool SystemInfoSenden
         {
-            get { return ProcessSettings.CloseWithoutSendingOperatingSystemInfo && Klassen.UpdateChecker.ShouldSendOperatingSytemInfo(); }
+            get { return ProcessSettings.OfferOperatingSystemInfo && Klassen.UpdateChecker.ShouldSendOperatingSytemInfo(); }
         }
 
         /// <summary>The program's version as the title bar shows it.</summary>
