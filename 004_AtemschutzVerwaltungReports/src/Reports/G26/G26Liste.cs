@@ -17,13 +17,13 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Reports.G26
             {
                 if ((float)img.Height / img.Width > 127f / 397f)
                 {
-                    logo.Height = (int)(127);
-                    logo.Width = (int)(127 * img.Width / img.Height);
+                    logo.Height = 127;
+                    logo.Width = 127 * img.Width / img.Height;
                     logo.Left = 397 - logo.Width;
                 }
                 else
                 {
-                    logo.Height = (int)(397 * img.Height / img.Width);
+                    logo.Height = 397 * img.Height / img.Width;
                 }
                 logo.Image = img;
             }
