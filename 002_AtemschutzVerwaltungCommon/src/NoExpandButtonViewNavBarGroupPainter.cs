@@ -19,7 +19,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1
 
             protected override ObjectPainter CreateOpenCloseButtonPainter()
             {
-                return InstanceHolder087.Create();
+                return new ObjectPainter();
             }
         }
     }

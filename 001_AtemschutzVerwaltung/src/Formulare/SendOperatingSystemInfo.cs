@@ -31,7 +31,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Formulare
 		{
 			try
 			{
-                if( ListArchive8.RunFormElevated() )
+                if( Klassen.UpdateChecker.SendOperatingSystemInfo() )
                 {
                     DialogResult result = MessageBox.Show( Singletons.ResourceTextLookup.GetString( 29910 ) );
                 }
