@@ -198,6 +198,18 @@ namespace AtemschutzVerwaltung.Tests
             string alle = Hauptfenster("PrintG26All").Single();
             Assert.Matches("ohne Datum.*Ohne Otto.*Bunt Berta.*Fit Fiona", alle);
             Assert.DoesNotContain("Alt Anton", alle);
+
+            // a square logo stays inside its place above the header line
+            FenlaLia.AtemschutzVerwaltung.v1.Reports.ReportLogo.Image = new System.Drawing.Bitmap(100, 100);
+            try
+            {
+                using (var liste = new FenlaLia.AtemschutzVerwaltung.v1.Reports.G26.G26Liste(Jahr))
+                    Assert.Equal(127, UebungTests.F<XRPictureBox>(liste, "logo").Height);
+            }
+            finally
+            {
+                FenlaLia.AtemschutzVerwaltung.v1.Reports.ReportLogo.Image = null;
+            }
         }
 
         [Fact]
