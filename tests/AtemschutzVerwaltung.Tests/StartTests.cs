@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraWizard;
 using FenlaLia.AtemschutzVerwaltung.v1.Assistenten;
 using FenlaLia.AtemschutzVerwaltung.v1.Formulare;
 using FenlaLia.AtemschutzVerwaltung.v1.Klassen;
@@ -80,6 +81,24 @@ namespace AtemschutzVerwaltung.Tests
             Assert.Single(UebungTests.Answering(() => CreateDatabaseWithAdministrator("Geheim2", "Feuerwehr " + name, finish)));
             Assert.True(finish.Cancel);
             Assert.Equal(new[] { name }, DataBase.Users.ToArray());
+        }
+
+        [Fact]
+        public void FirstRunFindsTheDatabaseInTheChosenFolderBeforeTheSettingsAreSaved()
+        {
+            FreshInstall(() =>
+            {
+                string name = CreateDatabaseWithAdministrator("Geheim1");
+                File.Delete(AppSettings.FileName);
+                DataBase.Refresh();
+                using (Ersteinrichtung wizard = new Ersteinrichtung())
+                {
+                    Field<CheckBox>(wizard, "chk_useSampleData").Checked = true;
+                    Call(wizard, "wizardControl1_NextClick", wizard, new WizardCommandButtonClickEventArgs(Field<WizardPage>(wizard, "wpDatenbank")));
+                    Assert.False(Field<WizardPage>(wizard, "wpOptionen").Visible);
+                    Assert.Equal(new[] { name }, DataBase.Users.ToArray());
+                }
+            });
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace FenlaLia.AtemschutzVerwaltung.Common
             if (dateien.Length > 0)
             {
                 AppSettings.DatabaseName = dateien[0];
-                DataBase.Refresh();
+                DataBase.ClearCache();
                 DatenbankVerbinden();
             }
         }

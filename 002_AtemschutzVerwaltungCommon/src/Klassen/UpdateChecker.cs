@@ -30,7 +30,7 @@ namespace FenlaLia.AtemschutzVerwaltung.v1.Klassen
             try
             {
                 myPath = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(Assembly.GetEntryAssembly().Location));
-                WinPath = myPath + @"\DolphinBytes\AtemschutzVerwaltung.App\";
+                WinPath = myPath + @"\DolphinBytes\AtemschutzVerwaltung.App\Feuerwehr-Verwaltung-Setup.exe";
 
                 try
                 {
